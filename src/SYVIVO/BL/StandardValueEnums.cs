@@ -1,0 +1,6 @@
+namespace SYVIVO.BL
+{
+    public class StandardValueEnums
+    {
+    }
+}

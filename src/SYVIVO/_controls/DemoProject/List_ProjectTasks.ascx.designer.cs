@@ -1,0 +1,31 @@
+namespace SYVIVO._controls.DemoProject
+{
+    public partial class List_ProjectTasks
+    {
+        protected global::System.Web.UI.WebControls.Panel pnlInfo;
+
+        protected global::AjaxControlToolkit.BalloonPopupExtender btnInfo_BalloonPopupExtender;
+
+        protected global::BL.BetterControls._Button btnInfo;
+
+        protected global::BL.BetterControls._Button btnNew;
+
+        protected global::BL.BetterControls._Button btnAction;
+
+        protected global::BL.BetterControls._DropDownList ddlAction;
+
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl formscroll;
+
+        protected global::BL.BetterControls._Textbox txtSearchName;
+
+        protected global::BL.BetterControls._Textbox txtSearchTag;
+
+        protected global::BL.BetterControls._DropDownList selSearchStatus;
+
+        protected global::BL.BetterControls._Button btnSearch;
+
+        protected global::System.Web.UI.WebControls.ListView lv;
+
+        protected global::BL.BIZControls.ModalContainer mcTask;
+    }
+}

@@ -1,0 +1,31 @@
+namespace SYVIVO._controls.Users {
+
+    public partial class ListConnectedUsers {
+
+        protected global::System.Web.UI.WebControls.Panel pnlInfo;
+
+        protected global::System.Web.UI.WebControls.Literal litConnectedTo;
+
+        protected global::AjaxControlToolkit.BalloonPopupExtender btnInfo_BalloonPopupExtender;
+
+        protected global::BL.BetterControls._Button btnInfo;
+
+        protected global::BL.BetterControls._Button btnAdd;
+
+        protected global::BL.BetterControls._Button btnAction;
+
+        protected global::BL.BetterControls._DropDownList ddlAction;
+
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl formscroll;
+
+        protected global::BL.BetterControls._Textbox txtSearchFirstName;
+
+        protected global::BL.BetterControls._Textbox txtSearchLastName;
+
+        protected global::BL.BetterControls._Button btnSearch;
+
+        protected global::System.Web.UI.WebControls.ListView lv;
+
+        protected global::BL.BIZControls.ModalContainer mcUser;
+    }
+}
