@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Thumb.aspx.cs" Inherits="SYVIVO.Thumb" %>
