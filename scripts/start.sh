@@ -11,7 +11,7 @@ mkdir -p "$run/tmp"
 if ! mariadb-admin ping --silent 2>/dev/null; then
   mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
   [ -d /var/lib/mysql/mysql ] || mariadb-install-db --user=mysql > "$top/run/mariadb-install.log" 2>&1
-  (mariadbd --user=mysql --bind-address=127.0.0.1 > "$top/run/mariadb.log" 2>&1 &)
+  (mariadbd --user=mysql --bind-address=127.0.0.1 --pid-file=/run/mysqld/syvivo.pid > "$top/run/mariadb.log" 2>&1 &)
   for i in $(seq 60); do mariadb-admin ping --silent 2>/dev/null && break; sleep 1; done
 fi
 if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -e "USE syvivo" 2>/dev/null; then
@@ -19,7 +19,7 @@ if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -e "USE syvivo" 2>/dev/null; then
     CREATE USER IF NOT EXISTS 'syvivo'@'127.0.0.1' IDENTIFIED BY 'syvivo';
     CREATE USER IF NOT EXISTS 'syvivo'@'localhost' IDENTIFIED BY 'syvivo';
     GRANT ALL ON syvivo.* TO 'syvivo'@'127.0.0.1'; GRANT ALL ON syvivo.* TO 'syvivo'@'localhost';"
-  for f in src/DalreRen/SYVIVO.sql stubs/Membership/Membership.sql src/DalreRen/SYVIVO.Procedures.sql; do
+  for f in src/DalreRen/SYVIVO.sql src/DalreRen/SYVIVO.Procedures.sql; do
     if [ -f "$top/$f" ]; then mariadb syvivo < "$top/$f"; fi
   done
 fi

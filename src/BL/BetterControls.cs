@@ -367,7 +367,7 @@ namespace BL
                 set { ViewState["Prompt"] = value; }
             }
 
-            protected override void Render(HtmlTextWriter writer)
+            private void RenderList(HtmlTextWriter writer)
             {
                 if (this.AutoPostBack)
                 {

@@ -6,7 +6,7 @@
 namespace DalreRen
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     
     [EdmComplexTypeAttribute(NamespaceName="SYVIVOModel", Name="Security_UserSystemFunction")]

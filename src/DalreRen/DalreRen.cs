@@ -6,10 +6,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="PageType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="PageType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class PageType : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class PageType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new PageType object.
         /// </summary>
@@ -30,7 +30,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PageTypeId {
             get {
@@ -51,7 +51,7 @@ namespace DalreRen {
                     ReportPropertyChanging("PageTypeId");
                     // A Guid is a value type with no null rule, so SetValidValue returns it
                     // unchanged.
-                    _PageTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _PageTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     // Must name the same property as the preceding ReportPropertyChanging call. On
                     // a tracked entity, a mismatched pair makes Entity Framework throw instead of
                     // recording the change.
@@ -71,7 +71,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int SimpleId {
             get {
@@ -83,7 +83,7 @@ namespace DalreRen {
                 // notification even when nothing differs.
                 OnSimpleIdChanging(value);
                 ReportPropertyChanging("SimpleId");
-                _SimpleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SimpleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SimpleId");
                 OnSimpleIdChanged();
             }
@@ -99,7 +99,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name {
             get {
@@ -112,7 +112,7 @@ namespace DalreRen {
                 // with IsNullable=false, while an empty string passes. When it throws,
                 // ReportPropertyChanging has already run, the field keeps its old value, and
                 // neither ReportPropertyChanged nor OnNameChanged is called.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -128,7 +128,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description {
             get {
@@ -139,7 +139,7 @@ namespace DalreRen {
                 ReportPropertyChanging("Description");
                 // Passing true lets null through, so clearing the description with null is stored
                 // as null rather than rejected.
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -154,8 +154,8 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_PageTypes", "Page")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Page> Pages {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_PageTypes", "Page")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Page> Pages {
             // XmlIgnore and SoapIgnore keep this collection out of XML and SOAP serialization.
             // DataMember together with the class's DataContract(IsReference=true) includes it in
             // data-contract serialization, writing each entity once and referring to it
@@ -164,14 +164,14 @@ namespace DalreRen {
                 // There is no backing field. Each read asks the RelationshipManager for the
                 // collection on the FK_Pages_PageTypes relationship with Page as the target role,
                 // so every reader of that relationship sees the same links.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<Page>("SYVIVOModel.FK_Pages_PageTypes", "Page");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<Page>("SYVIVOModel.FK_Pages_PageTypes", "Page");
             }
             set {
                 // A null assignment is ignored and the existing related collection is kept. A
                 // non-null collection is attached through InitializeRelatedCollection, which is
                 // the path a data-contract deserializer takes when it restores this member.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<Page>("SYVIVOModel.FK_Pages_PageTypes", "Page", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<Page>("SYVIVOModel.FK_Pages_PageTypes", "Page", value);
                 }
             }
         }
@@ -182,17 +182,17 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "PageTypePropertyTypes", "PagePropertyType")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PagePropertyType> PagePropertyTypes {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "PageTypePropertyTypes", "PagePropertyType")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PagePropertyType> PagePropertyTypes {
             get {
                 // The relationship name PageTypePropertyTypes has no FK_ prefix, unlike the one
                 // above. Both strings must match the model's relationship and role names exactly,
                 // or the RelationshipManager lookup fails at run time.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<PagePropertyType>("SYVIVOModel.PageTypePropertyTypes", "PagePropertyType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<PagePropertyType>("SYVIVOModel.PageTypePropertyTypes", "PagePropertyType");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<PagePropertyType>("SYVIVOModel.PageTypePropertyTypes", "PagePropertyType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<PagePropertyType>("SYVIVOModel.PageTypePropertyTypes", "PagePropertyType", value);
                 }
             }
         }
@@ -200,10 +200,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="PhoneNumberType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="PhoneNumberType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class PhoneNumberType : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class PhoneNumberType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new PhoneNumberType object.
         /// </summary>
@@ -221,7 +221,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PhoneNumberTypeKey {
             get {
@@ -237,7 +237,7 @@ namespace DalreRen {
                     // The key is validated as non-nullable. Assigning null over an existing key
                     // throws a ConstraintException after ReportPropertyChanging has already run,
                     // and the old key stays in the field.
-                    _PhoneNumberTypeKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _PhoneNumberTypeKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     ReportPropertyChanged("PhoneNumberTypeKey");
                     OnPhoneNumberTypeKeyChanged();
                 }
@@ -250,7 +250,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name {
             get {
@@ -261,7 +261,7 @@ namespace DalreRen {
                 ReportPropertyChanging("Name");
                 // As with PageType.Name, null throws here while any other string, empty included,
                 // is stored.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -276,19 +276,19 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_PhoneNumberTypes", "UserPhoneNumber")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<UserPhoneNumber> UserPhoneNumbers {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_PhoneNumberTypes", "UserPhoneNumber")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<UserPhoneNumber> UserPhoneNumbers {
             get {
                 // Returns the PhoneNumberType end of FK_UserPhoneNumbers_PhoneNumberTypes. Unless
                 // the context loads it on access, an empty collection can mean either no numbers
                 // or not yet loaded, and the collection's IsLoaded flag tells the two apart.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "UserPhoneNumber");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "UserPhoneNumber");
             }
             set {
                 // Same null rule as the other collection setters: null leaves the current
                 // collection in place.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "UserPhoneNumber", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "UserPhoneNumber", value);
                 }
             }
         }
@@ -296,10 +296,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="Project")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="Project")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Project : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class Project : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new Project object.
         /// </summary>
@@ -319,7 +319,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ProjectId {
             get {
@@ -332,7 +332,7 @@ namespace DalreRen {
                 if (_ProjectId != value) {
                     OnProjectIdChanging(value);
                     ReportPropertyChanging("ProjectId");
-                    _ProjectId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ProjectId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ProjectId");
                     OnProjectIdChanged();
                 }
@@ -345,7 +345,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name {
             get {
@@ -355,7 +355,7 @@ namespace DalreRen {
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
                 // Null throws a ConstraintException here, as for the other Name properties.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -367,7 +367,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description {
             get {
@@ -377,7 +377,7 @@ namespace DalreRen {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
                 // Nullable, so null is accepted and stored.
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -389,7 +389,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CustomerId {
             get {
@@ -400,7 +400,7 @@ namespace DalreRen {
                 // nothing in it touches the Customer reference further down.
                 OnCustomerIdChanging(value);
                 ReportPropertyChanging("CustomerId");
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CustomerId");
                 OnCustomerIdChanged();
             }
@@ -419,17 +419,17 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_Projects", "ProjectMember")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProjectMember> ProjectMembers {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_Projects", "ProjectMember")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProjectMember> ProjectMembers {
             get {
                 // This is the Project end of FK_ProjectMembers_Projects, the same relationship
                 // that ProjectMember.Project reads from the member side. Adding a member here and
                 // setting that member's Project therefore work on one set of links.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_Projects", "ProjectMember");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_Projects", "ProjectMember");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_Projects", "ProjectMember", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_Projects", "ProjectMember", value);
                 }
             }
         }
@@ -440,16 +440,16 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectTasks_Projects", "ProjectTask")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProjectTask> ProjectTasks {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectTasks_Projects", "ProjectTask")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProjectTask> ProjectTasks {
             get {
                 // This is the Project end of FK_ProjectTasks_Projects; ProjectTask.Project reads
                 // the same relationship from the task side.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectTask>("SYVIVOModel.FK_ProjectTasks_Projects", "ProjectTask");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectTask>("SYVIVOModel.FK_ProjectTasks_Projects", "ProjectTask");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectTask>("SYVIVOModel.FK_ProjectTasks_Projects", "ProjectTask", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectTask>("SYVIVOModel.FK_ProjectTasks_Projects", "ProjectTask", value);
                 }
             }
         }
@@ -460,16 +460,16 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Projects_Customers", "Customer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Projects_Customers", "Customer")]
         public Customer Customer {
             get {
                 // Returns the Value of the EntityReference, which is null when no customer is
                 // linked or the reference has not been loaded. Calling CustomerReference.Load()
                 // first fetches the customer when it is needed.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer").Value = value;
             }
         }
         /// <summary>
@@ -477,17 +477,17 @@ namespace DalreRen {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Customer> CustomerReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Customer> CustomerReference {
             get {
                 // Exposes the EntityReference itself so that callers can Load it, check IsLoaded
                 // or read its EntityKey. Browsable(false) keeps it out of designer property lists.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer");
             }
             set {
                 // A null is ignored. Otherwise InitializeRelatedReference attaches the supplied
                 // reference, which is how a deserializer restores this DataMember.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Customer>("SYVIVOModel.FK_Projects_Customers", "Customer", value);
                 }
             }
         }
@@ -495,10 +495,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="ProjectMember")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="ProjectMember")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ProjectMember : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class ProjectMember : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new ProjectMember object.
         /// </summary>
@@ -516,7 +516,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ProjectId {
             get {
@@ -528,7 +528,7 @@ namespace DalreRen {
                 if (_ProjectId != value) {
                     OnProjectIdChanging(value);
                     ReportPropertyChanging("ProjectId");
-                    _ProjectId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ProjectId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ProjectId");
                     OnProjectIdChanged();
                 }
@@ -541,7 +541,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UserId {
             get {
@@ -554,7 +554,7 @@ namespace DalreRen {
                 if (_UserId != value) {
                     OnUserIdChanging(value);
                     ReportPropertyChanging("UserId");
-                    _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("UserId");
                     OnUserIdChanged();
                 }
@@ -570,15 +570,15 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_UserProfile", "UserProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_UserProfile", "UserProfile")]
         public UserProfile UserProfile {
             get {
                 // Reads the UserProfile end of FK_ProjectMembers_UserProfile. It is null until a
                 // profile is assigned or loaded through UserProfileReference.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile").Value = value;
             }
         }
         /// <summary>
@@ -586,15 +586,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<UserProfile> UserProfileReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<UserProfile> UserProfileReference {
             get {
                 // Returns the reference object rather than its Value, for loading the profile or
                 // reading its key without fetching it.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<UserProfile>("SYVIVOModel.FK_ProjectMembers_UserProfile", "UserProfile", value);
                 }
             }
         }
@@ -605,15 +605,15 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_Projects", "Project")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_Projects", "Project")]
         public Project Project {
             get {
                 // Member-side view of FK_ProjectMembers_Projects, the same relationship that
                 // Project.ProjectMembers exposes as a collection.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project").Value = value;
             }
         }
         /// <summary>
@@ -621,13 +621,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Project> ProjectReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Project> ProjectReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Project>("SYVIVOModel.FK_ProjectMembers_Projects", "Project", value);
                 }
             }
         }
@@ -638,17 +638,17 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ProjectTaskMembers", "ProjectTask")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProjectTask> ProjectTasks {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ProjectTaskMembers", "ProjectTask")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProjectTask> ProjectTasks {
             get {
                 // ProjectTaskMembers is used by both this collection and
                 // ProjectTask.ProjectMembers, and each end is a collection. It therefore links
                 // many members to many tasks, with no link entity anywhere in this code.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectTask>("SYVIVOModel.ProjectTaskMembers", "ProjectTask");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectTask>("SYVIVOModel.ProjectTaskMembers", "ProjectTask");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectTask>("SYVIVOModel.ProjectTaskMembers", "ProjectTask", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectTask>("SYVIVOModel.ProjectTaskMembers", "ProjectTask", value);
                 }
             }
         }
@@ -656,10 +656,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="ProjectTask")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="ProjectTask")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ProjectTask : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class ProjectTask : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new ProjectTask object.
         /// </summary>
@@ -683,7 +683,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ProjecTasktId {
             get {
@@ -697,7 +697,7 @@ namespace DalreRen {
                 if (_ProjecTasktId != value) {
                     OnProjecTasktIdChanging(value);
                     ReportPropertyChanging("ProjecTasktId");
-                    _ProjecTasktId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ProjecTasktId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ProjecTasktId");
                     OnProjecTasktIdChanged();
                 }
@@ -710,7 +710,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ProjectId {
             get {
@@ -721,7 +721,7 @@ namespace DalreRen {
                 // the Project reference below.
                 OnProjectIdChanging(value);
                 ReportPropertyChanging("ProjectId");
-                _ProjectId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProjectId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProjectId");
                 OnProjectIdChanged();
             }
@@ -733,7 +733,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name {
             get {
@@ -744,7 +744,7 @@ namespace DalreRen {
                 ReportPropertyChanging("Name");
                 // Null throws a ConstraintException, so a task always carries some name once one
                 // has been set.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -756,7 +756,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description {
             get {
@@ -765,7 +765,7 @@ namespace DalreRen {
             set {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -777,7 +777,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Tag {
             get {
@@ -788,7 +788,7 @@ namespace DalreRen {
                 ReportPropertyChanging("Tag");
                 // Nullable, so null clears the tag; any string, including an empty one, is stored
                 // as given.
-                _Tag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Tag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Tag");
                 OnTagChanged();
             }
@@ -800,7 +800,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int Time {
             get {
@@ -811,7 +811,7 @@ namespace DalreRen {
                 // including 0 or a negative number, straight into the field.
                 OnTimeChanging(value);
                 ReportPropertyChanging("Time");
-                _Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Time");
                 OnTimeChanged();
             }
@@ -823,7 +823,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Status {
             get {
@@ -834,7 +834,7 @@ namespace DalreRen {
                 ReportPropertyChanging("Status");
                 // Status is free text rather than an enum. Only null is rejected, so any string,
                 // empty included, is stored.
-                _Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Status");
                 OnStatusChanged();
             }
@@ -846,7 +846,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeadLine {
             get {
@@ -857,7 +857,7 @@ namespace DalreRen {
                 // goes through the same hooks and reports as assigning a date does.
                 OnDeadLineChanging(value);
                 ReportPropertyChanging("DeadLine");
-                _DeadLine = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeadLine = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeadLine");
                 OnDeadLineChanged();
             }
@@ -875,15 +875,15 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectTasks_Projects", "Project")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectTasks_Projects", "Project")]
         public Project Project {
             get {
                 // Task-side view of FK_ProjectTasks_Projects, and null until the owning project is
                 // linked or loaded through ProjectReference.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project").Value = value;
             }
         }
         /// <summary>
@@ -891,13 +891,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Project> ProjectReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Project> ProjectReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Project>("SYVIVOModel.FK_ProjectTasks_Projects", "Project", value);
                 }
             }
         }
@@ -908,16 +908,16 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ProjectTaskMembers", "ProjectMember")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProjectMember> ProjectMembers {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ProjectTaskMembers", "ProjectMember")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProjectMember> ProjectMembers {
             get {
                 // Task-side view of the many-to-many ProjectTaskMembers relationship, listing the
                 // members linked to this task.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectMember>("SYVIVOModel.ProjectTaskMembers", "ProjectMember");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ProjectMember>("SYVIVOModel.ProjectTaskMembers", "ProjectMember");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectMember>("SYVIVOModel.ProjectTaskMembers", "ProjectMember", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ProjectMember>("SYVIVOModel.ProjectTaskMembers", "ProjectMember", value);
                 }
             }
         }
@@ -925,10 +925,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="Role")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="Role")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Role : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class Role : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new Role object.
         /// </summary>
@@ -947,7 +947,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RoleId {
             get {
@@ -959,7 +959,7 @@ namespace DalreRen {
                 if (_RoleId != value) {
                     OnRoleIdChanging(value);
                     ReportPropertyChanging("RoleId");
-                    _RoleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _RoleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("RoleId");
                     OnRoleIdChanged();
                 }
@@ -972,7 +972,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int RoleSimpleId {
             get {
@@ -983,7 +983,7 @@ namespace DalreRen {
                 // notifications.
                 OnRoleSimpleIdChanging(value);
                 ReportPropertyChanging("RoleSimpleId");
-                _RoleSimpleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RoleSimpleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RoleSimpleId");
                 OnRoleSimpleIdChanged();
             }
@@ -995,7 +995,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name {
             get {
@@ -1005,7 +1005,7 @@ namespace DalreRen {
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
                 // Null throws a ConstraintException, and an empty name is accepted.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -1017,7 +1017,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Comment {
             get {
@@ -1027,7 +1027,7 @@ namespace DalreRen {
                 OnCommentChanging(value);
                 ReportPropertyChanging("Comment");
                 // Nullable, so null clears the comment without failing validation.
-                _Comment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Comment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Comment");
                 OnCommentChanged();
             }
@@ -1042,17 +1042,17 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectUserRoles_Roles", "ObjectUserRoles")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ObjectUserRoles> ObjectUserRoles {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectUserRoles_Roles", "ObjectUserRoles")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ObjectUserRoles> ObjectUserRoles {
             get {
                 // Role end of FK_ObjectUserRoles_Roles. The target role name ObjectUserRoles is
                 // plural here while ObjectGroupRole below is singular, and each string must match
                 // the model exactly as written.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_Roles", "ObjectUserRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_Roles", "ObjectUserRoles");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_Roles", "ObjectUserRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_Roles", "ObjectUserRoles", value);
                 }
             }
         }
@@ -1063,16 +1063,16 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_RoleFunctions_Roles", "RoleFunctions")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<RoleFunctions> RoleFunctions {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_RoleFunctions_Roles", "RoleFunctions")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<RoleFunctions> RoleFunctions {
             get {
                 // Role end of FK_RoleFunctions_Roles, returning the RoleFunctions entities linked
                 // to this role through that relationship.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<RoleFunctions>("SYVIVOModel.FK_RoleFunctions_Roles", "RoleFunctions");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<RoleFunctions>("SYVIVOModel.FK_RoleFunctions_Roles", "RoleFunctions");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<RoleFunctions>("SYVIVOModel.FK_RoleFunctions_Roles", "RoleFunctions", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<RoleFunctions>("SYVIVOModel.FK_RoleFunctions_Roles", "RoleFunctions", value);
                 }
             }
         }
@@ -1083,16 +1083,16 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectGroupRoles_Roles", "ObjectGroupRole")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ObjectGroupRole> ObjectGroupRoles {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectGroupRoles_Roles", "ObjectGroupRole")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ObjectGroupRole> ObjectGroupRoles {
             get {
                 // Role end of FK_ObjectGroupRoles_Roles, resolved by the RoleManager-independent
                 // lookup on relationship and role name like the collections above.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_Roles", "ObjectGroupRole");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_Roles", "ObjectGroupRole");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_Roles", "ObjectGroupRole", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_Roles", "ObjectGroupRole", value);
                 }
             }
         }
@@ -1103,17 +1103,17 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ObjectRolesFunctions", "ObjectFunctionTypes")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ObjectFunctionTypes> ObjectFunctionTypes {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ObjectRolesFunctions", "ObjectFunctionTypes")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ObjectFunctionTypes> ObjectFunctionTypes {
             get {
                 // ObjectRolesFunctions has no FK_ prefix, and this collection of
                 // ObjectFunctionTypes is reached through it by the same RelationshipManager lookup
                 // as the other collections.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.ObjectRolesFunctions", "ObjectFunctionTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.ObjectRolesFunctions", "ObjectFunctionTypes");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.ObjectRolesFunctions", "ObjectFunctionTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.ObjectRolesFunctions", "ObjectFunctionTypes", value);
                 }
             }
         }

@@ -3,10 +3,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="File")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="File")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class File : global::System.Data.Objects.DataClasses.EntityObject {
+    public class File : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
         /// <summary>
         /// Create a new File object.
@@ -36,7 +36,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FileId {
             get {
@@ -45,7 +45,7 @@ namespace DalreRen {
             set {
                 if (this._FileId != value) {
                     this.ReportPropertyChanging("FileId");
-                    this._FileId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._FileId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("FileId");
                 }
             }
@@ -54,7 +54,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FolderId {
             get {
@@ -62,7 +62,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("FolderId");
-                this._FolderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FolderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FolderId");
             }
         }
@@ -70,7 +70,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int FileSimpleId {
             get {
@@ -78,7 +78,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("FileSimpleId");
-                this._FileSimpleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FileSimpleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FileSimpleId");
             }
         }
@@ -86,7 +86,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FileName {
             get {
@@ -94,7 +94,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("FileName");
-                this._FileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FileName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FileName");
             }
         }
@@ -102,7 +102,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ContentType {
             get {
@@ -110,7 +110,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("ContentType");
-                this._ContentType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._ContentType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ContentType");
             }
         }
@@ -118,15 +118,15 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] FileData {
             get {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._FileData);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._FileData);
             }
             set {
                 this.ReportPropertyChanging("FileData");
-                this._FileData = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FileData = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FileData");
             }
         }
@@ -134,7 +134,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FileTypeId {
             get {
@@ -142,7 +142,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("FileTypeId");
-                this._FileTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._FileTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FileTypeId");
             }
         }
@@ -150,7 +150,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name {
             get {
@@ -158,7 +158,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("Name");
-                this._Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Name");
             }
         }
@@ -166,7 +166,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description {
             get {
@@ -174,7 +174,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("Description");
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Description");
             }
         }
@@ -182,7 +182,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> FileSize {
             get {
@@ -190,7 +190,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("FileSize");
-                this._FileSize = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FileSize = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FileSize");
             }
         }
@@ -198,7 +198,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> CheckedOutBy {
             get {
@@ -206,7 +206,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("CheckedOutBy");
-                this._CheckedOutBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CheckedOutBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CheckedOutBy");
             }
         }
@@ -214,7 +214,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CheckedOutTime {
             get {
@@ -222,7 +222,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("CheckedOutTime");
-                this._CheckedOutTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CheckedOutTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CheckedOutTime");
             }
         }
@@ -230,7 +230,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CreatedBy {
             get {
@@ -238,7 +238,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("CreatedBy");
-                this._CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedBy");
             }
         }
@@ -246,7 +246,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate {
             get {
@@ -254,7 +254,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("CreatedDate");
-                this._CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedDate");
             }
         }
@@ -262,7 +262,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Url {
             get {
@@ -270,7 +270,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("Url");
-                this._Url = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Url = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Url");
             }
         }
@@ -278,7 +278,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> TrashCanId {
             get {
@@ -286,7 +286,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("TrashCanId");
-                this._TrashCanId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._TrashCanId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("TrashCanId");
             }
         }
@@ -300,13 +300,13 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_FileTypes", "FileTypes")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_FileTypes", "FileTypes")]
         public global::DalreRen.FileType FileType {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes").Value = value;
             }
         }
         /// <summary>
@@ -314,13 +314,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.FileType> FileTypeReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.FileType> FileTypeReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.FileType>("SYVIVOModel.FK_Files_FileTypes", "FileTypes", value);
                 }
             }
         }
@@ -330,13 +330,13 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_Folders", "Folders")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_Folders", "Folders")]
         public global::DalreRen.Folder Folder {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders").Value = value;
             }
         }
         /// <summary>
@@ -344,13 +344,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.Folder> FolderReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.Folder> FolderReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Files_Folders", "Folders", value);
                 }
             }
         }
@@ -360,14 +360,14 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Files", "UserProfile")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.UserProfile> UserProfiles {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Files", "UserProfile")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.UserProfile> UserProfiles {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Files", "UserProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Files", "UserProfile");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Files", "UserProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Files", "UserProfile", value);
                 }
             }
         }
@@ -377,14 +377,14 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_Files", "Page")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.Page> Pages {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_Files", "Page")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.Page> Pages {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Files", "Page");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Files", "Page");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Files", "Page", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Files", "Page", value);
                 }
             }
         }
@@ -394,14 +394,14 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_Files", "FileVersion")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.FileVersion> FileVersions {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_Files", "FileVersion")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.FileVersion> FileVersions {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_Files", "FileVersion");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_Files", "FileVersion");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_Files", "FileVersion", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_Files", "FileVersion", value);
                 }
             }
         }
@@ -410,10 +410,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="FileType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="FileType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class FileType : global::System.Data.Objects.DataClasses.EntityObject {
+    public class FileType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
         /// <summary>
         /// Create a new FileType object.
@@ -431,7 +431,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FileTypeId {
             get {
@@ -440,7 +440,7 @@ namespace DalreRen {
             set {
                 if (this._FileTypeId != value) {
                     this.ReportPropertyChanging("FileTypeId");
-                    this._FileTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._FileTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("FileTypeId");
                 }
             }
@@ -449,7 +449,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description {
             get {
@@ -457,7 +457,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("Description");
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Description");
             }
         }
@@ -471,14 +471,14 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_FileTypes", "Files")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.File> Files {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_FileTypes", "Files")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.File> Files {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_FileTypes", "Files");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_FileTypes", "Files");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_FileTypes", "Files", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_FileTypes", "Files", value);
                 }
             }
         }
@@ -487,10 +487,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="FileVersion")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="FileVersion")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class FileVersion : global::System.Data.Objects.DataClasses.EntityObject {
+    public class FileVersion : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
         /// <summary>
         /// Create a new FileVersion object.
@@ -512,7 +512,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FileId {
             get {
@@ -521,7 +521,7 @@ namespace DalreRen {
             set {
                 if (this._FileId != value) {
                     this.ReportPropertyChanging("FileId");
-                    this._FileId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._FileId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("FileId");
                 }
             }
@@ -530,7 +530,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Version {
             get {
@@ -539,7 +539,7 @@ namespace DalreRen {
             set {
                 if (this._Version != value) {
                     this.ReportPropertyChanging("Version");
-                    this._Version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._Version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Version");
                 }
             }
@@ -548,7 +548,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VersionInformation {
             get {
@@ -556,7 +556,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("VersionInformation");
-                this._VersionInformation = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._VersionInformation = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("VersionInformation");
             }
         }
@@ -564,7 +564,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CreatedBy {
             get {
@@ -572,7 +572,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("CreatedBy");
-                this._CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedBy");
             }
         }
@@ -580,7 +580,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FileVersionDataId {
             get {
@@ -588,7 +588,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("FileVersionDataId");
-                this._FileVersionDataId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FileVersionDataId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FileVersionDataId");
             }
         }
@@ -596,7 +596,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> TrashCanId {
             get {
@@ -604,7 +604,7 @@ namespace DalreRen {
             }
             set {
                 this.ReportPropertyChanging("TrashCanId");
-                this._TrashCanId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._TrashCanId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("TrashCanId");
             }
         }
@@ -618,13 +618,13 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_Files", "File")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_Files", "File")]
         public global::DalreRen.File File {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File").Value = value;
             }
         }
         /// <summary>
@@ -632,13 +632,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.File> FileReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.File> FileReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_FileVersions_Files", "File", value);
                 }
             }
         }
@@ -648,13 +648,13 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_FileVersionData", "FileVersionData")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_FileVersionData", "FileVersionData")]
         public global::DalreRen.FileVersionData FileVersionData {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData").Value = value;
             }
         }
         /// <summary>
@@ -662,13 +662,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.FileVersionData> FileVersionDataReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.FileVersionData> FileVersionDataReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.FileVersionData>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersionData", value);
                 }
             }
         }
@@ -677,10 +677,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="FileVersionData")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="FileVersionData")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class FileVersionData : global::System.Data.Objects.DataClasses.EntityObject {
+    public class FileVersionData : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         #region Factory Method
         /// <summary>
         /// Create a new FileVersionData object.
@@ -696,7 +696,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FileVersionDataId {
             get {
@@ -705,7 +705,7 @@ namespace DalreRen {
             set {
                 if (this._FileVersionDataId != value) {
                     this.ReportPropertyChanging("FileVersionDataId");
-                    this._FileVersionDataId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._FileVersionDataId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("FileVersionDataId");
                 }
             }
@@ -714,15 +714,15 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] FileData {
             get {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._FileData);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._FileData);
             }
             set {
                 this.ReportPropertyChanging("FileData");
-                this._FileData = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._FileData = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FileData");
             }
         }
@@ -736,14 +736,14 @@ namespace DalreRen {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_FileVersionData", "FileVersion")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.FileVersion> FileVersions {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_FileVersions_FileVersionData", "FileVersion")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.FileVersion> FileVersions {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersion");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersion");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersion", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.FileVersion>("SYVIVOModel.FK_FileVersions_FileVersionData", "FileVersion", value);
                 }
             }
         }

@@ -3,10 +3,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="Folder")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="Folder")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class Folder : global::System.Data.Objects.DataClasses.EntityObject {
+    public class Folder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new Folder object.
         /// </summary>
@@ -25,7 +25,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FolderId {
             get {
@@ -34,7 +34,7 @@ namespace DalreRen {
             set {
                 if (_FolderId != value) {
                     ReportPropertyChanging("FolderId");
-                    _FolderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _FolderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("FolderId");
                 }
             }
@@ -43,7 +43,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> ParentId {
             get {
@@ -51,7 +51,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("ParentId");
-                _ParentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ParentId");
             }
         }
@@ -60,7 +60,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 FolderSimpleId {
             get {
@@ -68,7 +68,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("FolderSimpleId");
-                _FolderSimpleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FolderSimpleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FolderSimpleId");
             }
         }
@@ -77,7 +77,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FolderName {
             get {
@@ -85,7 +85,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("FolderName");
-                _FolderName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FolderName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FolderName");
             }
         }
@@ -94,7 +94,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> FunctionRootFolder {
             get {
@@ -102,7 +102,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("FunctionRootFolder");
-                _FunctionRootFolder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FunctionRootFolder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FunctionRootFolder");
             }
         }
@@ -111,7 +111,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> InheritRolesFromFolder {
             get {
@@ -119,7 +119,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("InheritRolesFromFolder");
-                _InheritRolesFromFolder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _InheritRolesFromFolder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("InheritRolesFromFolder");
             }
         }
@@ -128,7 +128,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsSystemFolder {
             get {
@@ -136,7 +136,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("IsSystemFolder");
-                _IsSystemFolder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsSystemFolder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsSystemFolder");
             }
         }
@@ -145,7 +145,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Url {
             get {
@@ -153,7 +153,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("Url");
-                _Url = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Url = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Url");
             }
         }
@@ -162,7 +162,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ValidFrom {
             get {
@@ -170,7 +170,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("ValidFrom");
-                _ValidFrom = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ValidFrom = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ValidFrom");
             }
         }
@@ -179,7 +179,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ValidTo {
             get {
@@ -187,7 +187,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("ValidTo");
-                _ValidTo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ValidTo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ValidTo");
             }
         }
@@ -196,7 +196,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> TrashCanId {
             get {
@@ -204,7 +204,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("TrashCanId");
-                _TrashCanId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TrashCanId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TrashCanId");
             }
         }
@@ -213,7 +213,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> CreatedBy {
             get {
@@ -221,7 +221,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedBy");
             }
         }
@@ -231,15 +231,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_Folders", "Files")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Files_Folders", "Files")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.File> Files {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.File> Files {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_Folders", "Files");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_Folders", "Files");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_Folders", "Files", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.File>("SYVIVOModel.FK_Files_Folders", "Files", value);
                 }
             }
         }
@@ -248,15 +248,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Childrens", "Folders1")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Childrens", "Folders1")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.Folder> Folders1 {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.Folder> Folders1 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders1");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders1");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders1", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders1", value);
                 }
             }
         }
@@ -265,14 +265,14 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Childrens", "Folders")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Childrens", "Folders")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::DalreRen.Folder Folder1 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders").Value = value;
             }
         }
         /// <summary>
@@ -280,13 +280,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.Folder> Folder1Reference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.Folder> Folder1Reference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Childrens", "Folders", value);
                 }
             }
         }
@@ -295,15 +295,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders", "Folders1")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders", "Folders1")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.Folder> Folders11 {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.Folder> Folders11 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders1");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders1");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders1", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders1", value);
                 }
             }
         }
@@ -312,14 +312,14 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders", "Folders")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders", "Folders")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::DalreRen.Folder Folder2 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders").Value = value;
             }
         }
         /// <summary>
@@ -327,13 +327,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.Folder> Folder2Reference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.Folder> Folder2Reference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders", "Folders", value);
                 }
             }
         }
@@ -342,15 +342,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders1", "Folders1")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders1", "Folders1")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.Folder> Folders12 {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.Folder> Folders12 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders1");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders1");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders1", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders1", value);
                 }
             }
         }
@@ -359,14 +359,14 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders1", "Folders")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_Folders1", "Folders")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::DalreRen.Folder Folder3 {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders").Value = value;
             }
         }
         /// <summary>
@@ -374,13 +374,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.Folder> Folder3Reference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.Folder> Folder3Reference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.Folder>("SYVIVOModel.FK_Folders_Folders1", "Folders", value);
                 }
             }
         }
@@ -389,15 +389,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Folders", "UserProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Folders", "UserProfile")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.UserProfile> UserProfiles {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.UserProfile> UserProfiles {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Folders", "UserProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Folders", "UserProfile");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Folders", "UserProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.UserProfile>("SYVIVOModel.FK_UserProfile_Folders", "UserProfile", value);
                 }
             }
         }
@@ -406,15 +406,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_Folders", "Page")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_Folders", "Page")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.Page> Pages {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.Page> Pages {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Folders", "Page");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Folders", "Page");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Folders", "Page", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Page>("SYVIVOModel.FK_Pages_Folders", "Page", value);
                 }
             }
         }
@@ -423,14 +423,14 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_TrashCan", "TrashCan")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_TrashCan", "TrashCan")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::DalreRen.TrashCan TrashCan {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan").Value = value;
             }
         }
         /// <summary>
@@ -438,13 +438,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.TrashCan> TrashCanReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.TrashCan> TrashCanReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.TrashCan>("SYVIVOModel.FK_Folders_TrashCan", "TrashCan", value);
                 }
             }
         }
@@ -453,14 +453,14 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_UserProfile", "UserProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_UserProfile", "UserProfile")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::DalreRen.UserProfile UserProfile {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile").Value = value;
             }
         }
         /// <summary>
@@ -468,13 +468,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.UserProfile> UserProfileReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.UserProfile> UserProfileReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.UserProfile>("SYVIVOModel.FK_Folders_UserProfile", "UserProfile", value);
                 }
             }
         }
@@ -482,10 +482,10 @@ namespace DalreRen {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="ObjectFunctionTypes")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="ObjectFunctionTypes")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ObjectFunctionTypes : global::System.Data.Objects.DataClasses.EntityObject {
+    public class ObjectFunctionTypes : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new ObjectFunctionTypes object.
         /// </summary>
@@ -506,7 +506,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ObjectFunctionTypeId {
             get {
@@ -515,7 +515,7 @@ namespace DalreRen {
             set {
                 if (_ObjectFunctionTypeId != value) {
                     ReportPropertyChanging("ObjectFunctionTypeId");
-                    _ObjectFunctionTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ObjectFunctionTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ObjectFunctionTypeId");
                 }
             }
@@ -524,7 +524,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ObjectTypeId {
             get {
@@ -532,7 +532,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("ObjectTypeId");
-                _ObjectTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ObjectTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ObjectTypeId");
             }
         }
@@ -541,7 +541,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FunctionKey {
             get {
@@ -549,7 +549,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("FunctionKey");
-                _FunctionKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FunctionKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FunctionKey");
             }
         }
@@ -558,7 +558,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name {
             get {
@@ -566,7 +566,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
             }
         }
@@ -575,7 +575,7 @@ namespace DalreRen {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description {
             get {
@@ -583,7 +583,7 @@ namespace DalreRen {
             }
             set {
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Description");
             }
         }
@@ -593,14 +593,14 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::DalreRen.ObjectTypes ObjectTypes {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes").Value = value;
             }
         }
         /// <summary>
@@ -608,13 +608,13 @@ namespace DalreRen {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.ObjectTypes> ObjectTypesReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.ObjectTypes> ObjectTypesReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::DalreRen.ObjectTypes>("SYVIVOModel.FK_ObjectFunctionTypes_ObjectTypes", "ObjectTypes", value);
                 }
             }
         }
@@ -623,15 +623,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupObjectFunctions", "UserGroup")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupObjectFunctions", "UserGroup")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.UserGroup> UserGroups {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.UserGroup> UserGroups {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.UserGroup>("SYVIVOModel.SystemGroupObjectFunctions", "UserGroup");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.UserGroup>("SYVIVOModel.SystemGroupObjectFunctions", "UserGroup");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.UserGroup>("SYVIVOModel.SystemGroupObjectFunctions", "UserGroup", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.UserGroup>("SYVIVOModel.SystemGroupObjectFunctions", "UserGroup", value);
                 }
             }
         }
@@ -640,15 +640,15 @@ namespace DalreRen {
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ObjectRolesFunctions", "Role")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "ObjectRolesFunctions", "Role")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::DalreRen.Role> Roles {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::DalreRen.Role> Roles {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Role>("SYVIVOModel.ObjectRolesFunctions", "Role");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<global::DalreRen.Role>("SYVIVOModel.ObjectRolesFunctions", "Role");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Role>("SYVIVOModel.ObjectRolesFunctions", "Role", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<global::DalreRen.Role>("SYVIVOModel.ObjectRolesFunctions", "Role", value);
                 }
             }
         }

@@ -16,9 +16,9 @@ namespace DalreRen
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="RoleFunctions")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="RoleFunctions")]
     [global::System.Runtime.Serialization.DataContract(IsReference=true)]
-    public class RoleFunctions : global::System.Data.Objects.DataClasses.EntityObject
+    public class RoleFunctions : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid RoleId
         {
@@ -64,7 +64,7 @@ namespace DalreRen
                     ReportPropertyChanging("RoleId");
                     // A Guid cannot be null, so SetValidValue has nothing to check here and
                     // returns the value unchanged.
-                    _RoleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _RoleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     // Reported after the write, so the tracker marks RoleId modified and
                     // PropertyChanged listeners read the new value.
                     ReportPropertyChanged("RoleId");
@@ -82,7 +82,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String FunktionKey
         {
@@ -101,7 +101,7 @@ namespace DalreRen
                     // The false argument marks the column non-nullable: a null throws
                     // ConstraintException here, after ReportPropertyChanging has run but before
                     // the field is written, so the old key string stays in place.
-                    _FunktionKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _FunktionKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     ReportPropertyChanged("FunktionKey");
                 }
             }
@@ -119,7 +119,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_RoleFunctions_Roles", "Role")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_RoleFunctions_Roles", "Role")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMember()]
@@ -130,13 +130,13 @@ namespace DalreRen
                 // Returns the related Role only when it is already in the context or lazy loading
                 // fetches it; otherwise Value is null even though RoleId holds a value, and
                 // RolesReference.Load() brings the Role in explicitly.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role").Value;
             }
             // Setting Value adds or replaces the FK_RoleFunctions_Roles relationship through the
             // RelationshipManager; assigning null removes the tracked relationship.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role").Value = value;
             }
         }
         /// <summary>
@@ -144,14 +144,14 @@ namespace DalreRen
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Role> RolesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Role> RolesReference
         {
             get
             {
                 // Hands out the EntityReference itself, so callers can call Load, check IsLoaded
                 // or read EntityKey without touching Roles; Browsable(false) keeps it out of
                 // designer property grids.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role");
             }
             set
             {
@@ -161,7 +161,7 @@ namespace DalreRen
                 // DataMember.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Role>("SYVIVOModel.FK_RoleFunctions_Roles", "Role", value);
                 }
             }
         }
@@ -174,8 +174,8 @@ namespace DalreRen
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContract(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="SystemFunctionTypes")]
-    public class SystemFunctionTypes : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="SystemFunctionTypes")]
+    public class SystemFunctionTypes : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid SystemFunctionTypeId
         {
@@ -214,7 +214,7 @@ namespace DalreRen
                 if (_SystemFunctionTypeId != value)
                 {
                     ReportPropertyChanging("SystemFunctionTypeId");
-                    _SystemFunctionTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _SystemFunctionTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("SystemFunctionTypeId");
                 }
             }
@@ -226,7 +226,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String FunctionKey
         {
@@ -241,7 +241,7 @@ namespace DalreRen
                 ReportPropertyChanging("FunctionKey");
                 // Non-nullable: null throws ConstraintException before the field changes, leaving
                 // the previous key string.
-                _FunctionKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FunctionKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FunctionKey");
             }
         }
@@ -252,7 +252,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String Name
         {
@@ -265,7 +265,7 @@ namespace DalreRen
                 // Same pattern as FunctionKey: reported unconditionally, and null rejected by the
                 // false argument below.
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
             }
         }
@@ -276,7 +276,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String Description
         {
@@ -289,7 +289,7 @@ namespace DalreRen
                 // Description is required on this entity, unlike the nullable Description of
                 // TrashCan and UserGroup; an empty string passes, but null throws.
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Description");
             }
         }
@@ -302,11 +302,11 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupFunctions", "UserGroup")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupFunctions", "UserGroup")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<UserGroup> UserGroups
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<UserGroup> UserGroups
         {
             get
             {
@@ -314,7 +314,7 @@ namespace DalreRen
                 // is the other end of the same link, so adding a group here on a tracked entity
                 // also makes this function type appear in that group's SystemFunctionTypes. Call
                 // Load() first if the collection has not been loaded, or it may look empty.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserGroup>("SYVIVOModel.SystemGroupFunctions", "UserGroup");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserGroup>("SYVIVOModel.SystemGroupFunctions", "UserGroup");
             }
             set
             {
@@ -323,7 +323,7 @@ namespace DalreRen
                 // deserialized collection is reattached.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserGroup>("SYVIVOModel.SystemGroupFunctions", "UserGroup", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserGroup>("SYVIVOModel.SystemGroupFunctions", "UserGroup", value);
                 }
             }
         }
@@ -335,9 +335,9 @@ namespace DalreRen
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="TrashCan")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="TrashCan")]
     [global::System.Runtime.Serialization.DataContract(IsReference=true)]
-    public class TrashCan : global::System.Data.Objects.DataClasses.EntityObject
+    public class TrashCan : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid TrashCanId
         {
@@ -376,7 +376,7 @@ namespace DalreRen
                 if (_TrashCanId != value)
                 {
                     ReportPropertyChanging("TrashCanId");
-                    _TrashCanId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _TrashCanId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("TrashCanId");
                 }
             }
@@ -388,7 +388,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Int32 TrashCanSimpleId
         {
@@ -402,7 +402,7 @@ namespace DalreRen
                 // reassigned on a tracked entity and has no equality guard; any Int32 value is
                 // accepted.
                 ReportPropertyChanging("TrashCanSimpleId");
-                _TrashCanSimpleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TrashCanSimpleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TrashCanSimpleId");
             }
         }
@@ -413,7 +413,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid DeletedBy
         {
@@ -426,7 +426,7 @@ namespace DalreRen
                 // DeletedBy holds a bare Guid; no navigation property is bound to it, so related
                 // data must be joined on this value rather than reached through a reference.
                 ReportPropertyChanging("DeletedBy");
-                _DeletedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedBy");
             }
         }
@@ -437,7 +437,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.DateTime DeletedDate
         {
@@ -450,7 +450,7 @@ namespace DalreRen
                 // The DateTime is stored as given; this setter applies no time-zone conversion or
                 // rounding.
                 ReportPropertyChanging("DeletedDate");
-                _DeletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedDate");
             }
         }
@@ -461,7 +461,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String Name
         {
@@ -474,7 +474,7 @@ namespace DalreRen
                 ReportPropertyChanging("Name");
                 // Name is required: null throws ConstraintException, and an empty string is
                 // accepted.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
             }
         }
@@ -485,7 +485,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String Description
         {
@@ -498,7 +498,7 @@ namespace DalreRen
                 ReportPropertyChanging("Description");
                 // The true argument allows null, so clearing the description by assigning null is
                 // accepted, unlike Name above.
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Description");
             }
         }
@@ -511,18 +511,18 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_TrashCan", "Folder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_TrashCan", "Folder")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Folder> Folders
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Folder> Folders
         {
             get
             {
                 // Folders linked to this trash-can row through FK_Folders_TrashCan; a single
                 // TrashCan row can own many folders, and the collection shows only what is loaded
                 // or attached in the context.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Folder>("SYVIVOModel.FK_Folders_TrashCan", "Folder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Folder>("SYVIVOModel.FK_Folders_TrashCan", "Folder");
             }
             set
             {
@@ -530,7 +530,7 @@ namespace DalreRen
                 // through InitializeRelatedCollection.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Folder>("SYVIVOModel.FK_Folders_TrashCan", "Folder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Folder>("SYVIVOModel.FK_Folders_TrashCan", "Folder", value);
                 }
             }
         }
@@ -539,23 +539,23 @@ namespace DalreRen
         /// </summary>
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_TrashCan", "Page")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Pages_TrashCan", "Page")]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Page> Pages
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Page> Pages
         {
             get
             {
                 // Pages linked through FK_Pages_TrashCan work exactly like Folders: one TrashCan
                 // row can own many pages, and the two collections are independent, so a row may
                 // hold folders, pages, both or neither.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Page>("SYVIVOModel.FK_Pages_TrashCan", "Page");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Page>("SYVIVOModel.FK_Pages_TrashCan", "Page");
             }
             set
             {
                 // Null is ignored; a non-null collection is taken over by the RelationshipManager.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Page>("SYVIVOModel.FK_Pages_TrashCan", "Page", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Page>("SYVIVOModel.FK_Pages_TrashCan", "Page", value);
                 }
             }
         }
@@ -567,9 +567,9 @@ namespace DalreRen
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserAdresses")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserAdresses")]
     [global::System.Runtime.Serialization.DataContract(IsReference=true)]
-    public class UserAdresses : global::System.Data.Objects.DataClasses.EntityObject
+    public class UserAdresses : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid AddressId
         {
@@ -608,7 +608,7 @@ namespace DalreRen
                 if (_AddressId != value)
                 {
                     ReportPropertyChanging("AddressId");
-                    _AddressId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _AddressId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("AddressId");
                 }
             }
@@ -620,7 +620,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid UserId
         {
@@ -634,7 +634,7 @@ namespace DalreRen
                 if (_UserId != value)
                 {
                     ReportPropertyChanging("UserId");
-                    _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("UserId");
                 }
             }
@@ -646,7 +646,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String AddressTypeKey
         {
@@ -663,7 +663,7 @@ namespace DalreRen
                     ReportPropertyChanging("AddressTypeKey");
                     // Non-nullable key string: null throws ConstraintException before the field
                     // changes.
-                    _AddressTypeKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _AddressTypeKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     ReportPropertyChanged("AddressTypeKey");
                 }
             }
@@ -675,7 +675,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Int16 SortOrder
         {
@@ -689,7 +689,7 @@ namespace DalreRen
                 // through 32767; a caller casting from int without checking turns 40000 into
                 // -25536 (40000 - 65536).
                 ReportPropertyChanging("SortOrder");
-                _SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SortOrder");
             }
         }
@@ -702,7 +702,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_Addresses", "Addresses")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_Addresses", "Addresses")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMember()]
@@ -713,13 +713,13 @@ namespace DalreRen
                 // Returns the Addresses entity for FK_UserAdresses_Addresses only if it is in the
                 // context or lazily loaded; otherwise null, and AddressesReference.Load() fetches
                 // it.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses").Value;
             }
             // Assigning an Addresses instance replaces the tracked relationship; assigning null
             // removes it.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses").Value = value;
             }
         }
         /// <summary>
@@ -727,13 +727,13 @@ namespace DalreRen
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Addresses> AddressesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Addresses> AddressesReference
         {
             get
             {
                 // Exposes the EntityReference itself for Load, IsLoaded or EntityKey access
                 // without materialising the address.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses");
             }
             set
             {
@@ -741,7 +741,7 @@ namespace DalreRen
                 // InitializeRelatedReference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Addresses>("SYVIVOModel.FK_UserAdresses_Addresses", "Addresses", value);
                 }
             }
         }
@@ -749,7 +749,7 @@ namespace DalreRen
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_AddressTypes", "AddressType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_AddressTypes", "AddressType")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         public AddressType AddressTypes
@@ -758,11 +758,11 @@ namespace DalreRen
             {
                 // Same lookup pattern for FK_UserAdresses_AddressTypes; null when the AddressType
                 // is not loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType").Value = value;
             }
         }
         /// <summary>
@@ -770,13 +770,13 @@ namespace DalreRen
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AddressType> AddressTypesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AddressType> AddressTypesReference
         {
             get
             {
                 // The reference object for AddressTypes; Browsable(false) hides it from property
                 // grids, while DataMember still serializes it.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType");
             }
             set
             {
@@ -784,7 +784,7 @@ namespace DalreRen
                 // RelationshipManager.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AddressType>("SYVIVOModel.FK_UserAdresses_AddressTypes", "AddressType", value);
                 }
             }
         }
@@ -794,19 +794,19 @@ namespace DalreRen
         [global::System.Runtime.Serialization.DataMember()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_UserProfile", "UserProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_UserProfile", "UserProfile")]
         public UserProfile UserProfile
         {
             get
             {
                 // The UserProfile end of FK_UserAdresses_UserProfile; null until that profile is
                 // loaded or attached in the same context.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile").Value;
             }
             // Setting Value changes only the tracked relationship.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile").Value = value;
             }
         }
         /// <summary>
@@ -814,13 +814,13 @@ namespace DalreRen
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<UserProfile> UserProfileReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<UserProfile> UserProfileReference
         {
             get
             {
                 // Reference object for UserProfile, used to Load it or read its EntityKey without
                 // fetching the profile.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile");
             }
             set
             {
@@ -828,7 +828,7 @@ namespace DalreRen
                 // InitializeRelatedReference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<UserProfile>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserProfile", value);
                 }
             }
         }
@@ -841,8 +841,8 @@ namespace DalreRen
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContract(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserGroup")]
-    public class UserGroup : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserGroup")]
+    public class UserGroup : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
 
         /// <summary>
@@ -866,7 +866,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid UserGroupId
         {
@@ -882,7 +882,7 @@ namespace DalreRen
                 if (_UserGroupId != value)
                 {
                     ReportPropertyChanging("UserGroupId");
-                    _UserGroupId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _UserGroupId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("UserGroupId");
                 }
             }
@@ -894,7 +894,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Int32 SimpleId
         {
@@ -907,7 +907,7 @@ namespace DalreRen
                 // SimpleId is an Int32 column outside the key, so it is reported on every
                 // assignment, even of the same number.
                 ReportPropertyChanging("SimpleId");
-                _SimpleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SimpleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SimpleId");
             }
         }
@@ -918,7 +918,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String Name
         {
@@ -930,7 +930,7 @@ namespace DalreRen
             {
                 // Required: null throws ConstraintException, and an empty string passes.
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
             }
         }
@@ -941,7 +941,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String Description
         {
@@ -953,7 +953,7 @@ namespace DalreRen
             {
                 // Nullable: the true argument lets null through.
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Description");
             }
         }
@@ -964,7 +964,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.String ProviderKey
         {
@@ -977,7 +977,7 @@ namespace DalreRen
                 // ProviderKey is also nullable; the setter accepts null or any string and checks
                 // no format.
                 ReportPropertyChanging("ProviderKey");
-                _ProviderKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ProviderKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ProviderKey");
             }
         }
@@ -988,7 +988,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Boolean IsSystemGroup
         {
@@ -1001,7 +1001,7 @@ namespace DalreRen
                 // A Boolean cannot be null, so SetValidValue returns it unchanged; both
                 // notifications fire even when the value is unchanged.
                 ReportPropertyChanging("IsSystemGroup");
-                _IsSystemGroup = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsSystemGroup = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsSystemGroup");
             }
         }
@@ -1012,7 +1012,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Boolean IsSA
         {
@@ -1025,7 +1025,7 @@ namespace DalreRen
                 // Same as IsSystemGroup: reported on every assignment, with no validation beyond
                 // the Boolean type.
                 ReportPropertyChanging("IsSA");
-                _IsSA = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsSA = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsSA");
             }
         }
@@ -1038,18 +1038,18 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectGroupRoles_UserGroups", "ObjectGroupRole")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectGroupRoles_UserGroups", "ObjectGroupRole")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ObjectGroupRole> ObjectGroupRoles
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ObjectGroupRole> ObjectGroupRoles
         {
             get
             {
                 // ObjectGroupRole rows linked to this group through
                 // FK_ObjectGroupRoles_UserGroups; the getter returns the collection held by the
                 // RelationshipManager for this association, not a copy.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_UserGroups", "ObjectGroupRole");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_UserGroups", "ObjectGroupRole");
             }
             set
             {
@@ -1057,7 +1057,7 @@ namespace DalreRen
                 // InitializeRelatedCollection.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_UserGroups", "ObjectGroupRole", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ObjectGroupRole>("SYVIVOModel.FK_ObjectGroupRoles_UserGroups", "ObjectGroupRole", value);
                 }
             }
         }
@@ -1065,17 +1065,17 @@ namespace DalreRen
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnore()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupFunctions", "SystemFunctionTypes")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupFunctions", "SystemFunctionTypes")]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SystemFunctionTypes> SystemFunctionTypes
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SystemFunctionTypes> SystemFunctionTypes
         {
             get
             {
                 // The UserGroup end of the SystemGroupFunctions association whose other end is
                 // SystemFunctionTypes.UserGroups: a function type added here on a tracked group
                 // also lists this group in its UserGroups.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SystemFunctionTypes>("SYVIVOModel.SystemGroupFunctions", "SystemFunctionTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SystemFunctionTypes>("SYVIVOModel.SystemGroupFunctions", "SystemFunctionTypes");
             }
             set
             {
@@ -1083,25 +1083,25 @@ namespace DalreRen
                 // RelationshipManager.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SystemFunctionTypes>("SYVIVOModel.SystemGroupFunctions", "SystemFunctionTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SystemFunctionTypes>("SYVIVOModel.SystemGroupFunctions", "SystemFunctionTypes", value);
                 }
             }
         }
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupObjectFunctions", "ObjectFunctionTypes")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "SystemGroupObjectFunctions", "ObjectFunctionTypes")]
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ObjectFunctionTypes> ObjectFunctionTypes
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ObjectFunctionTypes> ObjectFunctionTypes
         {
             get
             {
                 // ObjectFunctionTypes linked through the SystemGroupObjectFunctions association,
                 // separate from SystemGroupFunctions above, so a group's system function types and
                 // object function types are tracked independently.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.SystemGroupObjectFunctions", "ObjectFunctionTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.SystemGroupObjectFunctions", "ObjectFunctionTypes");
             }
             set
             {
@@ -1109,7 +1109,7 @@ namespace DalreRen
                 // InitializeRelatedCollection.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.SystemGroupObjectFunctions", "ObjectFunctionTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ObjectFunctionTypes>("SYVIVOModel.SystemGroupObjectFunctions", "ObjectFunctionTypes", value);
                 }
             }
         }
@@ -1118,16 +1118,16 @@ namespace DalreRen
         /// </summary>
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "UserGroupUsers", "UserProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "UserGroupUsers", "UserProfile")]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<UserProfile> UserProfiles
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<UserProfile> UserProfiles
         {
             get
             {
                 // User profiles linked to this group through the UserGroupUsers association; the
                 // collection holds only profiles that are loaded or attached, so Load() is needed
                 // before counting members.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserProfile>("SYVIVOModel.UserGroupUsers", "UserProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserProfile>("SYVIVOModel.UserGroupUsers", "UserProfile");
             }
             set
             {
@@ -1135,7 +1135,7 @@ namespace DalreRen
                 // RelationshipManager.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserProfile>("SYVIVOModel.UserGroupUsers", "UserProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserProfile>("SYVIVOModel.UserGroupUsers", "UserProfile", value);
                 }
             }
         }

@@ -5,10 +5,10 @@ namespace DalreRen
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="SYVIVOModel", Name="Navigation")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="SYVIVOModel", Name="Navigation")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Navigation : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class Navigation : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -37,7 +37,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid NodeId
         {
@@ -57,7 +57,7 @@ namespace DalreRen
                 // SetValidValue for a Guid returns the value unchanged, so this line only stores
                 // it; the change is still reported on either side so the owning entity's tracker
                 // records it.
-                _NodeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _NodeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("NodeId");
                 // The Changed hook runs last, after the new value is stored and reported, so a
                 // partial implementation sees the final state.
@@ -71,7 +71,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NodeName
         {
@@ -86,7 +86,7 @@ namespace DalreRen
                 // Passing false marks NodeName as non-nullable, so assigning null throws a
                 // ConstraintException here, before the field changes and before
                 // ReportPropertyChanged runs.
-                _NodeName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _NodeName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("NodeName");
                 NodeNameChanged();
             }
@@ -98,7 +98,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NodeToolTip
         {
@@ -112,7 +112,7 @@ namespace DalreRen
                 ReportPropertyChanging("NodeToolTip");
                 // The false flag makes a null tooltip throw rather than be stored. Callers that
                 // lack a tooltip must pass an empty string, or the factory fails too.
-                _NodeToolTip = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _NodeToolTip = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("NodeToolTip");
                 NodeToolTipChanged();
             }
@@ -124,7 +124,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NodePath
         {
@@ -138,7 +138,7 @@ namespace DalreRen
                 ReportPropertyChanging("NodePath");
                 // NodePath accepts null because the flag is true, matching IsNullable=true on the
                 // attribute. Keep the two in step if the column's nullability changes.
-                _NodePath = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _NodePath = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("NodePath");
                 NodePathChanged();
             }
@@ -150,7 +150,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> NodeParentId
         {
@@ -164,7 +164,7 @@ namespace DalreRen
                 // from these rows has to decide for itself how to handle a node with no parent.
                 NodeParentIdChanging(value);
                 ReportPropertyChanging("NodeParentId");
-                _NodeParentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _NodeParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("NodeParentId");
                 NodeParentIdChanged();
             }
@@ -176,7 +176,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NodeNavUrl
         {
@@ -188,7 +188,7 @@ namespace DalreRen
             {
                 NodeNavUrlChanging(value);
                 ReportPropertyChanging("NodeNavUrl");
-                _NodeNavUrl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _NodeNavUrl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("NodeNavUrl");
                 NodeNavUrlChanged();
             }
@@ -200,7 +200,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NodeTarget
         {
@@ -212,7 +212,7 @@ namespace DalreRen
             {
                 NodeTargetChanging(value);
                 ReportPropertyChanging("NodeTarget");
-                _NodeTarget = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _NodeTarget = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("NodeTarget");
                 NodeTargetChanged();
             }
@@ -224,7 +224,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> NodeLevel
         {
@@ -238,7 +238,7 @@ namespace DalreRen
                 ReportPropertyChanging("NodeLevel");
                 // NodeLevel is nullable, so code that sorts or indents by level must handle null
                 // rather than assume zero.
-                _NodeLevel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _NodeLevel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("NodeLevel");
                 NodeLevelChanged();
             }
@@ -254,10 +254,10 @@ namespace DalreRen
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="SYVIVOModel", Name="Security_ObjectAndSystemFunction")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="SYVIVOModel", Name="Security_ObjectAndSystemFunction")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Security_ObjectAndSystemFunction : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class Security_ObjectAndSystemFunction : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -293,7 +293,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 SortOrder
         {
@@ -307,7 +307,7 @@ namespace DalreRen
                 // copied from this type into that one can overflow past 32767.
                 SortOrderChanging(value);
                 ReportPropertyChanging("SortOrder");
-                _SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SortOrder");
                 SortOrderChanged();
             }
@@ -319,7 +319,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ObjectType
         {
@@ -331,7 +331,7 @@ namespace DalreRen
             {
                 ObjectTypeChanging(value);
                 ReportPropertyChanging("ObjectType");
-                _ObjectType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ObjectType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ObjectType");
                 ObjectTypeChanged();
             }
@@ -343,7 +343,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ObjectTypeName
         {
@@ -355,7 +355,7 @@ namespace DalreRen
             {
                 ObjectTypeNameChanging(value);
                 ReportPropertyChanging("ObjectTypeName");
-                _ObjectTypeName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ObjectTypeName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("ObjectTypeName");
                 ObjectTypeNameChanged();
             }
@@ -367,7 +367,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FunctionId
         {
@@ -381,7 +381,7 @@ namespace DalreRen
                 // and it cannot be told apart from a deliberate empty id.
                 FunctionIdChanging(value);
                 ReportPropertyChanging("FunctionId");
-                _FunctionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FunctionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FunctionId");
                 FunctionIdChanged();
             }
@@ -393,7 +393,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FunctionKey
         {
@@ -407,7 +407,7 @@ namespace DalreRen
                 // consistent with each other; each simply stores what it is given.
                 FunctionKeyChanging(value);
                 ReportPropertyChanging("FunctionKey");
-                _FunctionKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FunctionKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FunctionKey");
                 FunctionKeyChanged();
             }
@@ -419,7 +419,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -431,7 +431,7 @@ namespace DalreRen
             {
                 NameChanging(value);
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 NameChanged();
             }
@@ -443,7 +443,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DESCRIPTION
         {
@@ -457,7 +457,7 @@ namespace DalreRen
                 ReportPropertyChanging("DESCRIPTION");
                 // DESCRIPTION is non-nullable, so a null here throws. The factory requires it even
                 // when a row has no text, which means an empty string must be supplied.
-                _DESCRIPTION = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _DESCRIPTION = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("DESCRIPTION");
                 DESCRIPTIONChanged();
             }
@@ -469,7 +469,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> HasFunction
         {
@@ -483,7 +483,7 @@ namespace DalreRen
                 ReportPropertyChanging("HasFunction");
                 // HasFunction is a three-state value: null is kept apart from false, so readers
                 // must not treat a missing value as "no function" unless they choose to.
-                _HasFunction = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _HasFunction = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("HasFunction");
                 HasFunctionChanged();
             }

@@ -7,7 +7,7 @@ namespace DalreRen
     /// reading a navigation property on a tracked entity can send another query to the database
     /// unless the data was loaded in advance.
     /// </summary>
-    public class SYVIVOEntities : System.Data.Objects.ObjectContext
+    public class SYVIVOEntities : System.Data.Entity.Core.Objects.ObjectContext
     {
         /// <summary>
         /// Reads the connection string named SYVIVOEntities from the application configuration.
@@ -36,7 +36,7 @@ namespace DalreRen
         /// Wraps an EntityConnection that already exists. Callers use this one when they need to
         /// choose or share the connection themselves.
         /// </summary>
-        public SYVIVOEntities(System.Data.EntityClient.EntityConnection connection)
+        public SYVIVOEntities(System.Data.Entity.Core.EntityClient.EntityConnection connection)
             : base(connection, "SYVIVOEntities")
         {
             ContextOptions.LazyLoadingEnabled = true;
@@ -46,7 +46,7 @@ namespace DalreRen
         /// Each set property creates its ObjectSet on first access and keeps it for the life of the
         /// context. Later reads return the same instance.
         /// </summary>
-        public System.Data.Objects.ObjectSet<AddressType> AddressTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<AddressType> AddressTypes
         {
             get
             {
@@ -59,9 +59,9 @@ namespace DalreRen
                 return _AddressTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<AddressType> _AddressTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<AddressType> _AddressTypes;
     
-        public System.Data.Objects.ObjectSet<DemoBusinessType> DemoBusinessTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<DemoBusinessType> DemoBusinessTypes
         {
             get
             {
@@ -72,9 +72,9 @@ namespace DalreRen
                 return _DemoBusinessTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<DemoBusinessType> _DemoBusinessTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<DemoBusinessType> _DemoBusinessTypes;
     
-        public System.Data.Objects.ObjectSet<DemoCompany> DemoCompanies
+        public System.Data.Entity.Core.Objects.ObjectSet<DemoCompany> DemoCompanies
         {
             get
             {
@@ -85,9 +85,9 @@ namespace DalreRen
                 return _DemoCompanies;
             }
         }
-        private System.Data.Objects.ObjectSet<DemoCompany> _DemoCompanies;
+        private System.Data.Entity.Core.Objects.ObjectSet<DemoCompany> _DemoCompanies;
     
-        public System.Data.Objects.ObjectSet<DemoEmployee> DemoEmployees
+        public System.Data.Entity.Core.Objects.ObjectSet<DemoEmployee> DemoEmployees
         {
             get
             {
@@ -98,13 +98,13 @@ namespace DalreRen
                 return _DemoEmployees;
             }
         }
-        private System.Data.Objects.ObjectSet<DemoEmployee> _DemoEmployees;
+        private System.Data.Entity.Core.Objects.ObjectSet<DemoEmployee> _DemoEmployees;
 
         /// <summary>
         /// The space inside the generic brackets has no effect. File here is the model's own entity
         /// type, not System.IO.File.
         /// </summary>
-        public System.Data.Objects.ObjectSet< File> Files
+        public System.Data.Entity.Core.Objects.ObjectSet< File> Files
         {
             get
             {
@@ -115,9 +115,9 @@ namespace DalreRen
                 return _Files;
             }
         }
-        private System.Data.Objects.ObjectSet< File> _Files;
+        private System.Data.Entity.Core.Objects.ObjectSet< File> _Files;
     
-        public System.Data.Objects.ObjectSet<FileType> FileTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<FileType> FileTypes
         {
             get
             {
@@ -128,9 +128,9 @@ namespace DalreRen
                 return _FileTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<FileType> _FileTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<FileType> _FileTypes;
     
-        public System.Data.Objects.ObjectSet<Folder> Folders
+        public System.Data.Entity.Core.Objects.ObjectSet<Folder> Folders
         {
             get
             {
@@ -141,9 +141,9 @@ namespace DalreRen
                 return _Folders;
             }
         }
-        private System.Data.Objects.ObjectSet<Folder> _Folders;
+        private System.Data.Entity.Core.Objects.ObjectSet<Folder> _Folders;
     
-        public System.Data.Objects.ObjectSet<PhoneNumberType> PhoneNumberTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<PhoneNumberType> PhoneNumberTypes
         {
             get
             {
@@ -154,9 +154,9 @@ namespace DalreRen
                 return _PhoneNumberTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<PhoneNumberType> _PhoneNumberTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<PhoneNumberType> _PhoneNumberTypes;
     
-        public System.Data.Objects.ObjectSet<Role> Roles
+        public System.Data.Entity.Core.Objects.ObjectSet<Role> Roles
         {
             get
             {
@@ -167,9 +167,9 @@ namespace DalreRen
                 return _Roles;
             }
         }
-        private System.Data.Objects.ObjectSet<Role> _Roles;
+        private System.Data.Entity.Core.Objects.ObjectSet<Role> _Roles;
     
-        public System.Data.Objects.ObjectSet<UserProfile> UserProfiles
+        public System.Data.Entity.Core.Objects.ObjectSet<UserProfile> UserProfiles
         {
             get
             {
@@ -180,9 +180,9 @@ namespace DalreRen
                 return _UserProfiles;
             }
         }
-        private System.Data.Objects.ObjectSet<UserProfile> _UserProfiles;
+        private System.Data.Entity.Core.Objects.ObjectSet<UserProfile> _UserProfiles;
     
-        public System.Data.Objects.ObjectSet<Addresses> Addresses
+        public System.Data.Entity.Core.Objects.ObjectSet<Addresses> Addresses
         {
             get
             {
@@ -193,9 +193,9 @@ namespace DalreRen
                 return _Addresses;
             }
         }
-        private System.Data.Objects.ObjectSet<Addresses> _Addresses;
+        private System.Data.Entity.Core.Objects.ObjectSet<Addresses> _Addresses;
     
-        public System.Data.Objects.ObjectSet<ObjectFunctionTypes> ObjectFunctionTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<ObjectFunctionTypes> ObjectFunctionTypes
         {
             get
             {
@@ -206,9 +206,9 @@ namespace DalreRen
                 return _ObjectFunctionTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<ObjectFunctionTypes> _ObjectFunctionTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<ObjectFunctionTypes> _ObjectFunctionTypes;
     
-        public System.Data.Objects.ObjectSet<ObjectTypes> ObjectTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<ObjectTypes> ObjectTypes
         {
             get
             {
@@ -219,9 +219,9 @@ namespace DalreRen
                 return _ObjectTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<ObjectTypes> _ObjectTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<ObjectTypes> _ObjectTypes;
     
-        public System.Data.Objects.ObjectSet<ObjectUserRoles> ObjectUserRoles
+        public System.Data.Entity.Core.Objects.ObjectSet<ObjectUserRoles> ObjectUserRoles
         {
             get
             {
@@ -232,9 +232,9 @@ namespace DalreRen
                 return _ObjectUserRoles;
             }
         }
-        private System.Data.Objects.ObjectSet<ObjectUserRoles> _ObjectUserRoles;
+        private System.Data.Entity.Core.Objects.ObjectSet<ObjectUserRoles> _ObjectUserRoles;
     
-        public System.Data.Objects.ObjectSet<RoleFunctions> RoleFunctions
+        public System.Data.Entity.Core.Objects.ObjectSet<RoleFunctions> RoleFunctions
         {
             get
             {
@@ -245,9 +245,9 @@ namespace DalreRen
                 return _RoleFunctions;
             }
         }
-        private System.Data.Objects.ObjectSet<RoleFunctions> _RoleFunctions;
+        private System.Data.Entity.Core.Objects.ObjectSet<RoleFunctions> _RoleFunctions;
     
-        public System.Data.Objects.ObjectSet<SystemFunctionTypes> SystemFunctionTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<SystemFunctionTypes> SystemFunctionTypes
         {
             get
             {
@@ -258,9 +258,9 @@ namespace DalreRen
                 return _SystemFunctionTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<SystemFunctionTypes> _SystemFunctionTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<SystemFunctionTypes> _SystemFunctionTypes;
     
-        public System.Data.Objects.ObjectSet<UserAdresses> UserAdresses
+        public System.Data.Entity.Core.Objects.ObjectSet<UserAdresses> UserAdresses
         {
             get
             {
@@ -271,9 +271,9 @@ namespace DalreRen
                 return _UserAdresses;
             }
         }
-        private System.Data.Objects.ObjectSet<UserAdresses> _UserAdresses;
+        private System.Data.Entity.Core.Objects.ObjectSet<UserAdresses> _UserAdresses;
     
-        public System.Data.Objects.ObjectSet<UserPhoneNumber> UserPhoneNumbers
+        public System.Data.Entity.Core.Objects.ObjectSet<UserPhoneNumber> UserPhoneNumbers
         {
             get
             {
@@ -284,9 +284,9 @@ namespace DalreRen
                 return _UserPhoneNumbers;
             }
         }
-        private System.Data.Objects.ObjectSet<UserPhoneNumber> _UserPhoneNumbers;
+        private System.Data.Entity.Core.Objects.ObjectSet<UserPhoneNumber> _UserPhoneNumbers;
     
-        public System.Data.Objects.ObjectSet<ObjectGroupRole> ObjectGroupRoles
+        public System.Data.Entity.Core.Objects.ObjectSet<ObjectGroupRole> ObjectGroupRoles
         {
             get
             {
@@ -297,9 +297,9 @@ namespace DalreRen
                 return _ObjectGroupRoles;
             }
         }
-        private System.Data.Objects.ObjectSet<ObjectGroupRole> _ObjectGroupRoles;
+        private System.Data.Entity.Core.Objects.ObjectSet<ObjectGroupRole> _ObjectGroupRoles;
     
-        public System.Data.Objects.ObjectSet<PageProperty> PageProperties
+        public System.Data.Entity.Core.Objects.ObjectSet<PageProperty> PageProperties
         {
             get
             {
@@ -310,9 +310,9 @@ namespace DalreRen
                 return _PageProperties;
             }
         }
-        private System.Data.Objects.ObjectSet<PageProperty> _PageProperties;
+        private System.Data.Entity.Core.Objects.ObjectSet<PageProperty> _PageProperties;
     
-        public System.Data.Objects.ObjectSet<PagePropertyType> PagePropertyTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<PagePropertyType> PagePropertyTypes
         {
             get
             {
@@ -323,9 +323,9 @@ namespace DalreRen
                 return _PagePropertyTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<PagePropertyType> _PagePropertyTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<PagePropertyType> _PagePropertyTypes;
     
-        public System.Data.Objects.ObjectSet<Page> Pages
+        public System.Data.Entity.Core.Objects.ObjectSet<Page> Pages
         {
             get
             {
@@ -336,9 +336,9 @@ namespace DalreRen
                 return _Pages;
             }
         }
-        private System.Data.Objects.ObjectSet<Page> _Pages;
+        private System.Data.Entity.Core.Objects.ObjectSet<Page> _Pages;
     
-        public System.Data.Objects.ObjectSet<PageType> PageTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<PageType> PageTypes
         {
             get
             {
@@ -349,9 +349,9 @@ namespace DalreRen
                 return _PageTypes;
             }
         }
-        private System.Data.Objects.ObjectSet<PageType> _PageTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<PageType> _PageTypes;
     
-        public System.Data.Objects.ObjectSet<UserGroup> UserGroups
+        public System.Data.Entity.Core.Objects.ObjectSet<UserGroup> UserGroups
         {
             get
             {
@@ -362,9 +362,9 @@ namespace DalreRen
                 return _UserGroups;
             }
         }
-        private System.Data.Objects.ObjectSet<UserGroup> _UserGroups;
+        private System.Data.Entity.Core.Objects.ObjectSet<UserGroup> _UserGroups;
 
-        public System.Data.Objects.ObjectSet<aspnet_Users> aspnet_Users
+        public System.Data.Entity.Core.Objects.ObjectSet<aspnet_Users> aspnet_Users
         {
             get
             {
@@ -375,9 +375,9 @@ namespace DalreRen
                 return _aspnet_Users;
             }
         }
-        private System.Data.Objects.ObjectSet<aspnet_Users> _aspnet_Users;
+        private System.Data.Entity.Core.Objects.ObjectSet<aspnet_Users> _aspnet_Users;
     
-        public System.Data.Objects.ObjectSet<FileVersionData> FileVersionDatas
+        public System.Data.Entity.Core.Objects.ObjectSet<FileVersionData> FileVersionDatas
         {
             get
             {
@@ -388,9 +388,9 @@ namespace DalreRen
                 return _FileVersionDatas;
             }
         }
-        private System.Data.Objects.ObjectSet<FileVersionData> _FileVersionDatas;
+        private System.Data.Entity.Core.Objects.ObjectSet<FileVersionData> _FileVersionDatas;
     
-        public System.Data.Objects.ObjectSet<FileVersion> FileVersions
+        public System.Data.Entity.Core.Objects.ObjectSet<FileVersion> FileVersions
         {
             get
             {
@@ -401,9 +401,9 @@ namespace DalreRen
                 return _FileVersions;
             }
         }
-        private System.Data.Objects.ObjectSet<FileVersion> _FileVersions;
+        private System.Data.Entity.Core.Objects.ObjectSet<FileVersion> _FileVersions;
     
-        public System.Data.Objects.ObjectSet<TrashCan> TrashCans
+        public System.Data.Entity.Core.Objects.ObjectSet<TrashCan> TrashCans
         {
             get
             {
@@ -414,9 +414,9 @@ namespace DalreRen
                 return _TrashCans;
             }
         }
-        private System.Data.Objects.ObjectSet<TrashCan> _TrashCans;
+        private System.Data.Entity.Core.Objects.ObjectSet<TrashCan> _TrashCans;
     
-        public System.Data.Objects.ObjectSet<ProjectMember> ProjectMembers
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectMember> ProjectMembers
         {
             get
             {
@@ -427,9 +427,9 @@ namespace DalreRen
                 return _ProjectMembers;
             }
         }
-        private System.Data.Objects.ObjectSet<ProjectMember> _ProjectMembers;
+        private System.Data.Entity.Core.Objects.ObjectSet<ProjectMember> _ProjectMembers;
     
-        public System.Data.Objects.ObjectSet<Project> Projects
+        public System.Data.Entity.Core.Objects.ObjectSet<Project> Projects
         {
             get
             {
@@ -440,9 +440,9 @@ namespace DalreRen
                 return _Projects;
             }
         }
-        private System.Data.Objects.ObjectSet<Project> _Projects;
+        private System.Data.Entity.Core.Objects.ObjectSet<Project> _Projects;
     
-        public System.Data.Objects.ObjectSet<ProjectTask> ProjectTasks
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectTask> ProjectTasks
         {
             get
             {
@@ -453,9 +453,9 @@ namespace DalreRen
                 return _ProjectTasks;
             }
         }
-        private System.Data.Objects.ObjectSet<ProjectTask> _ProjectTasks;
+        private System.Data.Entity.Core.Objects.ObjectSet<ProjectTask> _ProjectTasks;
     
-        public System.Data.Objects.ObjectSet<Customer> Customers
+        public System.Data.Entity.Core.Objects.ObjectSet<Customer> Customers
         {
             get
             {
@@ -466,7 +466,7 @@ namespace DalreRen
                 return _Customers;
             }
         }
-        private System.Data.Objects.ObjectSet<Customer> _Customers;
+        private System.Data.Entity.Core.Objects.ObjectSet<Customer> _Customers;
 
         /// <summary>
         /// The AddTo methods register a new entity in the named set with state Added. Nothing is
@@ -640,10 +640,10 @@ namespace DalreRen
         /// Calls the stored procedure mapped as Security_GetObjectRoles and returns rows as
         /// Security_ObjectRole. The ObjectResult can be enumerated only once.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Security_ObjectRole> Security_GetObjectRoles(Nullable<global::System.Guid> objectId, string objectType)
+        public System.Data.Entity.Core.Objects.ObjectResult<Security_ObjectRole> Security_GetObjectRoles(Nullable<global::System.Guid> objectId, string objectType)
         {
 
-            System.Data.Objects.ObjectParameter ObjectIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter ObjectIdParameter;
 
 
             // Every wrapper below follows the same pattern. A value is passed when one is present.
@@ -652,7 +652,7 @@ namespace DalreRen
             if (objectId.HasValue)
             {
 
-                ObjectIdParameter = new System.Data.Objects.ObjectParameter("ObjectId", objectId);
+                ObjectIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectId", objectId);
 
             }
 
@@ -661,25 +661,25 @@ namespace DalreRen
 
                 // Passing the type, not a value, keeps the parameter typed as Guid even though it
                 // carries no value.
-                ObjectIdParameter = new System.Data.Objects.ObjectParameter("ObjectId", typeof(global::System.Guid));
+                ObjectIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectId", typeof(global::System.Guid));
 
             }
 
 
-            System.Data.Objects.ObjectParameter ObjectTypeParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter ObjectTypeParameter;
 
 
             if (objectType != null)
             {
 
-                ObjectTypeParameter = new System.Data.Objects.ObjectParameter("ObjectType", objectType);
+                ObjectTypeParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectType", objectType);
 
             }
 
             else
             {
 
-                ObjectTypeParameter = new System.Data.Objects.ObjectParameter("ObjectType", typeof(string));
+                ObjectTypeParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectType", typeof(string));
 
             }
 
@@ -694,77 +694,77 @@ namespace DalreRen
         /// nullable Booleans. Callers have to read the first element themselves and decide how to
         /// treat an empty sequence or a null value.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Nullable<global::System.Boolean>> Security_HasFunction(Nullable<global::System.Guid> userId, Nullable<global::System.Guid> objectId, string objectType, string functionKey)
+        public System.Data.Entity.Core.Objects.ObjectResult<Nullable<global::System.Boolean>> Security_HasFunction(Nullable<global::System.Guid> userId, Nullable<global::System.Guid> objectId, string objectType, string functionKey)
         {
 
-            System.Data.Objects.ObjectParameter UserIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter UserIdParameter;
 
 
             if (userId.HasValue)
             {
 
-                UserIdParameter = new System.Data.Objects.ObjectParameter("UserId", userId);
+                UserIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId);
 
             }
 
             else
             {
 
-                UserIdParameter = new System.Data.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
+                UserIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
 
             }
 
 
-            System.Data.Objects.ObjectParameter ObjectIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter ObjectIdParameter;
 
 
             if (objectId.HasValue)
             {
 
-                ObjectIdParameter = new System.Data.Objects.ObjectParameter("ObjectId", objectId);
+                ObjectIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectId", objectId);
 
             }
 
             else
             {
 
-                ObjectIdParameter = new System.Data.Objects.ObjectParameter("ObjectId", typeof(global::System.Guid));
+                ObjectIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectId", typeof(global::System.Guid));
 
             }
 
 
-            System.Data.Objects.ObjectParameter ObjectTypeParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter ObjectTypeParameter;
 
 
             if (objectType != null)
             {
 
-                ObjectTypeParameter = new System.Data.Objects.ObjectParameter("ObjectType", objectType);
+                ObjectTypeParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectType", objectType);
 
             }
 
             else
             {
 
-                ObjectTypeParameter = new System.Data.Objects.ObjectParameter("ObjectType", typeof(string));
+                ObjectTypeParameter = new System.Data.Entity.Core.Objects.ObjectParameter("ObjectType", typeof(string));
 
             }
 
 
-            System.Data.Objects.ObjectParameter FunctionKeyParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter FunctionKeyParameter;
 
 
             if (functionKey != null)
             {
 
-                FunctionKeyParameter = new System.Data.Objects.ObjectParameter("FunctionKey", functionKey);
+                FunctionKeyParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FunctionKey", functionKey);
 
             }
 
             else
             {
 
-                FunctionKeyParameter = new System.Data.Objects.ObjectParameter("FunctionKey", typeof(string));
+                FunctionKeyParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FunctionKey", typeof(string));
 
             }
 
@@ -778,23 +778,23 @@ namespace DalreRen
         /// Calls the stored procedure mapped as Security_UserIsSA with one user id. The result has
         /// the same nullable, sequence-shaped Boolean form as Security_HasFunction.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Nullable<global::System.Boolean>> Security_UserIsSA(Nullable<global::System.Guid> userId)
+        public System.Data.Entity.Core.Objects.ObjectResult<Nullable<global::System.Boolean>> Security_UserIsSA(Nullable<global::System.Guid> userId)
         {
 
-            System.Data.Objects.ObjectParameter UserIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter UserIdParameter;
 
 
             if (userId.HasValue)
             {
 
-                UserIdParameter = new System.Data.Objects.ObjectParameter("UserId", userId);
+                UserIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId);
 
             }
 
             else
             {
 
-                UserIdParameter = new System.Data.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
+                UserIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
 
             }
 
@@ -807,23 +807,23 @@ namespace DalreRen
         /// Calls the stored procedure mapped as Security_GetUserSystemFunctions and returns rows as
         /// Security_UserSystemFunction.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Security_UserSystemFunction> Security_GetUserSystemFunctions(Nullable<global::System.Guid> userId)
+        public System.Data.Entity.Core.Objects.ObjectResult<Security_UserSystemFunction> Security_GetUserSystemFunctions(Nullable<global::System.Guid> userId)
         {
 
-            System.Data.Objects.ObjectParameter UserIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter UserIdParameter;
 
 
             if (userId.HasValue)
             {
 
-                UserIdParameter = new System.Data.Objects.ObjectParameter("UserId", userId);
+                UserIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId);
 
             }
 
             else
             {
 
-                UserIdParameter = new System.Data.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
+                UserIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
 
             }
     
@@ -837,41 +837,41 @@ namespace DalreRen
         /// Calls the stored procedure mapped as Security_HasSystemFunction with a user id and a
         /// function key. Each argument that is null is sent as a database NULL.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Nullable<global::System.Boolean>> Security_HasSystemFunction(Nullable<global::System.Guid> userId, string functionKey)
+        public System.Data.Entity.Core.Objects.ObjectResult<Nullable<global::System.Boolean>> Security_HasSystemFunction(Nullable<global::System.Guid> userId, string functionKey)
         {
 
-            System.Data.Objects.ObjectParameter userIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter userIdParameter;
 
 
             if (userId.HasValue)
             {
 
-                userIdParameter = new System.Data.Objects.ObjectParameter("UserId", userId);
+                userIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId);
 
             }
 
             else
             {
 
-                userIdParameter = new System.Data.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
+                userIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
 
             }
 
 
-            System.Data.Objects.ObjectParameter FunctionKeyParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter FunctionKeyParameter;
 
 
             if (functionKey != null)
             {
 
-                FunctionKeyParameter = new System.Data.Objects.ObjectParameter("FunctionKey", functionKey);
+                FunctionKeyParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FunctionKey", functionKey);
 
             }
 
             else
             {
 
-                FunctionKeyParameter = new System.Data.Objects.ObjectParameter("FunctionKey", typeof(string));
+                FunctionKeyParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FunctionKey", typeof(string));
 
             }
 
@@ -884,23 +884,23 @@ namespace DalreRen
         /// Calls the stored procedure mapped as Security_GetObjectAndSystemFunctions, keyed by a
         /// group id passed as CheckGroupId.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Security_ObjectAndSystemFunction> Security_GetObjectAndSystemFunctions(Nullable<global::System.Guid> checkGroupId)
+        public System.Data.Entity.Core.Objects.ObjectResult<Security_ObjectAndSystemFunction> Security_GetObjectAndSystemFunctions(Nullable<global::System.Guid> checkGroupId)
         {
 
-            System.Data.Objects.ObjectParameter CheckGroupIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter CheckGroupIdParameter;
 
 
             if (checkGroupId.HasValue)
             {
 
-                CheckGroupIdParameter = new System.Data.Objects.ObjectParameter("CheckGroupId", checkGroupId);
+                CheckGroupIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("CheckGroupId", checkGroupId);
 
             }
 
             else
             {
 
-                CheckGroupIdParameter = new System.Data.Objects.ObjectParameter("CheckGroupId", typeof(global::System.Guid));
+                CheckGroupIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("CheckGroupId", typeof(global::System.Guid));
 
             }
 
@@ -915,77 +915,77 @@ namespace DalreRen
         /// order. The procedure reads parameters by name, so the order matters only for
         /// readability, but the names must match the model.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Navigation> Folder_GetNavTree(Nullable<global::System.Guid> rootId, Nullable<global::System.Boolean> onlyFunctionRootFolders, Nullable<global::System.Guid> userId, string functionKey)
+        public System.Data.Entity.Core.Objects.ObjectResult<Navigation> Folder_GetNavTree(Nullable<global::System.Guid> rootId, Nullable<global::System.Boolean> onlyFunctionRootFolders, Nullable<global::System.Guid> userId, string functionKey)
         {
 
-            System.Data.Objects.ObjectParameter rootIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter rootIdParameter;
 
 
             if (rootId.HasValue)
             {
 
-                rootIdParameter = new System.Data.Objects.ObjectParameter("RootId", rootId);
+                rootIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("RootId", rootId);
 
             }
 
             else
             {
 
-                rootIdParameter = new System.Data.Objects.ObjectParameter("RootId", typeof(global::System.Guid));
+                rootIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("RootId", typeof(global::System.Guid));
 
             }
 
 
-            System.Data.Objects.ObjectParameter OnlyFunctionRootFoldersParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter OnlyFunctionRootFoldersParameter;
 
 
             if (onlyFunctionRootFolders.HasValue)
             {
 
-                OnlyFunctionRootFoldersParameter = new System.Data.Objects.ObjectParameter("OnlyFunctionRootFolders", onlyFunctionRootFolders);
+                OnlyFunctionRootFoldersParameter = new System.Data.Entity.Core.Objects.ObjectParameter("OnlyFunctionRootFolders", onlyFunctionRootFolders);
 
             }
 
             else
             {
 
-                OnlyFunctionRootFoldersParameter = new System.Data.Objects.ObjectParameter("OnlyFunctionRootFolders", typeof(global::System.Boolean));
+                OnlyFunctionRootFoldersParameter = new System.Data.Entity.Core.Objects.ObjectParameter("OnlyFunctionRootFolders", typeof(global::System.Boolean));
 
             }
 
 
-            System.Data.Objects.ObjectParameter userIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter userIdParameter;
 
 
             if (userId.HasValue)
             {
 
-                userIdParameter = new System.Data.Objects.ObjectParameter("UserId", userId);
+                userIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId);
 
             }
 
             else
             {
 
-                userIdParameter = new System.Data.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
+                userIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(global::System.Guid));
 
             }
 
 
-            System.Data.Objects.ObjectParameter functionKeyParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter functionKeyParameter;
 
 
             if (functionKey != null)
             {
 
-                functionKeyParameter = new System.Data.Objects.ObjectParameter("FunctionKey", functionKey);
+                functionKeyParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FunctionKey", functionKey);
 
             }
 
             else
             {
 
-                functionKeyParameter = new System.Data.Objects.ObjectParameter("FunctionKey", typeof(string));
+                functionKeyParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FunctionKey", typeof(string));
 
             }
 
@@ -998,41 +998,41 @@ namespace DalreRen
         /// Same as Folder_GetNavTree but without the user and function key parameters. It calls the
         /// Folder_GetFullNavTree procedure.
         /// </summary>
-        public System.Data.Objects.ObjectResult<Navigation> Folder_GetFullNavTree(Nullable<global::System.Guid> rootId, Nullable<global::System.Boolean> onlyFunctionRootFolders)
+        public System.Data.Entity.Core.Objects.ObjectResult<Navigation> Folder_GetFullNavTree(Nullable<global::System.Guid> rootId, Nullable<global::System.Boolean> onlyFunctionRootFolders)
         {
 
-            System.Data.Objects.ObjectParameter rootIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter rootIdParameter;
 
 
             if (rootId.HasValue)
             {
 
-                rootIdParameter = new System.Data.Objects.ObjectParameter("RootId", rootId);
+                rootIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("RootId", rootId);
 
             }
 
             else
             {
 
-                rootIdParameter = new System.Data.Objects.ObjectParameter("RootId", typeof(global::System.Guid));
+                rootIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("RootId", typeof(global::System.Guid));
 
             }
 
 
-            System.Data.Objects.ObjectParameter OnlyFunctionRootFoldersParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter OnlyFunctionRootFoldersParameter;
 
 
             if (onlyFunctionRootFolders.HasValue)
             {
 
-                OnlyFunctionRootFoldersParameter = new System.Data.Objects.ObjectParameter("OnlyFunctionRootFolders", onlyFunctionRootFolders);
+                OnlyFunctionRootFoldersParameter = new System.Data.Entity.Core.Objects.ObjectParameter("OnlyFunctionRootFolders", onlyFunctionRootFolders);
 
             }
 
             else
             {
 
-                OnlyFunctionRootFoldersParameter = new System.Data.Objects.ObjectParameter("OnlyFunctionRootFolders", typeof(global::System.Boolean));
+                OnlyFunctionRootFoldersParameter = new System.Data.Entity.Core.Objects.ObjectParameter("OnlyFunctionRootFolders", typeof(global::System.Boolean));
 
             }
 
@@ -1048,7 +1048,7 @@ namespace DalreRen
         public int Folder_ReplacePath(string oldPath, string newPath)
         {
 
-            System.Data.Objects.ObjectParameter oldPathParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter oldPathParameter;
 
 
             if (oldPath != null)
@@ -1057,32 +1057,32 @@ namespace DalreRen
                 // The parameter names here are lower-case "oldPath" and "newPath", unlike the
                 // other wrappers. They must stay exactly as they are declared in the function
                 // import.
-                oldPathParameter = new System.Data.Objects.ObjectParameter("oldPath", oldPath);
+                oldPathParameter = new System.Data.Entity.Core.Objects.ObjectParameter("oldPath", oldPath);
 
             }
 
             else
             {
 
-                oldPathParameter = new System.Data.Objects.ObjectParameter("oldPath", typeof(string));
+                oldPathParameter = new System.Data.Entity.Core.Objects.ObjectParameter("oldPath", typeof(string));
 
             }
 
 
-            System.Data.Objects.ObjectParameter newPathParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter newPathParameter;
 
 
             if (newPath != null)
             {
 
-                newPathParameter = new System.Data.Objects.ObjectParameter("newPath", newPath);
+                newPathParameter = new System.Data.Entity.Core.Objects.ObjectParameter("newPath", newPath);
 
             }
 
             else
             {
 
-                newPathParameter = new System.Data.Objects.ObjectParameter("newPath", typeof(string));
+                newPathParameter = new System.Data.Entity.Core.Objects.ObjectParameter("newPath", typeof(string));
 
             }
 
@@ -1096,23 +1096,23 @@ namespace DalreRen
         /// function import name in the model. Returned File entities are attached with the default
         /// merge option.
         /// </summary>
-        public System.Data.Objects.ObjectResult< File> File_GetInfoNoSream(Nullable<global::System.Guid> fileId)
+        public System.Data.Entity.Core.Objects.ObjectResult< File> File_GetInfoNoSream(Nullable<global::System.Guid> fileId)
         {
 
-            System.Data.Objects.ObjectParameter fileIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter fileIdParameter;
 
 
             if (fileId.HasValue)
             {
 
-                fileIdParameter = new System.Data.Objects.ObjectParameter("FileId", fileId);
+                fileIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FileId", fileId);
 
             }
 
             else
             {
 
-                fileIdParameter = new System.Data.Objects.ObjectParameter("FileId", typeof(global::System.Guid));
+                fileIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FileId", typeof(global::System.Guid));
 
             }
 
@@ -1125,23 +1125,23 @@ namespace DalreRen
         /// This overload lets the caller choose how the returned File rows merge with entities the
         /// context already tracks. For example, NoTracking returns detached objects.
         /// </summary>
-        public System.Data.Objects.ObjectResult< File> File_GetInfoNoSream(Nullable<global::System.Guid> fileId, System.Data.Objects.MergeOption mergeOption)
+        public System.Data.Entity.Core.Objects.ObjectResult< File> File_GetInfoNoSream(Nullable<global::System.Guid> fileId, System.Data.Entity.Core.Objects.MergeOption mergeOption)
         {
 
-            System.Data.Objects.ObjectParameter fileIdParameter;
+            System.Data.Entity.Core.Objects.ObjectParameter fileIdParameter;
 
 
             if (fileId.HasValue)
             {
 
-                fileIdParameter = new System.Data.Objects.ObjectParameter("FileId", fileId);
+                fileIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FileId", fileId);
 
             }
 
             else
             {
 
-                fileIdParameter = new System.Data.Objects.ObjectParameter("FileId", typeof(global::System.Guid));
+                fileIdParameter = new System.Data.Entity.Core.Objects.ObjectParameter("FileId", typeof(global::System.Guid));
 
             }
     

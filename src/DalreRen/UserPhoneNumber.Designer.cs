@@ -7,10 +7,10 @@ namespace DalreRen
     /// UserId
     /// PhoneNumberTypeKey
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserPhoneNumber")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserPhoneNumber")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class UserPhoneNumber : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class UserPhoneNumber : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -38,7 +38,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UserId
         {
@@ -52,7 +52,7 @@ namespace DalreRen
                 {
                     UserIdChanging(value);
                     ReportPropertyChanging("UserId");
-                    _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("UserId");
                     UserIdChanged();
                 }
@@ -65,7 +65,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PhoneNumberTypeKey
         {
@@ -79,7 +79,7 @@ namespace DalreRen
                 {
                     PhoneNumberTypeKeyChanging(value);
                     ReportPropertyChanging("PhoneNumberTypeKey");
-                    _PhoneNumberTypeKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _PhoneNumberTypeKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     ReportPropertyChanged("PhoneNumberTypeKey");
                     PhoneNumberTypeKeyChanged();
                 }
@@ -92,7 +92,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Number
         {
@@ -104,7 +104,7 @@ namespace DalreRen
             {
                 NumberChanging(value);
                 ReportPropertyChanging("Number");
-                _Number = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Number = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Number");
                 NumberChanged();
             }
@@ -116,7 +116,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int16 SortOrder
         {
@@ -128,7 +128,7 @@ namespace DalreRen
             {
                 SortOrderChanging(value);
                 ReportPropertyChanging("SortOrder");
-                _SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SortOrder");
                 SortOrderChanged();
             }
@@ -145,7 +145,7 @@ namespace DalreRen
         /// <summary>
         /// The FK_UserPhoneNumbers_PhoneNumberTypes association between this UserPhoneNumber and a related UserPhoneNumber instance (the current instance).
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -153,11 +153,11 @@ namespace DalreRen
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType").Value = value;
             }
         }
 
@@ -167,17 +167,17 @@ namespace DalreRen
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<PhoneNumberType> PhoneNumberTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PhoneNumberType> PhoneNumberTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PhoneNumberType>("SYVIVOModel.FK_UserPhoneNumbers_PhoneNumberTypes", "PhoneNumberType", value);
                 }
             }
         }
@@ -185,7 +185,7 @@ namespace DalreRen
         /// <summary>
         /// The FK_UserPhoneNumbers_UserProfile association between this UserPhoneNumber and a related UserPhoneNumber instance (the current instance).
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_UserProfile", "UserProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_UserProfile", "UserProfile")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -193,11 +193,11 @@ namespace DalreRen
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile").Value = value;
             }
         }
 
@@ -207,17 +207,17 @@ namespace DalreRen
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<UserProfile> UserProfileReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<UserProfile> UserProfileReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<UserProfile>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserProfile", value);
                 }
             }
         }

@@ -8,10 +8,10 @@ namespace DalreRen
     /// <KeyProperties>
     /// UserId
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserProfile")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="SYVIVOModel", Name="UserProfile")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class UserProfile : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class UserProfile : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -39,7 +39,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UserId
         {
@@ -53,7 +53,7 @@ namespace DalreRen
                 {
                     UserIdChanging(value);
                     ReportPropertyChanging("UserId");
-                    _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("UserId");
                     UserIdChanged();
                 }
@@ -66,7 +66,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FirstName
         {
@@ -78,7 +78,7 @@ namespace DalreRen
             {
                 FirstNameChanging(value);
                 ReportPropertyChanging("FirstName");
-                _FirstName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FirstName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FirstName");
                 FirstNameChanged();
             }
@@ -90,7 +90,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LastName
         {
@@ -102,7 +102,7 @@ namespace DalreRen
             {
                 LastNameChanging(value);
                 ReportPropertyChanging("LastName");
-                _LastName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _LastName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("LastName");
                 LastNameChanged();
             }
@@ -114,7 +114,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 UserSimpleId
         {
@@ -126,7 +126,7 @@ namespace DalreRen
             {
                 UserSimpleIdChanging(value);
                 ReportPropertyChanging("UserSimpleId");
-                _UserSimpleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UserSimpleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UserSimpleId");
                 UserSimpleIdChanged();
             }
@@ -138,7 +138,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> RootFolderId
         {
@@ -150,7 +150,7 @@ namespace DalreRen
             {
                 RootFolderIdChanging(value);
                 ReportPropertyChanging("RootFolderId");
-                _RootFolderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _RootFolderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("RootFolderId");
                 RootFolderIdChanged();
             }
@@ -162,7 +162,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> ProfileImage
         {
@@ -174,7 +174,7 @@ namespace DalreRen
             {
                 ProfileImageChanging(value);
                 ReportPropertyChanging("ProfileImage");
-                _ProfileImage = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProfileImage = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProfileImage");
                 ProfileImageChanged();
             }
@@ -186,7 +186,7 @@ namespace DalreRen
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> AspNetUserId
         {
@@ -198,7 +198,7 @@ namespace DalreRen
             {
                 AspNetUserIdChanging(value);
                 ReportPropertyChanging("AspNetUserId");
-                _AspNetUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _AspNetUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("AspNetUserId");
                 AspNetUserIdChanged();
             }
@@ -215,7 +215,7 @@ namespace DalreRen
         /// <summary>
         /// The FK_UserProfile_Files association between this UserProfile and a related UserProfile instance (the current instance).
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Files", "Files")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Files", "Files")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -223,11 +223,11 @@ namespace DalreRen
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files").Value = value;
             }
         }
 
@@ -237,17 +237,17 @@ namespace DalreRen
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::DalreRen.File> FileReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::DalreRen.File> FileReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::DalreRen.File>("SYVIVOModel.FK_UserProfile_Files", "Files", value);
                 }
             }
         }
@@ -255,7 +255,7 @@ namespace DalreRen
         /// <summary>
         /// The FK_UserProfile_Folders association between this UserProfile and a related UserProfile instance (the current instance).
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Folders", "Folders")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_Folders", "Folders")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -263,11 +263,11 @@ namespace DalreRen
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders").Value = value;
             }
         }
 
@@ -277,17 +277,17 @@ namespace DalreRen
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Folder> FolderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Folder> FolderReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Folder>("SYVIVOModel.FK_UserProfile_Folders", "Folders", value);
                 }
             }
         }
@@ -295,21 +295,21 @@ namespace DalreRen
         /// <summary>
         /// There are no comments for ObjectUserRoles in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectUserRoles_UserProfile", "ObjectUserRoles")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ObjectUserRoles_UserProfile", "ObjectUserRoles")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ObjectUserRoles> ObjectUserRoles
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ObjectUserRoles> ObjectUserRoles
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_UserProfile", "ObjectUserRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_UserProfile", "ObjectUserRoles");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_UserProfile", "ObjectUserRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ObjectUserRoles>("SYVIVOModel.FK_ObjectUserRoles_UserProfile", "ObjectUserRoles", value);
                 }
             }
         }
@@ -317,21 +317,21 @@ namespace DalreRen
         /// <summary>
         /// There are no comments for UserAdresses in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_UserProfile", "UserAdresses")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserAdresses_UserProfile", "UserAdresses")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<UserAdresses> UserAdresses
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<UserAdresses> UserAdresses
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserAdresses>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserAdresses");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserAdresses>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserAdresses");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserAdresses>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserAdresses", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserAdresses>("SYVIVOModel.FK_UserAdresses_UserProfile", "UserAdresses", value);
                 }
             }
         }
@@ -339,21 +339,21 @@ namespace DalreRen
         /// <summary>
         /// There are no comments for UserPhoneNumber in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_UserProfile", "UserPhoneNumber")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserPhoneNumbers_UserProfile", "UserPhoneNumber")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<UserPhoneNumber> UserPhoneNumbers
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<UserPhoneNumber> UserPhoneNumbers
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserPhoneNumber");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserPhoneNumber");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserPhoneNumber", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserPhoneNumber>("SYVIVOModel.FK_UserPhoneNumbers_UserProfile", "UserPhoneNumber", value);
                 }
             }
         }
@@ -361,21 +361,21 @@ namespace DalreRen
         /// <summary>
         /// There are no comments for UserGroup in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "UserGroupUsers", "UserGroup")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "UserGroupUsers", "UserGroup")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<UserGroup> UserGroups
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<UserGroup> UserGroups
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserGroup>("SYVIVOModel.UserGroupUsers", "UserGroup");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<UserGroup>("SYVIVOModel.UserGroupUsers", "UserGroup");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserGroup>("SYVIVOModel.UserGroupUsers", "UserGroup", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<UserGroup>("SYVIVOModel.UserGroupUsers", "UserGroup", value);
                 }
             }
         }
@@ -383,7 +383,7 @@ namespace DalreRen
         /// <summary>
         /// The FK_UserProfile_aspnet_Users association between this UserProfile and a related UserProfile instance (the current instance).
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_aspnet_Users", "aspnet_Users")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_UserProfile_aspnet_Users", "aspnet_Users")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -391,11 +391,11 @@ namespace DalreRen
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users").Value = value;
             }
         }
 
@@ -405,17 +405,17 @@ namespace DalreRen
 
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<aspnet_Users> aspnet_UsersReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<aspnet_Users> aspnet_UsersReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<aspnet_Users>("SYVIVOModel.FK_UserProfile_aspnet_Users", "aspnet_Users", value);
                 }
             }
         }
@@ -424,21 +424,21 @@ namespace DalreRen
         /// <summary>
         /// There are no comments for Folder in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_UserProfile", "Folder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_Folders_UserProfile", "Folder")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Folder> Folders
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Folder> Folders
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Folder>("SYVIVOModel.FK_Folders_UserProfile", "Folder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Folder>("SYVIVOModel.FK_Folders_UserProfile", "Folder");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Folder>("SYVIVOModel.FK_Folders_UserProfile", "Folder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Folder>("SYVIVOModel.FK_Folders_UserProfile", "Folder", value);
                 }
             }
         }
@@ -446,21 +446,21 @@ namespace DalreRen
         /// <summary>
         /// There are no comments for ProjectMembers in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_UserProfile", "ProjectMember")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("SYVIVOModel", "FK_ProjectMembers_UserProfile", "ProjectMember")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ProjectMember> ProjectMembers
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ProjectMember> ProjectMembers
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_UserProfile", "ProjectMember");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_UserProfile", "ProjectMember");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_UserProfile", "ProjectMember", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ProjectMember>("SYVIVOModel.FK_ProjectMembers_UserProfile", "ProjectMember", value);
                 }
             }
         }

@@ -8,7 +8,8 @@ namespace SYVIVO
     {
         private void Application_Start(object sender, EventArgs e)
         {
-            
+            DalreRen.MySqlCharsetPatch.Apply();
+            SYVIVO.BL.MonoWebFormsPatch.Apply();
         }
 
         private void Application_End(object sender, EventArgs e)

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Web.UI;
 using DalreRen;
 using SYVIVO.BL;
-using SYVIVO.IL;
 using System.Web.UI.HtmlControls;
 
 namespace SYVIVO

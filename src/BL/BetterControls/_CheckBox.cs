@@ -11,9 +11,8 @@ namespace BL.BetterControls
   {
     public string DivType
     {
-      // Reads "block" when unset and also when "none" was stored. Any other stored value is
-      // returned as it is.
-      get { return ViewState["DivType"] != null ? (Convert.ToString(ViewState["DivType"]) != "none" ? (string)ViewState["DivType"] : "block") : "block"; }
+      // Reads "block" when unset or empty. Any other stored value is returned as it is.
+      get { return ViewState["DivType"] != null ? (Convert.ToString(ViewState["DivType"]) != "" ? (string)ViewState["DivType"] : "block") : "block"; }
       set { ViewState["DivType"] = value; }
     }
 
@@ -75,9 +74,7 @@ namespace BL.BetterControls
 
       if (BlockType)
       {
-        // LabelClass is joined straight onto "blockCheck" with no space, so "x" gives the class
-        // "blockCheckx".
-        writer.Write("<label class=\"blockCheck" + LabelClass + " \"" + disabled + " for=\"" + this.ClientID + "\" title=\"" + binTool + "\">");
+        writer.Write("<label class=\"blockCheck " + LabelClass + "\" " + disabled + " for=\"" + this.ClientID + "\" title=\"" + binTool + "\">");
         base.Render(writer);
         writer.Write("<span>" + Description + "</span></label>");
       }

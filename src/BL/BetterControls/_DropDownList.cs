@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 namespace BL.BetterControls
 {
     [ToolboxData("<{0}:_DropDownList Description=\"\" DivStyle=\"\"  DivType=\"\" LabelClass=\"\" runat=\"server\"></{0}:_DropDownList>")]
-    public class _DropDownList : DropDownList
+    public partial class _DropDownList : DropDownList
     {
         /// <summary>
         /// CSS class of the wrapping div, "none" for no div
@@ -110,7 +110,7 @@ namespace BL.BetterControls
                     writer.Write("<label for=\"" + this.ClientID + "\" " + disabledText + " title=\"" + ToolTip + "\">" + Description + "</label>");
             }
 
-            base.Render(writer);
+            RenderList(writer);
             if (DivType.ToLower() != "none")
                 writer.Write("</div>");
         }

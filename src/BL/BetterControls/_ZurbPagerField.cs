@@ -117,7 +117,7 @@ namespace BL.BetterControls
 
             if (!enabled)
             {                 
-                li.Attributes["class"] = " unavailable";
+                li.Attributes["class"] += " unavailable";
             }
 
             LinkButton lb = new LinkButton()

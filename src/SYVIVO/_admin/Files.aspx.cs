@@ -14,7 +14,7 @@ namespace SYVIVO._admin
 
             if (!IsPostBack)
             {
-                pcControl.AddDefaultListLoad(BL.BIZControls.BIZControl.FileArchiveList); 
+                pcControl.AddDefaultListLoad(global::BL.BIZControls.BIZControl.FileArchiveList); 
             }
              
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DalreRen;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace SYVIVO.BL.Security
 {

@@ -89,9 +89,9 @@ namespace SYVIVO._controls.Demo
 
         private void ContainerControl_ButtonsClick(object sender, ActionType actionType)
         {
-            // SaveNew and SaveClose both only save here; any other follow-up is left to the
+            // Save and SaveClose both only save here; any other follow-up is left to the
             // container.
-            if (actionType == ActionType.SaveNew || actionType == ActionType.SaveClose)
+            if (actionType == ActionType.Save || actionType == ActionType.SaveClose)
             {
                 Save();
             }

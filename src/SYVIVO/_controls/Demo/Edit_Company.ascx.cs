@@ -79,7 +79,7 @@ namespace SYVIVO._controls.Demo
                 selBusinessType.ReqValidationGroup = ContainerControl.ValGroupSave;
             }
 
-            CanAddEmployeeDialog = mcEmployee.CanAddPopupControl(BIZControl.DemoEmployee);
+            CanAddEmployeeDialog = mcEmployee.CanAddPopupControl(BIZControl.DemoEmployeeList);
             CanAddPermissionDialog = mcPermission.CanAddPopupControl(BIZControl.ObjectRoleList);
             btnEmployees.Command += new CommandEventHandler(btnEmployees_Click);
             btnPermission.Command += new CommandEventHandler(btnPermission_Command);

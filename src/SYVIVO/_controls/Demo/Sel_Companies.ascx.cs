@@ -214,6 +214,22 @@ namespace SYVIVO._controls.Demo
             }
         }
 
+        /// <summary>
+        /// IsValid of the required field validator
+        /// </summary>
+        public bool IsValid
+        {
+            get
+            {
+                return reqVal.IsValid;
+            }
+
+            set
+            {
+                reqVal.IsValid = value;
+            }
+        }
+
         protected void Page_Load(object sender, EventArgs e)
         {
             // Fill on the first request or on a postback where the list was never filled;
@@ -254,12 +270,12 @@ namespace SYVIVO._controls.Demo
             base.OnInit(e);
             
             //if user has got not "cusotmer maintainance" rights to view it then hide edit button
-            btnOpen.Visible = EditFunction && mContainer.CanAddPopupControl(BL.BIZControls.BIZControl.DemoCompany);
+            btnOpen.Visible = EditFunction && mContainer.CanAddPopupControl(global::BL.BIZControls.BIZControl.DemoCompany);
 
             // Handlers are attached on every request so the container's events raised during a
             // postback reach them.
-            mContainer.ButtonsClick += new BL.BIZControls.ButtonsHandler(mContainer_ButtonsClick);
-            mContainer.ModalClosing += new BL.BIZControls.ModalControlClosing(mContainer_ModalClosing);
+            mContainer.ButtonsClick += new global::BL.BIZControls.ButtonsHandler(mContainer_ButtonsClick);
+            mContainer.ModalClosing += new global::BL.BIZControls.ModalControlClosing(mContainer_ModalClosing);
         }
 
         void mContainer_ModalClosing(object sender, EventArgs e)
@@ -270,12 +286,12 @@ namespace SYVIVO._controls.Demo
         }
 
        
-        void mContainer_ButtonsClick(object sender, BL.BIZControls.ActionType actionType)
+        void mContainer_ButtonsClick(object sender, global::BL.BIZControls.ActionType actionType)
         {
             switch (actionType)
             {
-                case BL.BIZControls.ActionType.Save:
-                case BL.BIZControls.ActionType.Delete:
+                case global::BL.BIZControls.ActionType.Save:
+                case global::BL.BIZControls.ActionType.Delete:
                     break;
             }
         }
@@ -285,7 +301,7 @@ namespace SYVIVO._controls.Demo
         {
             // The control must be added before the container reports it as existing and before it
             // is cast to Edit_Company.
-            mContainer.AddControl(BL.BIZControls.BIZControl.DemoCompany);
+            mContainer.AddControl(global::BL.BIZControls.BIZControl.DemoCompany);
             if (mContainer.ContainedControlExists)
             {
                 mContainer.ModalOpen();

@@ -170,7 +170,7 @@ namespace SYVIVO._controls.DemoProject
             {
                 // With no project saved yet, CurrentId is Guid.Empty; ToggleButtons disables these
                 // buttons in that state.
-                mcTasks.AddDefaultListLoad(BIZControl.DEMOProjectTaskList, CurrentId, null);
+                mcTasks.AddDefaultListLoad(BIZControl.DEMOProjectTaskList, CurrentId, ObjectTypeProject);
             }
         }
 
@@ -182,7 +182,7 @@ namespace SYVIVO._controls.DemoProject
             }
             else
             {
-                mcProjectMembers.AddDefaultListLoad(BIZControl.DEMOProjectMemberList, CurrentId, null);
+                mcProjectMembers.AddDefaultListLoad(BIZControl.DEMOProjectMemberList, CurrentId, ObjectTypeProject);
             }
         }
 
@@ -194,9 +194,7 @@ namespace SYVIVO._controls.DemoProject
             }
             else
             {
-                // Permissions are loaded with the Customer type name as the object type, though
-                // the id is a project id.
-                mcPermissions.AddDefaultListLoad(BIZControl.ObjectRoleList, CurrentId, typeof(Customer).FullName);
+                mcPermissions.AddDefaultListLoad(BIZControl.ObjectRoleList, CurrentId, typeof(Project).FullName);
             }
         }
 

@@ -344,12 +344,12 @@ namespace SYVIVO._controls.DemoProject
             lit2.Text = status;
             if (deadline.HasValue)
             {
-                // A future deadline is shown in red.
-                if (deadline.Value > DateTime.Now)
+                // A passed deadline is shown in red, one within Time hours in orange.
+                if (deadline.Value < DateTime.Now)
                 {
                     lit3.Text = "<span style=\"color:Red;\">" + deadline.Value.ToShortDateString() + "</span>";
                 }
-                else if (deadline.Value.AddHours(time) > DateTime.Now)
+                else if (deadline.Value.AddHours(-time) < DateTime.Now)
                 {
                     lit3.Text = "<span style=\"color:Orange;\">" + deadline.Value.ToShortDateString() + "</span>";
                 }

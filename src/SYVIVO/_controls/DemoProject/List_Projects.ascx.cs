@@ -40,11 +40,10 @@ namespace SYVIVO._controls.DemoProject
             LoadProjects();
         }
 
-        /// <summary>
-        /// Loading by an id and type is not supported here, so the call leaves the list unchanged.
-        /// </summary>
         public void DefaultListLoad(Guid Id, string loadByType)
         {
+            if (loadByType == ObjectTypeCustomer) CustomerId = Id;
+            LoadProjects();
         }
 
         public void DefaultEditNew()
@@ -247,7 +246,7 @@ namespace SYVIVO._controls.DemoProject
         }
 
         /// <summary>
-        /// Only unbinds the list, since this control keeps no id scope.
+        /// Only unbinds the list; the customer scope stays.
         /// </summary>
         private void ResetIdProperties()
         {
@@ -278,6 +277,7 @@ namespace SYVIVO._controls.DemoProject
             SYVIVOEntities ent = BaseBL.GetEnt();
 
             var q = ent.Projects.AsQueryable() ;
+            if (CustomerId != Guid.Empty) q = q.Where(qq => qq.CustomerId == CustomerId);
 
             
 

@@ -33,6 +33,7 @@ namespace SYVIVO._controls.DemoProject
             set 
             {
                 ddl.SelectedValue = value.ToString();
+                CurrentId = value;
             }
         }
 
@@ -299,7 +300,7 @@ namespace SYVIVO._controls.DemoProject
                               select new { q.Name, q.CustomerId }).OrderBy(q => q.Name);
             ddl.DataBind();
 
-            // CurrentId is only read here; if set, the stored id is reselected after the rebuild.
+            // If set, the stored id is reselected after the rebuild.
             if (CurrentId != Guid.Empty) ddl.SelectedValue = CurrentId.ToString();
         }
     }

@@ -5,12 +5,10 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using BL.BetterControls;
-using SYVIVO.BL.File;
 using SYVIVO.BL;
 using DalreRen;
 using BL.BIZControls;
 using SYVIVO.BL.Security;
-using SYVIVO.BL.Resources;
 
 namespace SYVIVO._controls.Files
 {

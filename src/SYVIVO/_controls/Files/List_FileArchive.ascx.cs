@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using SYVIVO.BL;
-using SYVIVO.BL.BIZ;
 using DalreRen;
 using BL.BIZControls;
 

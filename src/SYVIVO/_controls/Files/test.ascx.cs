@@ -7,7 +7,6 @@ using SYVIVO.BL;
 using DalreRen;
 using BL.BIZControls;
 using SYVIVO.BL.Security;
-using SYVIVO.BL.Resources;
 
 namespace SYVIVO._controls.Files
 {

@@ -147,7 +147,7 @@ namespace SYVIVO._controls.Security
             if (ContainerControl != null)
             {
                 ContainerControl.Title = "Kopplade roller";
-                ContainerControl.ButtonsClick += new BL.BIZControls.ButtonsHandler(ContainerControl_ButtonsClick);
+                ContainerControl.ButtonsClick += new global::BL.BIZControls.ButtonsHandler(ContainerControl_ButtonsClick);
                 ContainerControl.ShowButtons(true, true, true, false);
 
                 if (ModalContainerControl != null)
@@ -163,8 +163,8 @@ namespace SYVIVO._controls.Security
                 selRole.ValidationGroup = ContainerControl.ValGroupSave;
             }
 
-            mcUsers.ModalClosing += new BL.BIZControls.ModalControlClosing(mcUsers_ModalClosing);
-            mcGroups.ModalClosing += new BL.BIZControls.ModalControlClosing(mcGroups_ModalClosing);
+            mcUsers.ModalClosing += new global::BL.BIZControls.ModalControlClosing(mcUsers_ModalClosing);
+            mcGroups.ModalClosing += new global::BL.BIZControls.ModalControlClosing(mcGroups_ModalClosing);
 
             mcUsers.UnLoadControlOnClose = true;
             mcGroups.UnLoadControlOnClose = true;
@@ -245,17 +245,16 @@ namespace SYVIVO._controls.Security
 
                         if (type == "USER")
                         {
-                            // Deletes by user and role only, without filtering on the loaded
-                            // object.
+                            // Deletes the user's role on the loaded object only.
                             var user = ent.ObjectUserRoles
-                                         .Where(q => q.UserId == objectId && q.RoleId == roleId)
+                                         .Where(q => q.UserId == objectId && q.RoleId == roleId && q.ObjectId == ObjectId && q.ObjectTypeId == ObjectTypeId)
                                          .FirstOrDefault();
                             ent.DeleteObject(user);
                         }
                         else if (type == "GROUP")
                         {
                             var group = ent.ObjectGroupRoles
-                                           .Where(q => q.UserGroupId == objectId && q.RoleId == roleId)
+                                           .Where(q => q.UserGroupId == objectId && q.RoleId == roleId && q.ObjectId == ObjectId && q.ObjectTypeId == ObjectTypeId)
                                            .FirstOrDefault();
                             ent.DeleteObject(group);
                         }

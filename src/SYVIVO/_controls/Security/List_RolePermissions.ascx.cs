@@ -132,6 +132,7 @@ namespace SYVIVO._controls.Security
         {
             ResetIdProperties();
             RoleId = roleId;
+            RoleFunctionTypes = BaseBL.GetEnt().Roles.Where(q => q.RoleId == roleId).SelectMany(q => q.ObjectFunctionTypes).Select(q => q.ObjectFunctionTypeId).ToList();
             LoadList(true);
         }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using BL.BIZControls;
-using BL.BIZControls.Popup;
 using BL.BetterControls;
 using DalreRen;
 

@@ -136,8 +136,8 @@ namespace SYVIVO._controls.Security
     #region Button event handler
     private void ContainerControl_ButtonsClick(object sender, ActionType actionType)
     {
-      // Both New and SaveClose save the current checkbox selection.
-      if (actionType == ActionType.New || actionType == ActionType.SaveClose)
+      // Both Save and SaveClose save the current checkbox selection.
+      if (actionType == ActionType.Save || actionType == ActionType.SaveClose)
       {
         Save();
       }

@@ -251,12 +251,12 @@ namespace SYVIVO._controls.Security
             base.OnInit(e);
             
             //if user has got not "user maintainance" rights to view it then hide edit button
-            btnOpen.Visible = EditFunction && mContainer.CanAddPopupControl( BL.BIZControls.BIZControl.Role );
+            btnOpen.Visible = EditFunction && mContainer.CanAddPopupControl( global::BL.BIZControls.BIZControl.Role );
 
             // Handlers are attached on every request so the container's events raised during a
             // postback reach them.
-            mContainer.ButtonsClick += new BL.BIZControls.ButtonsHandler(mContainer_ButtonsClick);
-            mContainer.ModalClosing += new BL.BIZControls.ModalControlClosing(mContainer_ModalClosing);
+            mContainer.ButtonsClick += new global::BL.BIZControls.ButtonsHandler(mContainer_ButtonsClick);
+            mContainer.ModalClosing += new global::BL.BIZControls.ModalControlClosing(mContainer_ModalClosing);
         }
 
         void mContainer_ModalClosing(object sender, EventArgs e)
@@ -266,12 +266,12 @@ namespace SYVIVO._controls.Security
             Populate();
         }
 
-        void mContainer_ButtonsClick(object sender, BL.BIZControls.ActionType actionType)
+        void mContainer_ButtonsClick(object sender, global::BL.BIZControls.ActionType actionType)
         {
             switch (actionType)
             {
-                case BL.BIZControls.ActionType.Save:
-                case BL.BIZControls.ActionType.Delete:
+                case global::BL.BIZControls.ActionType.Save:
+                case global::BL.BIZControls.ActionType.Delete:
                     break;
             }
         }
@@ -283,13 +283,13 @@ namespace SYVIVO._controls.Security
         {
             if (ddl.SelectedValue == "0")
             {
-                mContainer.AddDefaultEditNew(BL.BIZControls.BIZControl.Role);
+                mContainer.AddDefaultEditNew(global::BL.BIZControls.BIZControl.Role);
             }
             else
             {
                 SelectedId = Guid.Parse(ddl.SelectedValue);
                 CurrentId = Guid.Parse(ddl.SelectedValue);
-                mContainer.AddDefaultEditLoad(BL.BIZControls.BIZControl.Role, CurrentId);
+                mContainer.AddDefaultEditLoad(global::BL.BIZControls.BIZControl.Role, CurrentId);
             }
         }
 

@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using SYVIVO.BL;
 using SYVIVO.BL.Security;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 using BL.BIZControls;
 using DalreRen;
@@ -228,7 +228,7 @@ namespace SYVIVO._controls.Users
             //If user don't have systemgrouppermission disable standardgroups
             if (!SystemGroupsPermission && (bool)DataBinder.Eval(e.Item.DataItem, "IsSystemGroup"))
             {
-                LinkButton chkSel = (LinkButton)e.Item.FindControl("chkSel");
+                CheckBox chkSel = (CheckBox)e.Item.FindControl("chkSel");
                 LinkButton btnSel = (LinkButton)e.Item.FindControl("btnSel");
                 LinkButton lkb1 = (LinkButton)e.Item.FindControl("lkb1");
                 LinkButton lkb2 = (LinkButton)e.Item.FindControl("lkb2");

@@ -1,0 +1,5 @@
+<%@ Page Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="SYVIVO.Site.Company.Default" %>
+<%@ Register Src="~/BL/BIZControls/PageContainer.ascx" TagPrefix="biz" TagName="PageContainer" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentMain" runat="server">
+    <biz:PageContainer ID="pcCompanies" runat="server" />
+</asp:Content>

@@ -1,0 +1,5 @@
+<%@ Page Title="Kunder" Language="C#" MasterPageFile="~/Site.Master" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="SYVIVO.Site.Customer.Default" %>
+<%@ Register Src="~/BL/BIZControls/PageContainer.ascx" TagPrefix="biz" TagName="PageContainer" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentMain" runat="server">
+    <biz:PageContainer ID="pcCustomers" runat="server" />
+</asp:Content>

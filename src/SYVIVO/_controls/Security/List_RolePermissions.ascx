@@ -1,0 +1,18 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="List_RolePermissions.ascx.cs" Inherits="SYVIVO._controls.Security.List_RolePermissions" %>
+<%@ Register Assembly="SYVIVO" Namespace="BL.BetterControls" TagPrefix="bc" %>
+<%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajax" %>
+<asp:Panel ID="pnlInfo" runat="server">Bocka i de funktioner rollen ger på ett objekt.</asp:Panel>
+<ajax:BalloonPopupExtender ID="btnInfo_BalloonPopupExtender" runat="server" TargetControlID="btnInfo" BalloonPopupControlID="pnlInfo" />
+<bc:_Button ID="btnInfo" runat="server" Text="?" OnClientClick="return false;" />
+<div id="formscroll" runat="server">
+    <asp:ListView ID="lv" runat="server" DataKeyNames="ObjectFunctionTypeId">
+        <LayoutTemplate>
+            <asp:PlaceHolder ID="itemPlaceholder" runat="server" />
+        </LayoutTemplate>
+        <ItemTemplate>
+            <asp:Literal ID="litDispGroupHtml" runat="server" />
+            <li><bc:_CheckBox ID="chkSel" runat="server" Text='<%# Eval("Name") %>' Description='<%# Eval("Description") %>' /></li>
+        </ItemTemplate>
+    </asp:ListView>
+    <asp:Literal ID="litEndDispGroupHtml" runat="server" />
+</div>

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SYVIVO.Tests
+{
+    /// <summary>Companies, business types and employees on ~/Site/Company/Default.aspx.</summary>
+    public class CompanyTests
+    {
+        readonly Site s = new Site();
+        Page p;
+
+        public CompanyTests()
+        {
+            s.SignIn("admin", "Admin123!");
+            p = s.Get("Site/Company/Default.aspx");
+        }
+
+        static string Unique(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>The first control name or postback target that runs through the given IDs in order, with no other pop-up between them.</summary>
+        string N(params string[] ids)
+        {
+            var r = new Regex(@"(^|\$)" + string.Join(@"\$((?!mc[A-Z]|mContainer\$|ModalContainer1\$)[^$]+\$)*", ids) + "$");
+            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\((?:&#39;|')|WebForm_PostBackOptions\((?:&quot;|""))([^""'&]+)"))
+                if (r.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
+            throw new Exception("No control " + string.Join("$", ids) + " on " + p.Url);
+        }
+
+        /// <summary>The name or postback target matching <paramref name="id"/> that comes last before the text's last place.</summary>
+        string Before(string text, string id)
+        {
+            int i = p.Html.LastIndexOf(">" + text + "<");
+            Assert.True(i > 0, text + " not shown");
+            return Regex.Matches(p.Html.Substring(0, i), @"(?:name=""|__doPostBack\((?:&#39;|')|WebForm_PostBackOptions\((?:&quot;|""))([^""'&]+\$" + id + ")").Cast<Match>().Last().Groups[1].Value;
+        }
+
+        string Option(string text)
+        {
+            return Regex.Match(p.Html, @"<option[^>]*value=""([^""]+)""[^>]*>" + Regex.Escape(text) + "</option>").Groups[1].Value;
+        }
+
+        void Click(params string[] ids) { p = s.PostBack(p, N(ids)); Assert.Equal(200, p.Status); }
+
+        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); Assert.Equal(200, p.Status); }
+
+        bool Listed(string text) { return p.Has(">" + text + "</a>"); }
+
+        /// <summary>A business type made in the new-company form's picker, saved with the Do button.</summary>
+        string NewBusinessType()
+        {
+            string type = Unique("Typ");
+            Click("btnNew");
+            Click("mcCompany", "btnOpen");
+            Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type } }, "mcCompany", "mContainer", "btnDo");
+            Click("mcCompany", "mContainer", "btnCancel");
+            Assert.Contains(">" + type + "</option>", p.Html);
+            Click("mcCompany", "btnCancel");
+            return type;
+        }
+
+        void NewCompany(string name, string type, string email = "", string web = "")
+        {
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name }, { N("mcCompany", "ddl"), Option(type) },
+                { N("mcCompany", "txtEmail"), email }, { N("mcCompany", "txtWebSite"), web } }, "mcCompany", "btnOK");
+        }
+
+        void NewEmployee(string first, string company)
+        {
+            Click("mcEmployee", "btnNew");
+            Click(new Dictionary<string, string> { { N("mcEmployee", "mcEmployee", "txtFirstName"), first }, { N("mcEmployee", "mcEmployee", "txtLastName"), "Svensson" },
+                { N("mcEmployee", "mcEmployee", "ddl"), Option(company) } }, "mcEmployee", "mcEmployee", "btnOK");
+        }
+
+        [Fact]
+        public void CompaniesAreSearchedByNameAndBusinessType()
+        {
+            string t1 = NewBusinessType(), t2 = NewBusinessType(), a = Unique("Företag"), b = a + " B";
+            NewCompany(a, t1);
+            NewCompany(b, t2);
+            p = s.Get("Site/Company/Default.aspx");
+            Click(new Dictionary<string, string> { { N("txtSeachName"), a } }, "btnSearch");
+            Assert.True(Listed(a) && Listed(b));
+            Click(new Dictionary<string, string> { { N("selSearchBusinessType", "ddl"), Option(t2) } }, "btnSearch");
+            Assert.True(!Listed(a) && Listed(b));
+        }
+
+        [Fact]
+        public void CompanyIsCreatedEditedAndDeletedAndBadInputIsRefused()
+        {
+            string type = NewBusinessType(), name = Unique("Företag");
+            NewCompany(name, "--- Välj typ (ny)---");
+            NewCompany(name, type, email: "ingen adress");
+            NewCompany(name, type, web: "inte en webbadress");
+            Click("mcCompany", "btnCancel");
+            Assert.False(Listed(name));
+            NewCompany(name, type, "info@example.se", "http://www.example.se");
+            Assert.True(Listed(name));
+            p = s.PostBack(p, Before(name, "btnName"));
+            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name + " AB" } }, "mcCompany", "btnOK");
+            Assert.True(Listed(name + " AB"));
+            p = s.PostBack(p, Before(name + " AB", "btnName"));
+            Click("mcCompany", "btnDelClose");
+            Assert.False(Listed(name + " AB"));
+        }
+
+        [Fact]
+        public void BusinessTypeIsEditedFromThePickerAndFromTheList()
+        {
+            string type = NewBusinessType(), name = Unique("Företag");
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOpen");
+            Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type + " b" } }, "mcCompany", "mContainer", "btnOK");
+            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name } }, "mcCompany", "btnOK");
+            Assert.True(Listed(type + " b"));
+            p = s.PostBack(p, Before(type + " b", "btnBusinessType"));
+            Click(new Dictionary<string, string> { { N("mcBusinessType", "txtName"), type + " c" } }, "mcBusinessType", "btnOK");
+            Assert.True(Listed(type + " c") && !Listed(type + " b"));
+        }
+
+        [Fact]
+        public void SelectedCompaniesAreDeletedWithTheirEmployees()
+        {
+            string type = NewBusinessType(), name = Unique("Företag");
+            NewCompany(name, type);
+            p = s.PostBack(p, Before(name, "btnName"));
+            Click("mcCompany", "btnEmployees");
+            NewEmployee(Unique("Anna"), name);
+            p = s.Get("Site/Company/Default.aspx");
+            Click(new Dictionary<string, string> { { Before(name, "chkSel"), "on" }, { N("ddlAction"), "DEL" } }, "btnAction");
+            Assert.False(Listed(name));
+        }
+
+        [Fact]
+        public void CompanyEmployeesAreListedSearchedCreatedEditedAndDeleted()
+        {
+            string type = NewBusinessType(), name = Unique("Företag"), anna = Unique("Anna"), bo = Unique("Bo");
+            NewCompany(name, type);
+            p = s.PostBack(p, Before(name, "btnName"));
+            Click("mcCompany", "btnEmployees");
+            Click("mcEmployee", "btnNew");
+            Click(new Dictionary<string, string> { { N("mcEmployee", "mcEmployee", "txtFirstName"), anna }, { N("mcEmployee", "mcEmployee", "txtLastName"), "A" } }, "mcEmployee", "mcEmployee", "btnOK");
+            Click("mcEmployee", "mcEmployee", "btnCancel");
+            Assert.False(Listed(anna));
+            NewEmployee(anna, name);
+            NewEmployee(bo, name);
+            Assert.True(Listed(anna) && Listed(bo));
+            Click(new Dictionary<string, string> { { N("txtSearchFirstName"), bo } }, "mcEmployee", "btnSearch");
+            Assert.True(Listed(bo) && !Listed(anna));
+            p = s.PostBack(p, Before(bo, "btnFirstName"));
+            Click(new Dictionary<string, string> { { N("mcEmployee", "mcEmployee", "txtFirstName"), bo + "rje" } }, "mcEmployee", "mcEmployee", "btnOK");
+            Click(new Dictionary<string, string> { { N("txtSearchFirstName"), "" } }, "mcEmployee", "btnSearch");
+            Assert.True(Listed(bo + "rje"));
+            p = s.PostBack(p, Before(bo + "rje", "btnFirstName"));
+            Click("mcEmployee", "mcEmployee", "btnDelClose");
+            Assert.False(Listed(bo + "rje"));
+            Click(new Dictionary<string, string> { { Before(anna, "chkSel"), "on" }, { N("mcEmployee", "ddlAction"), "DEL" } }, "mcEmployee", "btnAction");
+            Assert.False(Listed(anna));
+        }
+
+        [Fact]
+        public void CompanyPermissionsListOpens()
+        {
+            string type = NewBusinessType(), name = Unique("Företag");
+            NewCompany(name, type);
+            p = s.PostBack(p, Before(name, "btnName"));
+            Click("mcCompany", "btnPermission");
+            N("mcPermission", "btnSelUsers");
+        }
+
+        [Fact]
+        public void EmployeesButtonIsOffForACompanyOpenedFromAnEmployeeList()
+        {
+            string type = NewBusinessType(), name = Unique("Företag");
+            NewCompany(name, type);
+            p = s.PostBack(p, Before(name, "btnName"));
+            Click("mcCompany", "btnEmployees");
+            NewEmployee(Unique("Anna"), name);
+            p = s.PostBack(p, Before(name, "btnCompany"));
+            Assert.Matches(@"<a [^>]*id=""[^""]*mcEmployee_[^""]*mcCompany_[^""]*_btnEmployees""[^>]*(?i:disabled)", p.Html);
+        }
+    }
+}
