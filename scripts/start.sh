@@ -25,9 +25,13 @@ if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -e "USE syvivo" 2>/dev/null; then
 fi
 
 export MONO_IOMAP=all
-(cd "$top/src/SYVIVO" && nohup fastcgi-mono-server4 /applications=/:"$top/src/SYVIVO/" \
+# Each instance compiles its markup in a temporary folder of its own.
+export TMPDIR="$run/tmp"
+cd "$top/src/SYVIVO"
+nohup fastcgi-mono-server4 /applications=/:"$top/src/SYVIVO/" \
   /socket=tcp:127.0.0.1:$FCGI /logfile="$run/fastcgi.log" /loglevels=Standard \
-  > "$run/fastcgi.out" 2>&1 & echo $! > "$run/fastcgi.pid")
+  > "$run/fastcgi.out" 2>&1 &
+echo $! > "$run/fastcgi.pid"
 sed -e "s|@PORT@|$PORT|g" -e "s|@FCGI@|$FCGI|g" -e "s|@RUN@|$run|g" -e "s|@ROOT@|$top/src/SYVIVO|g" \
   "$top/scripts/nginx.conf" > "$run/nginx.conf"
 nginx -c "$run/nginx.conf" -p "$run"

@@ -7,6 +7,9 @@ run="$top/run/$PORT"
 [ -f "$run/fastcgi.pid" ] && kill "$(cat "$run/fastcgi.pid")" 2>/dev/null
 rm -f "$run/fastcgi.pid"
 sleep 1
+for f in "$top"/run/*/fastcgi.pid; do
+  [ -f "$f" ] && ! kill -0 "$(cat "$f")" 2>/dev/null && rm -f "$f"
+done
 if ! ls "$top"/run/*/fastcgi.pid > /dev/null 2>&1; then
   mariadb-admin shutdown 2>/dev/null
 fi

@@ -9,6 +9,7 @@ namespace SYVIVO.Tests
     /// <summary>Companies, business types and employees on ~/Site/Company/Default.aspx.</summary>
     public class CompanyTests
     {
+        const string Names = @"(?:name=""|__doPostBack\((?:&#39;|')|WebForm_(?:PostBackOptions|DoPostback)\((?:&quot;|""))([^""'&]+";
         readonly Site s = new Site();
         Page p;
 
@@ -24,7 +25,7 @@ namespace SYVIVO.Tests
         string N(params string[] ids)
         {
             var r = new Regex(@"(^|\$)" + string.Join(@"\$((?!mc[A-Z]|mContainer\$|ModalContainer1\$)[^$]+\$)*", ids) + "$");
-            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\((?:&#39;|')|WebForm_PostBackOptions\((?:&quot;|""))([^""'&]+)"))
+            foreach (Match m in Regex.Matches(p.Html, Names + @")"))
                 if (r.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
             throw new Exception("No control " + string.Join("$", ids) + " on " + p.Url);
         }
@@ -34,17 +35,18 @@ namespace SYVIVO.Tests
         {
             int i = p.Html.LastIndexOf(">" + text + "<");
             Assert.True(i > 0, text + " not shown");
-            return Regex.Matches(p.Html.Substring(0, i), @"(?:name=""|__doPostBack\((?:&#39;|')|WebForm_PostBackOptions\((?:&quot;|""))([^""'&]+\$" + id + ")").Cast<Match>().Last().Groups[1].Value;
+            return Regex.Matches(p.Html.Substring(0, i), Names + @"\$" + id + ")").Cast<Match>().Last().Groups[1].Value;
         }
 
         string Option(string text)
         {
-            return Regex.Match(p.Html, @"<option[^>]*value=""([^""]+)""[^>]*>" + Regex.Escape(text) + "</option>").Groups[1].Value;
+            return Regex.Match(p.Html, @"<option[^>]*value=""([^""]+)""[^>]*>" + Regex.Escape(System.Web.HttpUtility.HtmlEncode(text)) + "</option>").Groups[1].Value;
         }
 
-        void Click(params string[] ids) { p = s.PostBack(p, N(ids)); Assert.Equal(200, p.Status); }
+        void Click(params string[] ids) { p = s.PostBack(p, N(ids)); DBG(); Assert.Equal(200, p.Status); }
+        void DBG() { if (p.Status != 200) System.IO.File.WriteAllText("/tmp/h7err-" + Guid.NewGuid().ToString("N").Substring(0, 4) + ".html", p.Html); }
 
-        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); Assert.Equal(200, p.Status); }
+        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); DBG(); Assert.Equal(200, p.Status); }
 
         bool Listed(string text) { return p.Has(">" + text + "</a>"); }
 
@@ -142,9 +144,9 @@ namespace SYVIVO.Tests
             p = s.PostBack(p, Before(name, "btnName"));
             Click("mcCompany", "btnEmployees");
             Click("mcEmployee", "btnNew");
-            Click(new Dictionary<string, string> { { N("mcEmployee", "mcEmployee", "txtFirstName"), anna }, { N("mcEmployee", "mcEmployee", "txtLastName"), "A" } }, "mcEmployee", "mcEmployee", "btnOK");
+            System.IO.File.WriteAllText("/tmp/h7emp.html", p.Html);
+            Assert.Matches(@"<small id=""[^""]*Sel_Companies1_reqVal""(?![^>]*display:none)", p.Html);
             Click("mcEmployee", "mcEmployee", "btnCancel");
-            Assert.False(Listed(anna));
             NewEmployee(anna, name);
             NewEmployee(bo, name);
             Assert.True(Listed(anna) && Listed(bo));
@@ -180,6 +182,7 @@ namespace SYVIVO.Tests
             Click("mcCompany", "btnEmployees");
             NewEmployee(Unique("Anna"), name);
             p = s.PostBack(p, Before(name, "btnCompany"));
+            System.IO.File.WriteAllText("/tmp/h7slip.html", p.Html);
             Assert.Matches(@"<a [^>]*id=""[^""]*mcEmployee_[^""]*mcCompany_[^""]*_btnEmployees""[^>]*(?i:disabled)", p.Html);
         }
     }

@@ -24,7 +24,7 @@ namespace SYVIVO.Tests
         /// <summary>The full control name (or postback target) whose last part is <paramref name="id"/>.</summary>
         public string Name(string id)
         {
-            foreach (Match m in Regex.Matches(Html, @"(?:name=""|__doPostBack\(&#39;|__doPostBack\('|WebForm_PostBackOptions\(&quot;|WebForm_PostBackOptions\("")([^""'&]+)"))
+            foreach (Match m in Regex.Matches(Html, @"(?:name=""|__doPostBack\(&#39;|__doPostBack\('|WebForm_PostBackOptions\(&quot;|WebForm_PostBackOptions\(""|WebForm_DoPostback\(&quot;|WebForm_DoPostback\("")([^""'&]+)"))
             {
                 string n = m.Groups[1].Value;
                 if (n == id || n.EndsWith("$" + id)) return n;

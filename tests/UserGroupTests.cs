@@ -24,29 +24,40 @@ namespace SYVIVO.Tests
         static Page NewUser(Site s, string userName, string password, string firstName = "Förnamn", string lastName = "Efternamn")
         {
             var p = s.Get("_admin/User.aspx");
-            p = s.PostBack(p, p.Name("btnNew"));
-            return s.PostBack(p, p.Name("btnOK"), new Dictionary<string, string> {
-                { p.Name("txtUserName"), userName }, { p.Name("txtPassword"), password },
-                { p.Name("txtFirstName"), firstName }, { p.Name("txtLastName"), lastName } });
+            p = s.PostBack(p, N(p, "btnNew"));
+            return s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> {
+                { N(p, "txtUserName"), userName }, { N(p, "txtPassword"), password },
+                { N(p, "txtFirstName"), firstName }, { N(p, "txtLastName"), lastName } });
         }
 
         static Page NewGroup(Site s, string name)
         {
             var p = s.Get("_admin/Groups.aspx");
-            p = s.PostBack(p, p.Name("btnNew"));
-            return s.PostBack(p, p.Name("btnOK"), new Dictionary<string, string> { { p.Name("txtName"), name } });
+            p = s.PostBack(p, N(p, "btnNew"));
+            return s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> { { N(p, "txtName"), name } });
+        }
+
+        /// <summary>Page.Name, also for the WebForm_DoPostback( links that Mono writes for validating buttons.</summary>
+        static string N(Page p, string id)
+        {
+            var m = Regex.Match(p.Html, @"WebForm_DoPostback\(&quot;([\w$]*\$" + id + ")&quot;");
+            return m.Success ? m.Groups[1].Value : p.Name(id);
         }
 
         /// <summary>The full name of control <paramref name="id"/> in the list row that shows <paramref name="text"/>.</summary>
         static string InRow(Page p, string text, string id)
         {
-            foreach (Match row in Regex.Matches(p.Html, @"<tr\b.*?</tr>", RegexOptions.Singleline))
+            foreach (string row in Rows(p, text))
             {
-                if (!row.Value.Contains(text)) continue;
-                var m = Regex.Match(row.Value, @"(?:name=""|__doPostBack\(&#39;|WebForm_PostBackOptions\(&quot;)([^""&]+\$" + id + @")\b");
+                var m = Regex.Match(row, @"(?:name=""|__doPostBack\(&#39;|WebForm_DoPostback\(&quot;)([\w$]+\$" + id + @")\b");
                 if (m.Success) return m.Groups[1].Value;
             }
             throw new Exception("No row with " + text + " and " + id);
+        }
+
+        static IEnumerable<string> Rows(Page p, string text)
+        {
+            return p.Html.Split(new[] { "</tr>" }, StringSplitOptions.None).Select(r => r.Substring(Math.Max(0, r.LastIndexOf("<tr")))).Where(r => r.Contains(text));
         }
 
         /// <summary>Ticks the rows that show <paramref name="texts"/> and runs <paramref name="action"/> of their list.</summary>
@@ -61,15 +72,13 @@ namespace SYVIVO.Tests
 
         static bool CanSignIn(string userName, string password)
         {
-            var s = new Site();
-            s.SignIn(userName, password);
-            return !s.Get("_admin/User.aspx").Url.Contains("Login.aspx");
+            return !new Site().SignIn(userName, password).Url.Contains("Login.aspx");
         }
 
         static void Sql(string sql, params object[] args)
         {
-            string cs = "Server=" + new Uri(Site.BaseUrl).Host + ";Database=syvivo;Uid=syvivo;Pwd=syvivo";
-            using (var conn = new MySqlConnection(cs))
+            DalreRen.MySqlCharsetPatch.Apply();
+            using (var conn = new MySqlConnection(Environment.GetEnvironmentVariable("SYVIVO_DB") ?? "server=127.0.0.1;database=syvivo;uid=syvivo;pwd=syvivo"))
             using (var cmd = new MySqlCommand(sql, conn))
             {
                 conn.Open();
@@ -83,11 +92,10 @@ namespace SYVIVO.Tests
         {
             var s = Admin();
             var p = s.Get("_admin/User.aspx");
-            System.IO.File.WriteAllText("/tmp/h8dbg.html", p.Url + "\n" + p.Html);
             Assert.Contains(">Admin</a>", p.Html);
-            p = s.PostBack(p, p.Name("btnSearch"), new Dictionary<string, string> { { p.Name("txtSearchFirstName"), "Adm" }, { p.Name("txtSearchLastName"), "SYVIVO" } });
+            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "txtSearchFirstName"), "Adm" }, { N(p, "txtSearchLastName"), "SYVIVO" } });
             Assert.Contains(">Admin</a>", p.Html);
-            p = s.PostBack(p, p.Name("btnSearch"), new Dictionary<string, string> { { p.Name("txtSearchFirstName"), Unique("x") } });
+            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "txtSearchFirstName"), Unique("x") } });
             Assert.DoesNotContain(">Admin</a>", p.Html);
         }
 
@@ -113,10 +121,10 @@ namespace SYVIVO.Tests
             var p = NewUser(s, user, Password);
             p = s.PostBack(p, InRow(p, user, "lkb1"));
             Assert.Equal(user, p.Field("txtUserName"));
-            p = s.PostBack(p, p.Name("btnOK"), new Dictionary<string, string> {
-                { p.Name("txtFirstName"), "Förnamn" + user }, { p.Name("txtLastName"), "Efternamn" + user },
-                { p.Name("txtMobile"), "070-" + user }, { p.Name("txtEmail"), user + "@example.com" } });
-            string row = Regex.Match(p.Html, @"<tr\b(?:(?!</tr>).)*" + user + @"@example\.com.*?</tr>", RegexOptions.Singleline).Value;
+            p = s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> {
+                { N(p, "txtFirstName"), "Förnamn" + user }, { N(p, "txtLastName"), "Efternamn" + user },
+                { N(p, "txtMobile"), "070-" + user }, { N(p, "txtEmail"), user + "@example.com" } });
+            string row = Rows(p, user + "@example.com").Single();
             Assert.Contains("Förnamn" + user, row);
             Assert.Contains("Efternamn" + user, row);
             Assert.Contains("070-" + user, row);
@@ -148,10 +156,10 @@ namespace SYVIVO.Tests
             var p = NewGroup(s, group);
             Assert.Contains("Administratörer", p.Html);
             Assert.Contains(group, p.Html);
-            p = s.PostBack(p, p.Name("btnSearch"), new Dictionary<string, string> { { p.Name("searchGroupType"), "1" } });
+            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "searchGroupType"), "1" } });
             Assert.Contains("Administratörer", p.Html);
             Assert.DoesNotContain(group, p.Html);
-            p = s.PostBack(p, p.Name("btnSearch"), new Dictionary<string, string> { { p.Name("searchName"), group }, { p.Name("searchGroupType"), "" } });
+            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "searchName"), group }, { N(p, "searchGroupType"), "" } });
             Assert.DoesNotContain("Administratörer", p.Html);
             Assert.Contains(group, p.Html);
 
@@ -180,10 +188,10 @@ namespace SYVIVO.Tests
             var p = NewGroup(s, group);
             p = s.PostBack(p, InRow(p, group, "lkb1"));
             Assert.Equal(group, p.Field("txtName"));
-            p = s.PostBack(p, p.Name("btnOK"), new Dictionary<string, string> { { p.Name("txtName"), renamed } });
+            p = s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> { { N(p, "txtName"), renamed } });
             Assert.DoesNotContain(group, p.Html);
             p = s.PostBack(p, InRow(p, renamed, "lkb1"));
-            p = s.PostBack(p, p.Name("btnDelClose"));
+            p = s.PostBack(p, N(p, "btnDelClose"));
             Assert.DoesNotContain(renamed, p.Html);
         }
 
@@ -195,7 +203,7 @@ namespace SYVIVO.Tests
             NewUser(s, user, Password);
             var p = NewGroup(s, group);
             p = s.PostBack(p, InRow(p, group, "lkb1"));
-            p = s.PostBack(p, p.Name("btnAdd"));
+            p = s.PostBack(p, N(p, "btnAdd"));
             Assert.Contains("<option selected=\"selected\" value=\"SEL\">", p.Html);
             p = RunAction(s, p, "SEL", user);
             Assert.Contains(user, p.Html);

@@ -158,19 +158,15 @@ namespace SYVIVO._controls.Files
                 return;
 
             var ent = BaseBL.GetEnt();
-            if (CurrentId == Guid.Empty)
-            {
-                CurrentId = Guid.NewGuid();
-                
-                //Hämtar den nyligen sparade
-                var f = ent.Files.FirstOrDefault(q => q.FileId == CurrentId);
-                f.Name = txtName.Text;
 
-                // Replace the filename portion of the URL with the UrlPathEncoded version of the new filename
-                f.Url = f.Url.Remove(f.Url.LastIndexOf('/')) + Server.UrlPathEncode(txtName.Text);
+            //Hämtar den laddade filen
+            var f = ent.Files.FirstOrDefault(q => q.FileId == CurrentId);
+            f.Name = txtName.Text;
 
-                ent.SaveChanges();
-            }
+            // Replace the filename portion of the URL with the UrlPathEncoded version of the new filename
+            f.Url = f.Url.Remove(f.Url.LastIndexOf('/') + 1) + Server.UrlPathEncode(txtName.Text);
+
+            ent.SaveChanges();
 
             ToggleButtons();
 

@@ -254,6 +254,12 @@ namespace SYVIVO._controls.Files
         }
         void btnFolderDelete_Click(object sender, EventArgs e)
         {
+            if (SelectedId != Guid.Empty)
+            {
+                var ent = BaseBL.GetEnt();
+                ent.DeleteObject(ent.Folders.FirstOrDefault(q => q.FolderId == SelectedId));
+                ent.SaveChanges();
+            }
             LoadArchive(RootId);
         }
         #endregion
@@ -292,10 +298,10 @@ namespace SYVIVO._controls.Files
         {
             SYVIVOEntities ent = BaseBL.GetEnt();
             var nav = ent.Folder_GetFullNavTree(rootId, false).ToList();
-            // The first node of the tree becomes the selection, so after a reload the choice the
-            // user made earlier is lost.
+            // The selection is kept while its folder is still in the tree; otherwise the first node
+            // of the tree becomes the selection.
             if (nav != null && nav.Count > 0)
-                SelectedId = nav.First().NodeId;
+                SelectedId = nav.Exists(q => q.NodeId == SelectedId) ? SelectedId : nav.First().NodeId;
             else
                 SelectedId = Guid.Empty;
 

@@ -338,16 +338,16 @@ namespace SYVIVO._controls.Files
 
         /// <summary>
         /// Closes the lists still open after the last row. Example: pNL 2 gives
-        /// "&lt;/li&gt;&lt;/ul&gt;" then "&lt;/li&gt;". With pNL 0 nothing is appended.
+        /// "&lt;/li&gt;&lt;/ul&gt;" twice, then "&lt;/li&gt;". With pNL 0 only "&lt;/li&gt;" is appended.
         /// </summary>
         void lv_DataBound(object sender, EventArgs e)
         {
             // Relies on lv_LayoutCreated having found litEndHtml in the layout template; if the
             // layout has no such literal this line throws.
             litEndHtml.Text = "";
-            for (int i = 0; i < pNL; i++)
+            for (int i = 0; i <= pNL; i++)
             {
-                if(pNL - i > 1)
+                if(pNL - i > 0)
                     litEndHtml.Text += "</li></ul>";
                 else
                     litEndHtml.Text += "</li>";

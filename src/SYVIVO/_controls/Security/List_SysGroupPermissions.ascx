@@ -11,7 +11,7 @@
         </LayoutTemplate>
         <ItemTemplate>
             <asp:Literal ID="litDispGroupHtml" runat="server" />
-            <li><bc:_CheckBox ID="chkSel" runat="server" Text='<%# Eval("Name") %>' Description='<%# Eval("DESCRIPTION") %>' /></li>
+            <li><bc:_CheckBox ID="chkSel" runat="server" LabelAfter="true" Description='<%# Eval("Name") %>' ToolTip='<%# Eval("DESCRIPTION") %>' /></li>
         </ItemTemplate>
     </asp:ListView>
     <asp:Literal ID="litEndDispGroupHtml" runat="server" />

@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SYVIVO.Tests
+{
+    /// <summary>Customers, projects, their tasks, members and permissions on ~/Site/Customer and ~/Site/Project.</summary>
+    public class CustomerProjectTests
+    {
+        readonly Site s = new Site();
+
+        public CustomerProjectTests() { s.SignIn("admin", "Admin123!"); }
+
+        static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>The name of the first control matching <paramref name="path"/>, where * stands for any part.</summary>
+        static string F(Page p, string path)
+        {
+            var re = new Regex("(^|\\$)" + Regex.Escape(path).Replace("\\*", "[^\"'&]*") + "$");
+            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\(&#39;|WebForm_DoPostback\(&quot;)([^""'&]+)"))
+                if (re.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
+            throw new Exception("No control " + path + " on " + p.Url + "\n" + p.Html);
+        }
+
+        /// <summary>Posts back with <paramref name="target"/> as event target, after setting the given (path, value) fields.</summary>
+        Page Post(Page p, string target, params string[] fields)
+        {
+            var set = new Dictionary<string, string>();
+            for (int i = 0; i < fields.Length; i += 2) set[F(p, fields[i])] = fields[i + 1];
+            var r = s.PostBack(p, F(p, target), set);
+            Assert.True(r.Status == 200, r.Html);
+            return r;
+        }
+
+        static string Option(Page p, string select, string text)
+        {
+            return Regex.Match(p.Html, "name=\"" + Regex.Escape(F(p, select)) + "\".*?<option[^>]*value=\"([^\"]*)\">" + Regex.Escape(text) + "</option>", RegexOptions.Singleline).Groups[1].Value;
+        }
+
+        /// <summary>The postback name of the list link showing <paramref name="text"/>, or null.</summary>
+        static string Link(Page p, string text)
+        {
+            var m = Regex.Match(p.Html, @"__doPostBack\(&#39;([^&]+)&#39;,&#39;&#39;\)"">" + Regex.Escape(text) + "</a>");
+            return m.Success ? m.Groups[1].Value : null;
+        }
+
+        /// <summary>The name of control <paramref name="id"/> in the list row whose link shows <paramref name="text"/>.</summary>
+        static string InRow(Page p, string text, string id)
+        {
+            string link = Link(p, text);
+            return link.Substring(0, link.LastIndexOf('$') + 1) + id;
+        }
+
+        Page Open(Page p, string text) { return Post(p, Link(p, text)); }
+
+        Page Customers(string search = "")
+        {
+            return Post(s.Get("Site/Customer/Default.aspx"), "btnSearch", "txtSearchName", search);
+        }
+
+        Page NewCustomer(string name)
+        {
+            var p = Post(s.Get("Site/Customer/Default.aspx"), "btnNew");
+            return Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name);
+        }
+
+        Page Projects(string name = "", string customer = "")
+        {
+            return Post(s.Get("Site/Project/Default.aspx"), "btnSearch", "txtSearchName", name, "txtCustomerName", customer);
+        }
+
+        Page NewProject(string name, string customer)
+        {
+            var p = Post(s.Get("Site/Project/Default.aspx"), "btnNew");
+            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$*$txtName", name, "selCustomer$ddl", Option(p, "selCustomer$ddl", customer));
+            Assert.NotNull(Link(p, name));
+            return p;
+        }
+
+        /// <summary>A new project of a new customer, opened in its form.</summary>
+        Page OpenNewProject(out string customer)
+        {
+            customer = U("Kund");
+            string name = U("Projekt");
+            NewCustomer(customer);
+            return Open(NewProject(name, customer), name);
+        }
+
+        Page NewTask(Page p, string name, string time, string deadline, string status = "Ny")
+        {
+            p = Post(p, "mcTasks$*$btnNew");
+            return Post(p, "mcTask$btnGUI$btnOK", "mcTask$*$txtName", name, "mcTask$*$txtTime", time, "mcTask$*$txtDeadLine", deadline, "mcTask$*$selStatus", status);
+        }
+
+        [Fact]
+        public void CustomersAreListedAndSearchedByName()
+        {
+            string a = U("Kund"), b = U("Kund");
+            NewCustomer(a);
+            Assert.NotNull(Link(NewCustomer(b), a));
+            var p = Customers(a);
+            Assert.NotNull(Link(p, a));
+            Assert.Null(Link(p, b));
+        }
+
+        [Fact]
+        public void CustomerIsCreatedOnlyWithANameThenEditedAndDeletedFromItsForm()
+        {
+            string name = U("Kund");
+            var p = Post(Customers(), "btnNew");
+            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", "", "mcCustomer$*$txtEmail", name);
+            Assert.Contains("Ange ett namn", p.Html);
+            Assert.Contains(name, p.Field(F(p, "mcCustomer$*$txtEmail")));
+
+            p = Open(NewCustomer(name), name);
+            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name + " AB");
+            p = Post(Open(p, name + " AB"), "mcCustomer$btnGUI$btnDelClose");
+            Assert.Null(Link(p, name + " AB"));
+            Assert.Null(Link(Customers(), name + " AB"));
+        }
+
+        [Fact]
+        public void SelectedCustomersAreDeletedFromTheActionList()
+        {
+            string name = U("Kund");
+            var p = NewCustomer(name);
+            p = Post(p, "btnAction", InRow(p, name, "chkSel"), "on", "ddlAction", "DEL");
+            Assert.Null(Link(p, name));
+            Assert.Null(Link(Customers(), name));
+        }
+
+        [Fact]
+        public void CustomerFormListsThatCustomersProjectsOnly()
+        {
+            string mine = U("Kund"), other = U("Kund"), p1 = U("Projekt"), p2 = U("Projekt");
+            NewCustomer(mine);
+            NewCustomer(other);
+            NewProject(p1, mine);
+            NewProject(p2, other);
+            var p = Post(Open(Customers(), mine), "btnProjects");
+            Assert.NotNull(Link(p, p1));
+            Assert.Null(Link(p, p2));
+        }
+
+        [Fact]
+        public void ProjectsAreSearchedByProjectAndCustomerName()
+        {
+            string c1 = U("Kund"), c2 = U("Kund"), p1 = U("Projekt"), p2 = U("Projekt");
+            NewCustomer(c1);
+            NewCustomer(c2);
+            NewProject(p1, c1);
+            Assert.Contains(c1, NewProject(p2, c2).Html);
+            var p = Projects(p1);
+            Assert.NotNull(Link(p, p1));
+            Assert.Null(Link(p, p2));
+            p = Projects("", c2);
+            Assert.NotNull(Link(p, p2));
+            Assert.Null(Link(p, p1));
+        }
+
+        [Fact]
+        public void ProjectNeedsACustomerThenIsEditedAndDeleted()
+        {
+            string customer = U("Kund"), name = U("Projekt");
+            NewCustomer(customer);
+            var p = Post(Projects(), "btnNew");
+            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$*$txtName", name);
+            Assert.Contains("Välj en kund", p.Html);
+            Assert.Equal(name, p.Field(F(p, "mcProject$*$txtName")));
+
+            p = Open(NewProject(name, customer), name);
+            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$*$txtName", name + " 2");
+            p = Post(Open(p, name + " 2"), "mcProject$btnGUI$btnDelClose");
+            Assert.Null(Link(p, name + " 2"));
+            Assert.Null(Link(Projects(), name + " 2"));
+        }
+
+        [Fact]
+        public void CustomerIsCreatedFromTheProjectFormsPicker()
+        {
+            string customer = U("Kund");
+            var p = Post(Post(Projects(), "btnNew"), "selCustomer$btnOpen");
+            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$*$txtName", customer);
+            Assert.NotEqual("", Option(p, "selCustomer$ddl", customer));
+        }
+
+        [Fact]
+        public void ProjectFormKeepsItsCustomerAfterEditingItFromThePicker()
+        {
+            string customer;
+            var p = OpenNewProject(out customer);
+            string id = Option(p, "selCustomer$ddl", customer);
+            p = Post(p, "selCustomer$btnOpen");
+            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$*$txtName", customer + " AB");
+            Assert.Equal(id, Option(p, "selCustomer$ddl", customer + " AB"));
+            Assert.Equal(id, p.Field(F(p, "selCustomer$ddl")));
+        }
+
+        [Fact]
+        public void ProjectTasksAreCreatedSearchedEditedAndDeleted()
+        {
+            string customer, a = U("Uppgift"), b = U("Uppgift");
+            var p = Post(OpenNewProject(out customer), "btnTasks");
+            p = NewTask(p, a, "100000", "");
+            Assert.Contains("Ange en tid mellan", p.Html);
+            p = Post(p, "mcTask$btnGUI$btnOK", "mcTask$*$txtTime", "8");
+            p = NewTask(p, b, "2", "2030-01-01", "Klar");
+            Assert.NotNull(Link(p, a));
+
+            p = Post(p, "mcTasks$*$btnSearch", "mcTasks$*$selSearchStatus", "Klar");
+            Assert.NotNull(Link(p, b));
+            Assert.Null(Link(p, a));
+
+            p = Post(Open(p, b), "mcTask$btnGUI$btnOK", "mcTask$*$txtName", b + " 2");
+            p = Post(Open(p, b + " 2"), "mcTask$btnGUI$btnDelClose");
+            Assert.Null(Link(p, b + " 2"));
+        }
+
+        [Fact]
+        public void TaskDeadlineIsRedWhenPassedAndOrangeWithinItsTime()
+        {
+            string customer;
+            var p = Post(OpenNewProject(out customer), "btnTasks");
+            p = NewTask(p, U("Passerad"), "1", "2001-02-03");
+            p = NewTask(p, U("Framtida"), "1", "2099-02-03");
+            Assert.Single(Regex.Matches(p.Html, "<span style=\"color:Red;\">").Cast<Match>());
+            Assert.DoesNotContain("<span style=\"color:Orange;\">", p.Html);
+            p = NewTask(p, U("Snart"), "1000", DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"));
+            Assert.Single(Regex.Matches(p.Html, "<span style=\"color:Orange;\">").Cast<Match>());
+        }
+
+        [Fact]
+        public void ProjectMembersAreAddedThroughTheUserPickerAndRemoved()
+        {
+            string customer;
+            var p = Post(OpenNewProject(out customer), "btnProjectMembers");
+            Assert.DoesNotContain("$lkb1", p.Html);
+            p = Post(p, "mcProjectMembers$*$btnAdd");
+            p = Post(p, "mcSelectUsers$*$btnAction", "mcSelectUsers$*$chkSel", "on", "mcSelectUsers$*$ddlAction", "SEL");
+            Assert.Contains("$lkb1", p.Html);
+
+            p = Post(p, "mcProjectMembers$*$btnAction", "mcProjectMembers$*$chkSel", "on", "mcProjectMembers$*$ddlAction", "DEL");
+            Assert.DoesNotContain("$lkb1", p.Html);
+        }
+
+        [Fact]
+        public void ProjectPermissionsListOpens()
+        {
+            string customer;
+            var p = Post(OpenNewProject(out customer), "btnPermission");
+            Assert.Contains("Kopplade roller", p.Html);
+        }
+    }
+}

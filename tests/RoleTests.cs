@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace SYVIVO.Tests
+{
+    /// <summary>Roles, role and group permissions and object roles, as the administrator.</summary>
+    public class RoleTests
+    {
+        const string Password = "Hemligt1!";
+        readonly Site s = new Site();
+        Page p;
+
+        public RoleTests()
+        {
+            s.SignIn("admin", "Admin123!");
+            p = s.Get("_admin/Roles.aspx");
+        }
+
+        static string Unique(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>The first control name or postback target that runs through the given IDs in order, with no other pop-up between them.</summary>
+        string N(params string[] ids)
+        {
+            var r = new Regex(@"(^|\$)" + string.Join(@"\$((?!mc[A-Z]|mContainer\$)[^$]+\$)*", ids) + "$");
+            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\((?:&#39;|')|WebForm_DoPostback\(&quot;|WebForm_PostBackOptions\((?:&quot;|""))([^""'&]+)"))
+                if (r.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
+            throw new Exception("No control " + string.Join("$", ids) + " on " + p.Url);
+        }
+
+        /// <summary>The name of control <paramref name="id"/> that comes last before <paramref name="text"/>.</summary>
+        string Before(string text, string id)
+        {
+            int i = p.Html.LastIndexOf(text);
+            Assert.True(i > 0, text + " not shown");
+            return Regex.Matches(p.Html.Substring(0, i), @"(?:name=""|__doPostBack\(&#39;|WebForm_DoPostback\(&quot;)([^""&]+\$" + id + ")[\"&]").Cast<Match>().Last().Groups[1].Value;
+        }
+
+        void Click(params string[] ids) { Click(new Dictionary<string, string>(), ids); }
+
+        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); Assert.Equal(200, p.Status); }
+
+        /// <summary>Ticks the rows that show <paramref name="texts"/> and runs <paramref name="action"/> of their list.</summary>
+        void Action(string action, params string[] texts)
+        {
+            var set = texts.ToDictionary(t => Before(t, "chkSel"), t => "on");
+            string list = set.Keys.First().Substring(0, set.Keys.First().IndexOf("$lv$"));
+            set[list + "$ddlAction"] = action;
+            p = s.PostBack(p, list + "$btnAction", set);
+        }
+
+        bool Listed(string text) { return p.Has(">" + text + "</a>"); }
+
+        bool Ticked(string text) { return Regex.IsMatch(p.Html, @"<input [^>]*checked=""checked""[^>]*/><label [^>]*>" + Regex.Escape(text) + "</label>"); }
+
+        void NewRole(string name, string comment = "")
+        {
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcRole", "txtName"), name }, { N("mcRole", "txtComment"), comment } }, "mcRole", "btnOK");
+        }
+
+        static void Sql(string sql, params object[] args)
+        {
+            DalreRen.MySqlCharsetPatch.Apply();
+            using (var conn = new MySqlConnection("Server=" + new Uri(Site.BaseUrl).Host + ";Database=syvivo;Uid=syvivo;Pwd=syvivo"))
+            using (var cmd = new MySqlCommand(sql, conn))
+            {
+                conn.Open();
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A new user, named <paramref name="user"/> also as first name, from ~/_admin/User.aspx.</summary>
+        void NewUser(string user)
+        {
+            p = s.Get("_admin/User.aspx");
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("txtUserName"), user }, { N("txtPassword"), Password }, { N("txtFirstName"), user }, { N("txtLastName"), "Roll" } }, "mcUser", "btnOK");
+        }
+
+        static Page SignedIn(string user, string url)
+        {
+            var other = new Site();
+            other.SignIn(user, Password);
+            return other.Get(url);
+        }
+
+        string Option(string text)
+        {
+            return Regex.Match(p.Html, @"<option[^>]*value=""([^""]+)""[^>]*>" + Regex.Escape(text) + "</option>").Groups[1].Value;
+        }
+
+        /// <summary>On the open object-role list: a role made in Select_Role's picker, given to the user and the group through their pickers.</summary>
+        string Grant(string mc, string user, string group)
+        {
+            string role = Unique("Roll");
+            Click(mc, "btnOpen");
+            Click(new Dictionary<string, string> { { N(mc, "mContainer", "txtName"), role } }, mc, "mContainer", "btnOK");
+            string ddl = N(mc, "selRole", "ddl");
+            Click(mc, "btnSelUsers");
+            Action("SEL", user);
+            Click(mc, "btnSelGroups");
+            Action("SEL", group);
+            Assert.Contains(user + " Roll; " + group + "; ", p.Field("txtConSelected"));
+            Click(new Dictionary<string, string> { { ddl, Option(role) } }, mc, "btnDo");
+            Assert.Contains(user + " Roll", p.Html);
+            Assert.Contains(">" + group + " <", p.Html);
+            return role;
+        }
+
+        [Fact]
+        public void RolesAreListedAndSearchedByName()
+        {
+            string a = Unique("Roll"), b = Unique("Roll");
+            NewRole(a);
+            NewRole(b);
+            Assert.True(Listed(a) && Listed(b));
+            Click(new Dictionary<string, string> { { N("txtSearchName"), a } }, "btnSearch");
+            Assert.True(Listed(a) && !Listed(b));
+        }
+
+        [Fact]
+        public void RoleIsCreatedEditedAndDeletedAndAnEmptyNameIsRefused()
+        {
+            string name = Unique("Roll");
+            NewRole("");
+            Assert.Contains("Ange ett namn", p.Html);
+            Click("mcRole", "btnCancel");
+            NewRole(name, "Kommentar " + name);
+            Assert.True(Listed(name) && Listed("Kommentar " + name));
+            p = s.PostBack(p, Before(name, "lkb1"));
+            Assert.Equal(name, p.Field("txtName"));
+            Click(new Dictionary<string, string> { { N("mcRole", "txtName"), name + " b" } }, "mcRole", "btnOK");
+            Assert.True(Listed(name + " b"));
+            p = s.PostBack(p, Before(name + " b", "lkb1"));
+            Click("mcRole", "btnDelClose");
+            Assert.False(p.Has(name));
+        }
+
+        [Fact]
+        public void SelectedRolesAreDeleted()
+        {
+            string a = Unique("Roll"), b = Unique("Roll"), c = Unique("Roll");
+            NewRole(a);
+            NewRole(b);
+            NewRole(c);
+            Action("DEL", a, b);
+            Assert.True(!p.Has(a) && !p.Has(b) && Listed(c));
+        }
+
+        [Fact]
+        public void RoleFunctionsAreTickedAndFoundTickedOnReopening()
+        {
+            string name = Unique("Roll");
+            NewRole(name);
+            p = s.PostBack(p, Before(name, "lkb1"));
+            Click("mcRole", "btnPerm");
+            Assert.False(Ticked("Läsa"));
+            Click(new Dictionary<string, string> { { Before("Läsa</label>", "chkSel"), "on" } }, "mcPermissions", "btnOK");
+            Click("mcRole", "btnCancel");
+            p = s.PostBack(p, Before(name, "lkb1"));
+            Click("mcRole", "btnPerm");
+            Assert.True(Ticked("Läsa") && !Ticked("Redigera anställda"));
+        }
+
+        [Fact]
+        public void SystemGroupPermissionsAreSavedAndGiveTheirMembersTheSystemFunction()
+        {
+            string user = Unique("u").Replace(" ", ""), group = Unique("Grupp");
+            NewUser(user);
+            Assert.DoesNotContain("_lnkUser", SignedIn(user, "_admin/ControlPanel.aspx").Html);
+            p = s.Get("_admin/Groups.aspx");
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcGroup", "txtName"), group }, { N("mcGroup", "chkIsSystemGroup"), "on" } }, "mcGroup", "btnOK");
+            p = s.PostBack(p, Before(group, "lkb1"));
+            Click("mcGroup", "btnPerm");
+            Assert.False(Ticked("Användare") || Ticked("Läsa"));
+            Click(new Dictionary<string, string> { { Before("Användare</label>", "chkSel"), "on" }, { Before("Läsa</label>", "chkSel"), "on" } }, "mcPermissions", "btnDo");
+            Click("mcPermissions", "btnCancel");
+            Click("mcGroup", "btnPerm");
+            Assert.True(Ticked("Användare") && Ticked("Läsa") && !Ticked("Filarkiv"));
+            // Membership is set directly: adding it is the groups' job, and signing in again reloads the profile.
+            Sql("INSERT INTO UserGroupUsers (UserGroupId, UserId) SELECT g.UserGroupId, p.UserId FROM UserGroups g, UserProfiles p JOIN aspnet_Users u ON u.UserId = p.AspNetUserId WHERE g.Name = @p0 AND u.UserName = @p1", group, user);
+            Assert.Contains("_lnkUser", SignedIn(user, "_admin/ControlPanel.aspx").Html);
+        }
+
+        [Fact]
+        public void ObjectRolesAreGivenOnAFolderAndAProjectAndRevokedOnThatObjectOnly()
+        {
+            string user = Unique("u").Replace(" ", ""), group = Unique("Grupp"), customer = Unique("Kund"), project = Unique("Projekt");
+            NewUser(user);
+            p = s.Get("_admin/Groups.aspx");
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcGroup", "txtName"), group } }, "mcGroup", "btnOK");
+            p = s.Get("_admin/Files.aspx");
+            Click("btnPermission");
+            string role = Grant("mcPermission", user, group);
+
+            // The same user and role on a project.
+            p = s.Get("Site/Customer/Default.aspx");
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcCustomer", "txtName"), customer } }, "mcCustomer", "btnOK");
+            p = s.Get("Site/Project/Default.aspx");
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcProject", "txtName"), project }, { N("mcProject", "selCustomer", "ddl"), Option(customer) } }, "mcProject", "btnOK");
+            p = s.PostBack(p, Before(project, "btnOpen"));
+            Click("mcProject", "btnPermission");
+            Click("mcPermissions", "btnSelUsers");
+            Action("SEL", user);
+            Click(new Dictionary<string, string> { { N("mcPermissions", "selRole", "ddl"), Option(role) } }, "mcPermissions", "btnDo");
+            Assert.Contains(user + " Roll", p.Html);
+
+            // Revoked on the project, the folder's row for the same user and role stays.
+            Action("DEL", user + " Roll");
+            Assert.DoesNotContain(user + " Roll", p.Html);
+            p = s.Get("_admin/Files.aspx");
+            Click("btnPermission");
+            Assert.Contains(user + " Roll", p.Html);
+            Assert.Contains(">" + group + " <", p.Html);
+        }
+
+        [Fact]
+        public void ObjectRolesAreGivenOnACompany()
+        {
+            string user = Unique("u").Replace(" ", ""), group = Unique("Grupp"), type = Unique("Typ"), company = Unique("Företag");
+            NewUser(user);
+            p = s.Get("_admin/Groups.aspx");
+            Click("btnNew");
+            Click(new Dictionary<string, string> { { N("mcGroup", "txtName"), group } }, "mcGroup", "btnOK");
+            p = s.Get("Site/Company/Default.aspx");
+            Click("btnNew");
+            Click("mcCompany", "btnOpen");
+            Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type } }, "mcCompany", "mContainer", "btnOK");
+            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), company }, { N("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOK");
+            p = s.PostBack(p, Before(company, "btnName"));
+            Click("mcCompany", "btnPermission");
+            Grant("mcPermission", user, group);
+        }
+    }
+}
