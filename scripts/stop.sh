@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Stops what scripts/start.sh started for ${PORT:-8080}; MariaDB too once no other site instance runs.
+# Stops what scripts/start.sh started for ${PORT:-8080}; MariaDB too once no site instance runs.
 top=$(cd "$(dirname "$0")/.." && pwd)
 PORT=${PORT:-8080}
 run="$top/run/$PORT"
@@ -7,10 +7,7 @@ run="$top/run/$PORT"
 [ -f "$run/fastcgi.pid" ] && kill "$(cat "$run/fastcgi.pid")" 2>/dev/null
 rm -f "$run/fastcgi.pid"
 sleep 1
-for f in "$top"/run/*/fastcgi.pid; do
-  [ -f "$f" ] && ! kill -0 "$(cat "$f")" 2>/dev/null && rm -f "$f"
-done
-if ! ls "$top"/run/*/fastcgi.pid > /dev/null 2>&1; then
+if ! pgrep -f fastcgi-mono-server4 > /dev/null; then
   mariadb-admin shutdown 2>/dev/null
 fi
 exit 0
