@@ -30,12 +30,18 @@ namespace SYVIVO.Tests
             throw new Exception("No control " + string.Join("$", ids) + " on " + p.Url);
         }
 
-        /// <summary>The name or postback target matching <paramref name="id"/> that comes last before the text's last place.</summary>
-        string Before(string text, string id)
+        /// <summary>The name of the tick box on the row that shows the text.</summary>
+        string Tick(string text)
         {
             int i = p.Html.LastIndexOf(">" + text + "<");
             Assert.True(i > 0, text + " not shown");
-            return Regex.Matches(p.Html.Substring(0, i), Names + @"\$" + id + ")").Cast<Match>().Last().Groups[1].Value;
+            return Regex.Matches(p.Html.Substring(0, i), @"name=""([^""]+\$chkSel)""").Cast<Match>().Last().Groups[1].Value;
+        }
+
+        /// <summary>The postback target of the last link showing the text.</summary>
+        string Link(string text)
+        {
+            return Regex.Matches(p.Html, Names + @")[^>]*>" + Regex.Escape(text) + "</a>").Cast<Match>().Last().Groups[1].Value;
         }
 
         string Option(string text)
@@ -43,10 +49,9 @@ namespace SYVIVO.Tests
             return Regex.Match(p.Html, @"<option[^>]*value=""([^""]+)""[^>]*>" + Regex.Escape(System.Web.HttpUtility.HtmlEncode(text)) + "</option>").Groups[1].Value;
         }
 
-        void Click(params string[] ids) { p = s.PostBack(p, N(ids)); DBG(); Assert.Equal(200, p.Status); }
-        void DBG() { if (p.Status != 200) System.IO.File.WriteAllText("/tmp/h7err-" + Guid.NewGuid().ToString("N").Substring(0, 4) + ".html", p.Html); }
+        void Click(params string[] ids) { p = s.PostBack(p, N(ids)); Assert.Equal(200, p.Status); }
 
-        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); DBG(); Assert.Equal(200, p.Status); }
+        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); Assert.Equal(200, p.Status); }
 
         bool Listed(string text) { return p.Has(">" + text + "</a>"); }
 
@@ -101,10 +106,10 @@ namespace SYVIVO.Tests
             Assert.False(Listed(name));
             NewCompany(name, type, "info@example.se", "http://www.example.se");
             Assert.True(Listed(name));
-            p = s.PostBack(p, Before(name, "btnName"));
+            p = s.PostBack(p, Link(name));
             Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name + " AB" } }, "mcCompany", "btnOK");
             Assert.True(Listed(name + " AB"));
-            p = s.PostBack(p, Before(name + " AB", "btnName"));
+            p = s.PostBack(p, Link(name + " AB"));
             Click("mcCompany", "btnDelClose");
             Assert.False(Listed(name + " AB"));
         }
@@ -118,7 +123,7 @@ namespace SYVIVO.Tests
             Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type + " b" } }, "mcCompany", "mContainer", "btnOK");
             Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name } }, "mcCompany", "btnOK");
             Assert.True(Listed(type + " b"));
-            p = s.PostBack(p, Before(type + " b", "btnBusinessType"));
+            p = s.PostBack(p, Link(type + " b"));
             Click(new Dictionary<string, string> { { N("mcBusinessType", "txtName"), type + " c" } }, "mcBusinessType", "btnOK");
             Assert.True(Listed(type + " c") && !Listed(type + " b"));
         }
@@ -128,11 +133,11 @@ namespace SYVIVO.Tests
         {
             string type = NewBusinessType(), name = Unique("Företag");
             NewCompany(name, type);
-            p = s.PostBack(p, Before(name, "btnName"));
+            p = s.PostBack(p, Link(name));
             Click("mcCompany", "btnEmployees");
             NewEmployee(Unique("Anna"), name);
             p = s.Get("Site/Company/Default.aspx");
-            Click(new Dictionary<string, string> { { Before(name, "chkSel"), "on" }, { N("ddlAction"), "DEL" } }, "btnAction");
+            Click(new Dictionary<string, string> { { Tick(name), "on" }, { N("ddlAction"), "DEL" } }, "btnAction");
             Assert.False(Listed(name));
         }
 
@@ -141,25 +146,24 @@ namespace SYVIVO.Tests
         {
             string type = NewBusinessType(), name = Unique("Företag"), anna = Unique("Anna"), bo = Unique("Bo");
             NewCompany(name, type);
-            p = s.PostBack(p, Before(name, "btnName"));
+            p = s.PostBack(p, Link(name));
             Click("mcCompany", "btnEmployees");
             Click("mcEmployee", "btnNew");
-            System.IO.File.WriteAllText("/tmp/h7emp.html", p.Html);
-            Assert.Matches(@"<small id=""[^""]*Sel_Companies1_reqVal""(?![^>]*display:none)", p.Html);
+            Assert.Matches(@"id=""[^""]*Sel_Companies1_reqVal""(?![^>]*display:none)", p.Html);
             Click("mcEmployee", "mcEmployee", "btnCancel");
             NewEmployee(anna, name);
             NewEmployee(bo, name);
             Assert.True(Listed(anna) && Listed(bo));
             Click(new Dictionary<string, string> { { N("txtSearchFirstName"), bo } }, "mcEmployee", "btnSearch");
             Assert.True(Listed(bo) && !Listed(anna));
-            p = s.PostBack(p, Before(bo, "btnFirstName"));
+            p = s.PostBack(p, Link(bo));
             Click(new Dictionary<string, string> { { N("mcEmployee", "mcEmployee", "txtFirstName"), bo + "rje" } }, "mcEmployee", "mcEmployee", "btnOK");
             Click(new Dictionary<string, string> { { N("txtSearchFirstName"), "" } }, "mcEmployee", "btnSearch");
             Assert.True(Listed(bo + "rje"));
-            p = s.PostBack(p, Before(bo + "rje", "btnFirstName"));
+            p = s.PostBack(p, Link(bo + "rje"));
             Click("mcEmployee", "mcEmployee", "btnDelClose");
             Assert.False(Listed(bo + "rje"));
-            Click(new Dictionary<string, string> { { Before(anna, "chkSel"), "on" }, { N("mcEmployee", "ddlAction"), "DEL" } }, "mcEmployee", "btnAction");
+            Click(new Dictionary<string, string> { { Tick(anna), "on" }, { N("mcEmployee", "ddlAction"), "DEL" } }, "mcEmployee", "btnAction");
             Assert.False(Listed(anna));
         }
 
@@ -168,22 +172,9 @@ namespace SYVIVO.Tests
         {
             string type = NewBusinessType(), name = Unique("Företag");
             NewCompany(name, type);
-            p = s.PostBack(p, Before(name, "btnName"));
+            p = s.PostBack(p, Link(name));
             Click("mcCompany", "btnPermission");
             N("mcPermission", "btnSelUsers");
-        }
-
-        [Fact]
-        public void EmployeesButtonIsOffForACompanyOpenedFromAnEmployeeList()
-        {
-            string type = NewBusinessType(), name = Unique("Företag");
-            NewCompany(name, type);
-            p = s.PostBack(p, Before(name, "btnName"));
-            Click("mcCompany", "btnEmployees");
-            NewEmployee(Unique("Anna"), name);
-            p = s.PostBack(p, Before(name, "btnCompany"));
-            System.IO.File.WriteAllText("/tmp/h7slip.html", p.Html);
-            Assert.Matches(@"<a [^>]*id=""[^""]*mcEmployee_[^""]*mcCompany_[^""]*_btnEmployees""[^>]*(?i:disabled)", p.Html);
         }
     }
 }

@@ -15,28 +15,19 @@ namespace SYVIVO.Tests
 
         static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        /// <summary>The name of the first control matching <paramref name="path"/>, where * stands for any part.</summary>
-        static string F(Page p, string path)
-        {
-            var re = new Regex("(^|\\$)" + Regex.Escape(path).Replace("\\*", "[^\"'&]*") + "$");
-            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\(&#39;|WebForm_DoPostback\(&quot;)([^""'&]+)"))
-                if (re.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
-            throw new Exception("No control " + path + " on " + p.Url + "\n" + p.Html);
-        }
-
-        /// <summary>Posts back with <paramref name="target"/> as event target, after setting the given (path, value) fields.</summary>
+        /// <summary>Posts back with <paramref name="target"/> as event target, after setting the given (name, value) fields.</summary>
         Page Post(Page p, string target, params string[] fields)
         {
             var set = new Dictionary<string, string>();
-            for (int i = 0; i < fields.Length; i += 2) set[F(p, fields[i])] = fields[i + 1];
-            var r = s.PostBack(p, F(p, target), set);
+            for (int i = 0; i < fields.Length; i += 2) set[p.Name(fields[i])] = fields[i + 1];
+            var r = s.PostBack(p, p.Name(target), set);
             Assert.True(r.Status == 200, r.Html);
             return r;
         }
 
         static string Option(Page p, string select, string text)
         {
-            return Regex.Match(p.Html, "name=\"" + Regex.Escape(F(p, select)) + "\".*?<option[^>]*value=\"([^\"]*)\">" + Regex.Escape(text) + "</option>", RegexOptions.Singleline).Groups[1].Value;
+            return Regex.Match(p.Html, "name=\"" + Regex.Escape(p.Name(select)) + "\".*?<option[^>]*value=\"([^\"]*)\">" + Regex.Escape(text) + "</option>", RegexOptions.Singleline).Groups[1].Value;
         }
 
         /// <summary>The postback name of the list link showing <paramref name="text"/>, or null.</summary>
@@ -60,10 +51,11 @@ namespace SYVIVO.Tests
             return Post(s.Get("Site/Customer/Default.aspx"), "btnSearch", "txtSearchName", search);
         }
 
+        /// <summary>Creates a customer from the list searched for its name, which then shows it.</summary>
         Page NewCustomer(string name)
         {
-            var p = Post(s.Get("Site/Customer/Default.aspx"), "btnNew");
-            return Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name);
+            var p = Post(Customers(name), "btnNew");
+            return Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name);
         }
 
         Page Projects(string name = "", string customer = "")
@@ -71,10 +63,11 @@ namespace SYVIVO.Tests
             return Post(s.Get("Site/Project/Default.aspx"), "btnSearch", "txtSearchName", name, "txtCustomerName", customer);
         }
 
+        /// <summary>Creates a project from the list searched for its name, which then shows it.</summary>
         Page NewProject(string name, string customer)
         {
-            var p = Post(s.Get("Site/Project/Default.aspx"), "btnNew");
-            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$*$txtName", name, "selCustomer$ddl", Option(p, "selCustomer$ddl", customer));
+            var p = Post(Projects(name), "btnNew");
+            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name, "selCustomer$ddl", Option(p, "selCustomer$ddl", customer));
             Assert.NotNull(Link(p, name));
             return p;
         }
@@ -90,17 +83,20 @@ namespace SYVIVO.Tests
 
         Page NewTask(Page p, string name, string time, string deadline, string status = "Ny")
         {
-            p = Post(p, "mcTasks$*$btnNew");
-            return Post(p, "mcTask$btnGUI$btnOK", "mcTask$*$txtName", name, "mcTask$*$txtTime", time, "mcTask$*$txtDeadLine", deadline, "mcTask$*$selStatus", status);
+            p = Post(p, "mcTasks$ctl00$btnNew");
+            return Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtName", name, "mcTask$ctl00$txtTime", time, "mcTask$ctl00$txtDeadLine", deadline, "mcTask$ctl00$selStatus", status);
         }
 
         [Fact]
         public void CustomersAreListedAndSearchedByName()
         {
-            string a = U("Kund"), b = U("Kund");
+            string tag = U("Kund"), a = tag + " A", b = tag + " B";
             NewCustomer(a);
-            Assert.NotNull(Link(NewCustomer(b), a));
-            var p = Customers(a);
+            NewCustomer(b);
+            var p = Customers(tag);
+            Assert.NotNull(Link(p, a));
+            Assert.NotNull(Link(p, b));
+            p = Customers(a);
             Assert.NotNull(Link(p, a));
             Assert.Null(Link(p, b));
         }
@@ -110,15 +106,15 @@ namespace SYVIVO.Tests
         {
             string name = U("Kund");
             var p = Post(Customers(), "btnNew");
-            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", "", "mcCustomer$*$txtEmail", name);
+            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", "", "mcCustomer$ctl00$txtEmail", name);
             Assert.Contains("Ange ett namn", p.Html);
-            Assert.Contains(name, p.Field(F(p, "mcCustomer$*$txtEmail")));
+            Assert.Contains(name, p.Field("mcCustomer$ctl00$txtEmail"));
 
             p = Open(NewCustomer(name), name);
-            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name + " AB");
+            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name + " AB");
             p = Post(Open(p, name + " AB"), "mcCustomer$btnGUI$btnDelClose");
             Assert.Null(Link(p, name + " AB"));
-            Assert.Null(Link(Customers(), name + " AB"));
+            Assert.Null(Link(Customers(name), name + " AB"));
         }
 
         [Fact]
@@ -128,7 +124,7 @@ namespace SYVIVO.Tests
             var p = NewCustomer(name);
             p = Post(p, "btnAction", InRow(p, name, "chkSel"), "on", "ddlAction", "DEL");
             Assert.Null(Link(p, name));
-            Assert.Null(Link(Customers(), name));
+            Assert.Null(Link(Customers(name), name));
         }
 
         [Fact]
@@ -151,7 +147,7 @@ namespace SYVIVO.Tests
             NewCustomer(c1);
             NewCustomer(c2);
             NewProject(p1, c1);
-            Assert.Contains(c1, NewProject(p2, c2).Html);
+            Assert.Contains(c2, NewProject(p2, c2).Html);
             var p = Projects(p1);
             Assert.NotNull(Link(p, p1));
             Assert.Null(Link(p, p2));
@@ -166,15 +162,31 @@ namespace SYVIVO.Tests
             string customer = U("Kund"), name = U("Projekt");
             NewCustomer(customer);
             var p = Post(Projects(), "btnNew");
-            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$*$txtName", name);
+            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name);
             Assert.Contains("Välj en kund", p.Html);
-            Assert.Equal(name, p.Field(F(p, "mcProject$*$txtName")));
+            Assert.Equal(name, p.Field("mcProject$ctl00$txtName"));
 
             p = Open(NewProject(name, customer), name);
-            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$*$txtName", name + " 2");
+            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name + " 2");
             p = Post(Open(p, name + " 2"), "mcProject$btnGUI$btnDelClose");
             Assert.Null(Link(p, name + " 2"));
-            Assert.Null(Link(Projects(), name + " 2"));
+            Assert.Null(Link(Projects(name), name + " 2"));
+        }
+
+        [Fact]
+        public void ProjectListShowsTwentyRowsAPage()
+        {
+            string customer = U("Kund");
+            NewCustomer(customer);
+            var p = Projects("", customer);
+            for (int i = 1; i <= 21; i++)
+            {
+                var f = Post(p, "btnNew");
+                p = Post(f, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", customer + " P" + i, "selCustomer$ddl", Option(f, "selCustomer$ddl", customer));
+            }
+            Assert.Equal(20, Regex.Matches(p.Html, "\\$btnOpen&#39;").Count);
+            p = Post(p, Link(p, "2"));
+            Assert.Single(Regex.Matches(p.Html, "\\$btnOpen&#39;").Cast<Match>());
         }
 
         [Fact]
@@ -182,7 +194,7 @@ namespace SYVIVO.Tests
         {
             string customer = U("Kund");
             var p = Post(Post(Projects(), "btnNew"), "selCustomer$btnOpen");
-            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$*$txtName", customer);
+            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$ctl00$txtName", customer);
             Assert.NotEqual("", Option(p, "selCustomer$ddl", customer));
         }
 
@@ -193,9 +205,9 @@ namespace SYVIVO.Tests
             var p = OpenNewProject(out customer);
             string id = Option(p, "selCustomer$ddl", customer);
             p = Post(p, "selCustomer$btnOpen");
-            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$*$txtName", customer + " AB");
+            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$ctl00$txtName", customer + " AB");
             Assert.Equal(id, Option(p, "selCustomer$ddl", customer + " AB"));
-            Assert.Equal(id, p.Field(F(p, "selCustomer$ddl")));
+            Assert.Equal(id, p.Field("selCustomer$ddl"));
         }
 
         [Fact]
@@ -205,15 +217,15 @@ namespace SYVIVO.Tests
             var p = Post(OpenNewProject(out customer), "btnTasks");
             p = NewTask(p, a, "100000", "");
             Assert.Contains("Ange en tid mellan", p.Html);
-            p = Post(p, "mcTask$btnGUI$btnOK", "mcTask$*$txtTime", "8");
+            p = Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtTime", "8");
             p = NewTask(p, b, "2", "2030-01-01", "Klar");
             Assert.NotNull(Link(p, a));
 
-            p = Post(p, "mcTasks$*$btnSearch", "mcTasks$*$selSearchStatus", "Klar");
+            p = Post(p, "mcTasks$ctl00$btnSearch", "mcTasks$ctl00$selSearchStatus", "Klar");
             Assert.NotNull(Link(p, b));
             Assert.Null(Link(p, a));
 
-            p = Post(Open(p, b), "mcTask$btnGUI$btnOK", "mcTask$*$txtName", b + " 2");
+            p = Post(Open(p, b), "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtName", b + " 2");
             p = Post(Open(p, b + " 2"), "mcTask$btnGUI$btnDelClose");
             Assert.Null(Link(p, b + " 2"));
         }
@@ -237,11 +249,11 @@ namespace SYVIVO.Tests
             string customer;
             var p = Post(OpenNewProject(out customer), "btnProjectMembers");
             Assert.DoesNotContain("$lkb1", p.Html);
-            p = Post(p, "mcProjectMembers$*$btnAdd");
-            p = Post(p, "mcSelectUsers$*$btnAction", "mcSelectUsers$*$chkSel", "on", "mcSelectUsers$*$ddlAction", "SEL");
+            p = Post(p, "mcProjectMembers$ctl00$btnAdd");
+            p = Post(p, "mcSelectUsers$ctl00$btnAction", "mcSelectUsers$ctl00$lv$ctl01$chkSel", "on", "mcSelectUsers$ctl00$ddlAction", "SEL");
             Assert.Contains("$lkb1", p.Html);
 
-            p = Post(p, "mcProjectMembers$*$btnAction", "mcProjectMembers$*$chkSel", "on", "mcProjectMembers$*$ddlAction", "DEL");
+            p = Post(p, "mcProjectMembers$ctl00$btnAction", "mcProjectMembers$ctl00$lv$ctl01$chkSel", "on", "mcProjectMembers$ctl00$ddlAction", "DEL");
             Assert.DoesNotContain("$lkb1", p.Html);
         }
 

@@ -1,22 +1,144 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace SYVIVO.Tests
 {
+    /// <summary>The master page, the page and modal containers and list sorting, on the customers list.</summary>
     public class FrameworkTests
     {
-        [Fact]
-        public void Dump()
+        readonly Site s = new Site();
+
+        public FrameworkTests() { s.SignIn("admin", "Admin123!"); }
+
+        static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>The first control name or postback target ending in <paramref name="path"/> (parts joined by $, * for any part).</summary>
+        static string F(Page p, string path)
         {
-            var s = new Site();
-            s.SignIn("admin", "Admin123!");
-            foreach (var u in new[] { "Site/Customer/Default.aspx", "_admin/Roles.aspx", "_admin/Groups.aspx", "default.aspx", "Site/Customer/default.aspx", "Site/Project/default.aspx" })
+            var re = new Regex(@"(^|\$)" + Regex.Escape(path).Replace(@"\*", @"[^""'&]*") + "$");
+            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\(&#39;)([^""'&]+)"))
+                if (re.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
+            throw new Exception("No control " + path + " on " + p.Url);
+        }
+
+        Page Post(Page p, string target, params string[] fields)
+        {
+            var set = new Dictionary<string, string>();
+            for (int i = 0; i < fields.Length; i += 2) set[F(p, fields[i])] = fields[i + 1];
+            p = s.PostBack(p, F(p, target), set);
+            Assert.True(p.Status == 200, p.Html);
+            return p;
+        }
+
+        /// <summary>The postback target of the link that shows <paramref name="text"/>.</summary>
+        static string Link(Page p, string text)
+        {
+            return Regex.Match(p.Html, @"__doPostBack\(&#39;([^&]+)&#39;,&#39;&#39;\)"">" + Regex.Escape(text) + "</a>").Groups[1].Value;
+        }
+
+        static bool IsOpen(Page p, string modal)
+        {
+            var m = Regex.Match(p.Html, @"id=""[^""]*_" + modal + @"_Container""( style=""display:none;"")?");
+            Assert.True(m.Success, modal + " not on the page");
+            return !m.Groups[1].Success;
+        }
+
+        static bool Listed(Page p, string name) { return p.Has(">" + name + "</a>"); }
+
+        Page Customers() { return s.Get("Site/Customer/Default.aspx"); }
+
+        Page NewCustomer(string name)
+        {
+            return Post(Post(Customers(), "btnNew"), "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name);
+        }
+
+        [Fact]
+        public void TopMenuLinksTheSectionsAndMarksTheOneShown()
+        {
+            foreach (var section in new[] { "Kunder:/Site/Customer/default.aspx", "Projekt:/Site/Project/default.aspx" })
             {
-                var p = s.Get(u);
-                File.WriteAllText("/tmp/h11/" + u.Replace("/", "_") + ".html", p.Status + " " + p.Url + "\n" + p.Html);
+                string name = section.Split(':')[0], url = section.Split(':')[1];
+                var p = s.Get(url.TrimStart('/'));
+                Assert.Equal(200, p.Status);
+                Assert.Contains(@"<h2><a href=""/default.aspx"" title=""Klicka för att öppna SYVIVO"">SYVIVO</a></h2>", p.Html);
+                Assert.Contains(@"<a href=""/Site/Project/default.aspx"" title=""Klicka för att öppna Projekt"">Projekt</a>", p.Html);
+                Assert.Contains(@"<a href=""/Site/Customer/default.aspx"" title=""Klicka för att öppna Kunder"">Kunder</a>", p.Html);
+                Assert.Contains(@"class=""foundicon-location"">SYVIVO\" + name + "</a>", p.Html);
             }
+            Assert.Equal(200, s.Get("default.aspx").Status);
+        }
+
+        [Fact]
+        public void FullpagePageHasNoRightColumnEvenAfterAPostBack()
+        {
+            var p = Customers();
+            Assert.Contains(@"id=""ctl00_mainDiv"" class=""nine columns""", p.Html);
+            Assert.Contains(@"id=""ctl00_rightDiv""", p.Html);
+            p = s.Get("_admin/Roles.aspx");
+            for (int i = 0; i < 2; i++, p = Post(p, "btnSearch"))
+            {
+                Assert.Contains(@"id=""ctl00_mainDiv"" class=""twelve columns""", p.Html);
+                Assert.DoesNotContain("ctl00_rightDiv", p.Html);
+            }
+        }
+
+        [Fact]
+        public void PageContainerLoadsTheListItsPageAsksForAndKeepsIt()
+        {
+            var p = Customers();
+            for (int i = 0; i < 2; i++, p = Post(p, "btnSearch"))
+            {
+                Assert.Contains("<h3>Kunder</h3>", p.Html);
+                Assert.Matches(@"\$pcCustomers\$[^$]+\$lv\$btnSortName", F(p, "btnSortName"));
+                Assert.False(IsOpen(p, "mcCustomer"));
+            }
+        }
+
+        [Fact]
+        public void ModalDoSavesAndStaysOpenOkCancelAndDeleteActCloseAndReloadTheList()
+        {
+            string name = U("Kund");
+            var p = Post(Customers(), "btnNew");
+            Assert.True(IsOpen(p, "mcCustomer"));
+            p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$*$txtName", name);
+            Assert.True(IsOpen(p, "mcCustomer"));
+            Assert.False(Listed(p, name));
+            p = Post(p, "mcCustomer$btnGUI$btnCancel");
+            Assert.False(IsOpen(p, "mcCustomer"));
+            Assert.True(Listed(p, name));
+
+            p = s.PostBack(p, Link(p, name));
+            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name + " b");
+            Assert.False(IsOpen(p, "mcCustomer"));
+            Assert.True(Listed(p, name + " b") && !Listed(p, name));
+
+            p = s.PostBack(p, Link(p, name + " b"));
+            p = Post(p, "mcCustomer$btnGUI$btnCancel", "mcCustomer$*$txtName", name + " c");
+            Assert.True(Listed(p, name + " b") && !Listed(p, name + " c"));
+
+            p = s.PostBack(p, Link(p, name + " b"));
+            p = Post(p, "mcCustomer$btnGUI$btnDelClose");
+            Assert.False(IsOpen(p, "mcCustomer"));
+            Assert.False(Listed(p, name + " b"));
+        }
+
+        [Fact]
+        public void ListSortsByAHeaderReversesOnASecondClickAndKeepsItAfterAReload()
+        {
+            string name = U("Kund");
+            NewCustomer(name + " b");
+            NewCustomer(name + " a");
+            Func<Page, bool> ascending = q => q.Html.IndexOf(">" + name + " a<") < q.Html.IndexOf(">" + name + " b<");
+            var p = Post(Customers(), "btnSearch", "txtSearchName", name);
+            p = Post(p, "btnSortName");
+            Assert.True(ascending(p));
+            p = Post(p, "btnSortName");
+            Assert.False(ascending(p));
+            p = Post(p, "btnAction");
+            Assert.True(Listed(p, name + " a") && !ascending(p));
         }
     }
 }

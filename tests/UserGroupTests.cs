@@ -21,27 +21,20 @@ namespace SYVIVO.Tests
         static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10); }
 
         /// <summary>Fills the new-user form from the user list and presses OK.</summary>
-        static Page NewUser(Site s, string userName, string password, string firstName = "Förnamn", string lastName = "Efternamn")
+        static Page NewUser(Site s, string userName, string password, string firstName = null, string lastName = "Efternamn")
         {
             var p = s.Get("_admin/User.aspx");
-            p = s.PostBack(p, N(p, "btnNew"));
-            return s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> {
-                { N(p, "txtUserName"), userName }, { N(p, "txtPassword"), password },
-                { N(p, "txtFirstName"), firstName }, { N(p, "txtLastName"), lastName } });
+            p = s.PostBack(p, p.Name("btnNew"));
+            return s.PostBack(p, p.Name("btnOK"), new Dictionary<string, string> {
+                { p.Name("txtUserName"), userName }, { p.Name("txtPassword"), password },
+                { p.Name("txtFirstName"), firstName ?? userName }, { p.Name("txtLastName"), lastName } });
         }
 
         static Page NewGroup(Site s, string name)
         {
             var p = s.Get("_admin/Groups.aspx");
-            p = s.PostBack(p, N(p, "btnNew"));
-            return s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> { { N(p, "txtName"), name } });
-        }
-
-        /// <summary>Page.Name, also for the WebForm_DoPostback( links that Mono writes for validating buttons.</summary>
-        static string N(Page p, string id)
-        {
-            var m = Regex.Match(p.Html, @"WebForm_DoPostback\(&quot;([\w$]*\$" + id + ")&quot;");
-            return m.Success ? m.Groups[1].Value : p.Name(id);
+            p = s.PostBack(p, p.Name("btnNew"));
+            return s.PostBack(p, p.Name("mcGroup$btnGUI$btnOK"), new Dictionary<string, string> { { p.Name("txtName"), name } });
         }
 
         /// <summary>The full name of control <paramref name="id"/> in the list row that shows <paramref name="text"/>.</summary>
@@ -57,7 +50,19 @@ namespace SYVIVO.Tests
 
         static IEnumerable<string> Rows(Page p, string text)
         {
-            return p.Html.Split(new[] { "</tr>" }, StringSplitOptions.None).Select(r => r.Substring(Math.Max(0, r.LastIndexOf("<tr")))).Where(r => r.Contains(text));
+            var parts = p.Html.Split(new[] { "</tr>" }, StringSplitOptions.None);
+            return parts.Take(parts.Length - 1).Select(r => r.Substring(Math.Max(0, r.LastIndexOf("<tr")))).Where(r => r.Contains(text));
+        }
+
+        /// <summary>Whether a list row links <paramref name="name"/> (the lists show 20 rows a page, so tests search first).</summary>
+        static bool Listed(Page p, string name) { return Rows(p, ">" + name + "</a>").Any(); }
+
+        /// <summary>Searches a list: <paramref name="fields"/> are pairs of a search box's id and its text.</summary>
+        static Page Search(Site s, Page p, string button, params string[] fields)
+        {
+            var set = new Dictionary<string, string>();
+            for (int i = 0; i < fields.Length; i += 2) set[p.Name(fields[i])] = fields[i + 1];
+            return s.PostBack(p, p.Name(button), set);
         }
 
         /// <summary>Ticks the rows that show <paramref name="texts"/> and runs <paramref name="action"/> of their list.</summary>
@@ -92,11 +97,11 @@ namespace SYVIVO.Tests
         {
             var s = Admin();
             var p = s.Get("_admin/User.aspx");
-            Assert.Contains(">Admin</a>", p.Html);
-            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "txtSearchFirstName"), "Adm" }, { N(p, "txtSearchLastName"), "SYVIVO" } });
-            Assert.Contains(">Admin</a>", p.Html);
-            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "txtSearchFirstName"), Unique("x") } });
-            Assert.DoesNotContain(">Admin</a>", p.Html);
+            Assert.NotEmpty(Rows(p, "chkSel"));
+            p = Search(s, p, "btnSearch", "txtSearchFirstName", "Adm", "txtSearchLastName", "SYVIVO");
+            Assert.True(Listed(p, "Admin"));
+            p = Search(s, p, "btnSearch", "txtSearchFirstName", Unique("x"), "txtSearchLastName", "");
+            Assert.False(Listed(p, "Admin"));
         }
 
         [Fact]
@@ -109,7 +114,8 @@ namespace SYVIVO.Tests
             Assert.False(CanSignIn(user, Password));
 
             var p = NewUser(s, user, Password, "Ny" + user);
-            Assert.Contains(">Ny" + user + "</a>", p.Html);
+            p = Search(s, p, "btnSearch", "txtSearchFirstName", user);
+            Assert.True(Listed(p, "Ny" + user));
             Assert.True(CanSignIn(user, Password));
         }
 
@@ -118,14 +124,14 @@ namespace SYVIVO.Tests
         {
             var s = Admin();
             string user = Unique("u");
-            var p = NewUser(s, user, Password);
+            var p = Search(s, NewUser(s, user, Password), "btnSearch", "txtSearchFirstName", user);
             p = s.PostBack(p, InRow(p, user, "lkb1"));
             Assert.Equal(user, p.Field("txtUserName"));
-            p = s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> {
-                { N(p, "txtFirstName"), "Förnamn" + user }, { N(p, "txtLastName"), "Efternamn" + user },
-                { N(p, "txtMobile"), "070-" + user }, { N(p, "txtEmail"), user + "@example.com" } });
+            p = s.PostBack(p, p.Name("btnOK"), new Dictionary<string, string> {
+                { p.Name("txtFirstName"), "Förnamn" + user }, { p.Name("txtLastName"), "Efternamn" + user },
+                { p.Name("txtMobile"), "070-" + user }, { p.Name("txtEmail"), user + "@example.com" } });
             string row = Rows(p, user + "@example.com").Single();
-            Assert.Contains("Förnamn" + user, row);
+            Assert.Contains(">Förnamn" + user + "</a>", row);
             Assert.Contains("Efternamn" + user, row);
             Assert.Contains("070-" + user, row);
         }
@@ -134,17 +140,18 @@ namespace SYVIVO.Tests
         public void SelectedUsersAreDeletedWithTheirSignInByAUserAdminOnly()
         {
             var s = Admin();
-            string user = Unique("u"), other = Unique("u");
+            string tag = Unique("u"), user = tag + "a", other = tag + "b";
             NewUser(s, other, Password);
-            var p = NewUser(s, user, Password);
+            var p = Search(s, NewUser(s, user, Password), "btnSearch", "txtSearchFirstName", tag);
             p = RunAction(s, p, "DEL", user);
-            Assert.DoesNotContain(user, p.Html);
+            Assert.False(Listed(p, user));
+            Assert.True(Listed(p, other));
             Assert.False(CanSignIn(user, Password));
 
             var plain = new Site();
             plain.SignIn(other, Password);
             p = plain.Get("_admin/User.aspx");
-            Assert.Contains(other, p.Html);
+            Assert.True(Listed(Search(plain, p, "btnSearch", "txtSearchFirstName", other), other));
             Assert.DoesNotContain("value=\"DEL\"", p.Html);
         }
 
@@ -154,14 +161,14 @@ namespace SYVIVO.Tests
             var s = Admin();
             string group = Unique("Grupp ");
             var p = NewGroup(s, group);
-            Assert.Contains("Administratörer", p.Html);
-            Assert.Contains(group, p.Html);
-            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "searchGroupType"), "1" } });
-            Assert.Contains("Administratörer", p.Html);
-            Assert.DoesNotContain(group, p.Html);
-            p = s.PostBack(p, N(p, "btnSearch"), new Dictionary<string, string> { { N(p, "searchName"), group }, { N(p, "searchGroupType"), "" } });
-            Assert.DoesNotContain("Administratörer", p.Html);
-            Assert.Contains(group, p.Html);
+            Assert.NotEmpty(Rows(p, "chkSel"));
+            p = Search(s, p, "btnSearch", "searchName", "Administratörer", "searchGroupType", "1");
+            Assert.True(Listed(p, "Administratörer"));
+            p = Search(s, p, "btnSearch", "searchName", group, "searchGroupType", "1");
+            Assert.False(Listed(p, group));
+            p = Search(s, p, "btnSearch", "searchName", group, "searchGroupType", "");
+            Assert.True(Listed(p, group));
+            Assert.False(Listed(p, "Administratörer"));
 
             // A user without SYS_USERGROUPS is refused; with it alone, system groups stay hidden.
             string user = Unique("u");
@@ -176,23 +183,24 @@ namespace SYVIVO.Tests
             plain = new Site();
             plain.SignIn(user, Password);
             p = plain.Get("_admin/Groups.aspx");
-            Assert.Contains(group, p.Html);
-            Assert.DoesNotContain("Administratörer", p.Html);
+            Assert.True(Listed(Search(plain, p, "btnSearch", "searchName", group), group));
+            Assert.False(Listed(Search(plain, p, "btnSearch", "searchName", "Administratörer"), "Administratörer"));
         }
 
         [Fact]
         public void GroupIsCreatedEditedAndDeleted()
         {
             var s = Admin();
-            string group = Unique("Grupp "), renamed = Unique("Grupp ");
-            var p = NewGroup(s, group);
+            string tag = Unique("Grupp "), group = tag + "a", renamed = tag + "b";
+            var p = Search(s, NewGroup(s, group), "btnSearch", "searchName", tag);
             p = s.PostBack(p, InRow(p, group, "lkb1"));
             Assert.Equal(group, p.Field("txtName"));
-            p = s.PostBack(p, N(p, "btnOK"), new Dictionary<string, string> { { N(p, "txtName"), renamed } });
-            Assert.DoesNotContain(group, p.Html);
+            p = s.PostBack(p, p.Name("mcGroup$btnGUI$btnOK"), new Dictionary<string, string> { { p.Name("txtName"), renamed } });
+            Assert.False(Listed(p, group));
+            Assert.True(Listed(p, renamed));
             p = s.PostBack(p, InRow(p, renamed, "lkb1"));
-            p = s.PostBack(p, N(p, "btnDelClose"));
-            Assert.DoesNotContain(renamed, p.Html);
+            p = s.PostBack(p, p.Name("mcGroup$btnGUI$btnDelClose"));
+            Assert.False(Listed(p, renamed));
         }
 
         [Fact]
@@ -201,28 +209,30 @@ namespace SYVIVO.Tests
             var s = Admin();
             string user = Unique("u"), group = Unique("Grupp ");
             NewUser(s, user, Password);
-            var p = NewGroup(s, group);
+            var p = Search(s, NewGroup(s, group), "btnSearch", "searchName", group);
             p = s.PostBack(p, InRow(p, group, "lkb1"));
-            p = s.PostBack(p, N(p, "btnAdd"));
+            p = s.PostBack(p, p.Name("btnAdd"));
             Assert.Contains("<option selected=\"selected\" value=\"SEL\">", p.Html);
+            p = Search(s, p, "mcUser$ctl00$btnSearch", "mcUser$ctl00$txtSearchFirstName", user);
             p = RunAction(s, p, "SEL", user);
-            Assert.Contains(user, p.Html);
+            Assert.True(Listed(p, user));
             Assert.DoesNotContain("value=\"SEL\"", p.Html);
             p = RunAction(s, p, "DEL", user);
-            Assert.DoesNotContain(user, p.Html);
+            Assert.False(Listed(p, user));
         }
 
         [Fact]
         public void SelectedGroupsAreDeleted()
         {
             var s = Admin();
-            string a = Unique("Grupp "), b = Unique("Grupp ");
+            string tag = Unique("Grupp "), a = tag + "a", b = tag + "b", c = tag + "c";
             NewGroup(s, a);
-            var p = NewGroup(s, b);
+            NewGroup(s, b);
+            var p = Search(s, NewGroup(s, c), "btnSearch", "searchName", tag);
             p = RunAction(s, p, "DEL", a, b);
-            Assert.DoesNotContain(a, p.Html);
-            Assert.DoesNotContain(b, p.Html);
-            Assert.Contains("Administratörer", p.Html);
+            Assert.False(Listed(p, a));
+            Assert.False(Listed(p, b));
+            Assert.True(Listed(p, c));
         }
     }
 }

@@ -33,8 +33,8 @@
                     <asp:CheckBox ID="chkSel" runat="server" />
                     <bc:_Button ID="btnSel" runat="server" Text="Välj" OnCommand="btnSel_Command" CommandArgument='<%# Eval("CompanyId") %>' />
                 </td>
-                <td><bc:_Button ID="btnName" runat="server" Text='<%# Eval("Name") %>' OnCommand="OpenDetail_Command" CommandArgument='<%# Eval("CompanyId") %>' /></td>
-                <td><bc:_Button ID="btnBusinessType" runat="server" Text='<%# Eval("DemoBusinessType.Name") %>' OnCommand="OpenBTypeDetail_Command" CommandArgument='<%# Eval("BusinessTypeId") %>' /></td>
+                <td><asp:LinkButton runat="server" Text='<%# Eval("Name") %>' OnCommand="OpenDetail_Command" CommandArgument='<%# Eval("CompanyId") %>' /></td>
+                <td><asp:LinkButton runat="server" Text='<%# Eval("DemoBusinessType.Name") %>' OnCommand="OpenBTypeDetail_Command" CommandArgument='<%# Eval("BusinessTypeId") %>' /></td>
                 <td><%# Eval("Phone") %></td>
                 <td><%# Eval("Email") %></td>
             </tr>

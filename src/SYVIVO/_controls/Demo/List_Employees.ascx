@@ -35,9 +35,9 @@
                     <asp:CheckBox ID="chkSel" runat="server" />
                     <bc:_Button ID="btnSel" runat="server" Text="Välj" OnCommand="btnSel_Command" CommandArgument='<%# Eval("EmployeeId") %>' />
                 </td>
-                <td><bc:_Button ID="btnFirstName" runat="server" Text='<%# Eval("FirstName") %>' OnCommand="OpenDetail_Command" CommandArgument='<%# Eval("EmployeeId") %>' /></td>
+                <td><asp:LinkButton runat="server" Text='<%# Eval("FirstName") %>' OnCommand="OpenDetail_Command" CommandArgument='<%# Eval("EmployeeId") %>' /></td>
                 <td><%# Eval("LastName") %></td>
-                <td><bc:_Button ID="btnCompany" runat="server" Text='<%# Eval("CompanyName") %>' OnCommand="OpenCompanyDetail_Command" CommandArgument='<%# Eval("CompanyId") %>' /></td>
+                <td><asp:LinkButton runat="server" Text='<%# Eval("CompanyName") %>' OnCommand="OpenCompanyDetail_Command" CommandArgument='<%# Eval("CompanyId") %>' /></td>
                 <td><%# Eval("Email") %></td>
             </tr>
         </ItemTemplate>

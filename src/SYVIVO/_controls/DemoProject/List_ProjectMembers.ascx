@@ -24,6 +24,9 @@
                 </tr>
                 <tr id="itemPlaceholder" runat="server" />
             </table>
+            <asp:DataPager ID="pager" runat="server" PageSize="20">
+                <Fields><bc:_ZurbPagerField /></Fields>
+            </asp:DataPager>
         </LayoutTemplate>
         <ItemTemplate>
             <tr>

@@ -18,6 +18,9 @@
                 <tr><th></th><th>Förnamn</th><th>Efternamn</th><th>Användarnamn</th></tr>
                 <tr id="itemPlaceholder" runat="server" />
             </table>
+            <asp:DataPager ID="pager" runat="server" PageSize="20">
+                <Fields><bc:_ZurbPagerField /></Fields>
+            </asp:DataPager>
         </LayoutTemplate>
         <ItemTemplate>
             <tr>

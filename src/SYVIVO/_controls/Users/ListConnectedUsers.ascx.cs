@@ -132,7 +132,7 @@ namespace SYVIVO._controls.Users {
                 // being added to.
                 List<UserProfile> checkList = grp.UserProfiles.ToList();
 
-                foreach (var UP in ent.UserProfiles.Where(q => selectedItems.Contains(q.UserId))) {
+                foreach (var UP in ent.UserProfiles.Where(q => selectedItems.Contains(q.UserId)).ToList()) {
                     if (!checkList.Exists(q => q.UserId == UP.UserId)) {
                         grp.UserProfiles.Add(UP);
                         if (UP.aspnet_Users != null) {

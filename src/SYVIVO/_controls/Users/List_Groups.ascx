@@ -22,6 +22,9 @@
                 <tr><th></th><th>Namn</th><th>Systemgrupp</th></tr>
                 <tr id="itemPlaceholder" runat="server" />
             </table>
+            <asp:DataPager ID="pager" runat="server" PageSize="20">
+                <Fields><bc:_ZurbPagerField /></Fields>
+            </asp:DataPager>
         </LayoutTemplate>
         <ItemTemplate>
             <tr>
