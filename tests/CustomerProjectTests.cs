@@ -135,7 +135,7 @@ namespace SYVIVO.Tests
             NewCustomer(other);
             NewProject(p1, mine);
             NewProject(p2, other);
-            var p = Post(Open(Customers(), mine), "btnProjects");
+            var p = Post(Open(Customers(mine), mine), "btnProjects");
             Assert.NotNull(Link(p, p1));
             Assert.Null(Link(p, p2));
         }

@@ -7,6 +7,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
 
+// The tests share one site and database: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SYVIVO.Tests
 {
     /// <summary>A page as the site answered it, with its form fields as a browser would send them.</summary>
