@@ -19,7 +19,7 @@ namespace SYVIVO.Tests
         static string F(Page p, string path)
         {
             var re = new Regex(@"(^|\$)" + Regex.Escape(path).Replace(@"\*", @"[^""'&]*") + "$");
-            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\(&#39;)([^""'&]+)"))
+            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\(&#39;|WebForm_DoPostback\(&quot;)([^""'&]+)"))
                 if (re.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
             throw new Exception("No control " + path + " on " + p.Url);
         }
@@ -102,27 +102,27 @@ namespace SYVIVO.Tests
         {
             string name = U("Kund");
             var p = Post(Customers(), "btnNew");
-            Assert.True(IsOpen(p, "mcCustomer"));
+            Assert.True(IsOpen(p, "mcCustomer"), "step 1");
             p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$*$txtName", name);
-            Assert.True(IsOpen(p, "mcCustomer"));
-            Assert.False(Listed(p, name));
+            Assert.True(IsOpen(p, "mcCustomer"), "step 2");
+            Assert.False(Listed(p, name), "step 6");
             p = Post(p, "mcCustomer$btnGUI$btnCancel");
-            Assert.False(IsOpen(p, "mcCustomer"));
-            Assert.True(Listed(p, name));
+            Assert.False(IsOpen(p, "mcCustomer"), "step 7");
+            Assert.True(Listed(p, name), "step 3");
 
             p = s.PostBack(p, Link(p, name));
             p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name + " b");
-            Assert.False(IsOpen(p, "mcCustomer"));
-            Assert.True(Listed(p, name + " b") && !Listed(p, name));
+            Assert.False(IsOpen(p, "mcCustomer"), "step 8");
+            Assert.True(Listed(p, name + " b") && !Listed(p, name), "step 4");
 
             p = s.PostBack(p, Link(p, name + " b"));
             p = Post(p, "mcCustomer$btnGUI$btnCancel", "mcCustomer$*$txtName", name + " c");
-            Assert.True(Listed(p, name + " b") && !Listed(p, name + " c"));
+            Assert.True(Listed(p, name + " b") && !Listed(p, name + " c"), "step 5");
 
             p = s.PostBack(p, Link(p, name + " b"));
             p = Post(p, "mcCustomer$btnGUI$btnDelClose");
-            Assert.False(IsOpen(p, "mcCustomer"));
-            Assert.False(Listed(p, name + " b"));
+            Assert.False(IsOpen(p, "mcCustomer"), "step 9");
+            Assert.False(Listed(p, name + " b"), "step 10");
         }
 
         [Fact]
@@ -139,6 +139,19 @@ namespace SYVIVO.Tests
             Assert.False(ascending(p));
             p = Post(p, "btnAction");
             Assert.True(Listed(p, name + " a") && !ascending(p));
+        }
+
+        [Fact]
+        public void Dump()
+        {
+            string name = U("Kund");
+            var p = Post(Customers(), "btnNew");
+            p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$*$txtName", name);
+            System.IO.File.WriteAllText("/tmp/h11/do.html", p.Html);
+            var q = Post(Customers(), "btnSearch", "txtSearchName", name);
+            System.IO.File.WriteAllText("/tmp/h11/search.html", q.Html);
+            p = Post(p, "mcCustomer$btnGUI$btnCancel");
+            System.IO.File.WriteAllText("/tmp/h11/cancel.html", name + "\n" + p.Html);
         }
     }
 }
