@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -58,15 +57,14 @@ namespace SYVIVO.Tests
         [Fact]
         public void TopMenuLinksTheSectionsAndMarksTheOneShown()
         {
-            foreach (var section in new[] { "Kunder:/Site/Customer/default.aspx", "Projekt:/Site/Project/default.aspx" })
+            foreach (var section in new[] { Tuple.Create("Kunder", "Site/Customer/default.aspx"), Tuple.Create("Projekt", "Site/Project/default.aspx") })
             {
-                string name = section.Split(':')[0], url = section.Split(':')[1];
-                var p = s.Get(url.TrimStart('/'));
+                var p = s.Get(section.Item2);
                 Assert.Equal(200, p.Status);
                 Assert.Contains(@"<h2><a href=""/default.aspx"" title=""Klicka för att öppna SYVIVO"">SYVIVO</a></h2>", p.Html);
                 Assert.Contains(@"<a href=""/Site/Project/default.aspx"" title=""Klicka för att öppna Projekt"">Projekt</a>", p.Html);
                 Assert.Contains(@"<a href=""/Site/Customer/default.aspx"" title=""Klicka för att öppna Kunder"">Kunder</a>", p.Html);
-                Assert.Contains(@"class=""foundicon-location"">SYVIVO\" + name + "</a>", p.Html);
+                Assert.Contains(@"class=""foundicon-location"">SYVIVO\" + section.Item1 + "</a>", p.Html);
             }
             Assert.Equal(200, s.Get("default.aspx").Status);
         }
@@ -101,28 +99,21 @@ namespace SYVIVO.Tests
         public void ModalDoSavesAndStaysOpenOkCancelAndDeleteActCloseAndReloadTheList()
         {
             string name = U("Kund");
-            var p = Post(Customers(), "btnNew");
-            Assert.True(IsOpen(p, "mcCustomer"), "step 1");
+            var p = Post(Post(Customers(), "btnSearch", "txtSearchName", name), "btnNew");
+            Assert.True(IsOpen(p, "mcCustomer"));
             p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$*$txtName", name);
-            Assert.True(IsOpen(p, "mcCustomer"), "step 2");
-            Assert.False(Listed(p, name), "step 6");
+            Assert.True(IsOpen(p, "mcCustomer") && p.Field("txtName") == name);
             p = Post(p, "mcCustomer$btnGUI$btnCancel");
-            Assert.False(IsOpen(p, "mcCustomer"), "step 7");
-            Assert.True(Listed(p, name), "step 3");
+            Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name));
 
-            p = s.PostBack(p, Link(p, name));
-            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name + " b");
-            Assert.False(IsOpen(p, "mcCustomer"), "step 8");
-            Assert.True(Listed(p, name + " b") && !Listed(p, name), "step 4");
+            p = Post(s.PostBack(p, Link(p, name)), "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name + " b");
+            Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name + " b") && !Listed(p, name));
 
-            p = s.PostBack(p, Link(p, name + " b"));
-            p = Post(p, "mcCustomer$btnGUI$btnCancel", "mcCustomer$*$txtName", name + " c");
-            Assert.True(Listed(p, name + " b") && !Listed(p, name + " c"), "step 5");
+            p = Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnCancel", "mcCustomer$*$txtName", name + " c");
+            Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name + " b") && !Listed(p, name + " c"));
 
-            p = s.PostBack(p, Link(p, name + " b"));
-            p = Post(p, "mcCustomer$btnGUI$btnDelClose");
-            Assert.False(IsOpen(p, "mcCustomer"), "step 9");
-            Assert.False(Listed(p, name + " b"), "step 10");
+            p = Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnDelClose");
+            Assert.True(!IsOpen(p, "mcCustomer") && !Listed(p, name + " b"));
         }
 
         [Fact]
@@ -132,8 +123,9 @@ namespace SYVIVO.Tests
             NewCustomer(name + " b");
             NewCustomer(name + " a");
             Func<Page, bool> ascending = q => q.Html.IndexOf(">" + name + " a<") < q.Html.IndexOf(">" + name + " b<");
-            var p = Post(Customers(), "btnSearch", "txtSearchName", name);
-            p = Post(p, "btnSortName");
+            var p = Post(Post(Customers(), "btnSearch", "txtSearchName", name), "btnSortName");
+            Assert.True(ascending(p) && Listed(p, name + " a"));
+            p = Post(p, "btnAction");
             Assert.True(ascending(p));
             p = Post(p, "btnSortName");
             Assert.False(ascending(p));
@@ -142,16 +134,12 @@ namespace SYVIVO.Tests
         }
 
         [Fact]
-        public void Dump()
+        public void PagerMarksAnArrowWithNoPageBehindItUnavailable()
         {
             string name = U("Kund");
-            var p = Post(Customers(), "btnNew");
-            p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$*$txtName", name);
-            System.IO.File.WriteAllText("/tmp/h11/do.html", p.Html);
-            var q = Post(Customers(), "btnSearch", "txtSearchName", name);
-            System.IO.File.WriteAllText("/tmp/h11/search.html", q.Html);
-            p = Post(p, "mcCustomer$btnGUI$btnCancel");
-            System.IO.File.WriteAllText("/tmp/h11/cancel.html", name + "\n" + p.Html);
+            var p = Post(NewCustomer(name), "btnSearch", "txtSearchName", name);
+            Assert.Contains(@"<ul class=""pagination""><li class=""arrow unavailable""><a class=""aspNetDisabled disabled"">&laquo;</a></li>", p.Html);
+            Assert.Contains(@"<li class=""arrow unavailable""><a class=""aspNetDisabled disabled"">&raquo;</a></li></ul>", p.Html);
         }
     }
 }

@@ -43,8 +43,8 @@ namespace SYVIVO
                 nav.Add(new DalreRen.Navigation { NodeId = Guid.NewGuid(), NodeLevel = 1, NodeName = "Kunder", NodePath = "SYVIVO/Kunder",  NodeNavUrl = ResolveUrl("~/Site/Customer/default.aspx"), NodeParentId = adminId });
                 
                 // A substring match, so any path containing the section page selects that node.
-                if (this.Request.Url.AbsolutePath.Contains("Site/Project/default.aspx")) source = nav[1].NodeId;
-                if (this.Request.Url.AbsolutePath.Contains("Site/Customer/default.aspx")) source = nav[2].NodeId;
+                if (this.Request.RawUrl.Contains("Site/Project/default.aspx")) source = nav[1].NodeId;
+                if (this.Request.RawUrl.Contains("Site/Customer/default.aspx")) source = nav[2].NodeId;
 
                 nmTop.LoadMenu(nav, source);
             }
