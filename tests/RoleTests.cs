@@ -41,6 +41,14 @@ namespace SYVIVO.Tests
 
         void Click(params string[] ids) { Click(new Dictionary<string, string>(), ids); }
 
+        /// <summary>Searches the list whose search box is <paramref name="field"/>, so a new row is on its first page.</summary>
+        void Search(string field, string text)
+        {
+            string f = p.Name(field);
+            p = s.PostBack(p, f.Substring(0, f.LastIndexOf('$') + 1) + "btnSearch", new Dictionary<string, string> { { f, text } });
+            Assert.Equal(200, p.Status);
+        }
+
         void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); Assert.Equal(200, p.Status); }
 
         /// <summary>Ticks the rows that show <paramref name="texts"/> and runs <paramref name="action"/> of their list.</summary>
@@ -102,8 +110,10 @@ namespace SYVIVO.Tests
             Click(new Dictionary<string, string> { { N(mc, "mContainer", "txtName"), role } }, mc, "mContainer", "btnOK");
             string ddl = N(mc, "selRole", "ddl");
             Click(mc, "btnSelUsers");
+            Search("txtSearchFirstName", user);
             Action("SEL", user);
             Click(mc, "btnSelGroups");
+            Search("searchName", group);
             Action("SEL", group);
             Assert.Contains(user + " Roll; " + group + "; ", p.Field("txtConSelected"));
             Click(new Dictionary<string, string> { { ddl, Option(role) } }, mc, "btnDo");
@@ -207,9 +217,11 @@ namespace SYVIVO.Tests
             p = s.Get("Site/Project/Default.aspx");
             Click("btnNew");
             Click(new Dictionary<string, string> { { N("mcProject", "txtName"), project }, { N("mcProject", "selCustomer", "ddl"), Option(customer) } }, "mcProject", "btnOK");
+            Search("txtSearchName", project);
             p = s.PostBack(p, Before(project, "btnOpen"));
             Click("mcProject", "btnPermission");
             Click("mcPermissions", "btnSelUsers");
+            Search("txtSearchFirstName", user);
             Action("SEL", user);
             Click(new Dictionary<string, string> { { N("mcPermissions", "selRole", "ddl"), Option(role) } }, "mcPermissions", "btnDo");
             Assert.Contains(user + " Roll", p.Html);
@@ -236,7 +248,8 @@ namespace SYVIVO.Tests
             Click("mcCompany", "btnOpen");
             Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type } }, "mcCompany", "mContainer", "btnOK");
             Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), company }, { N("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOK");
-            p = s.PostBack(p, Before(company, "btnName"));
+            Search("txtSeachName", company);
+            p = s.PostBack(p, Before(company, @"ctl\d+"));
             Click("mcCompany", "btnPermission");
             Grant("mcPermission", user, group);
         }
