@@ -21,14 +21,6 @@ namespace SYVIVO.Tests
 
         static string Unique(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        /// <summary>The first control name or postback target that runs through the given IDs in order, with no other pop-up between them.</summary>
-        string N(params string[] ids)
-        {
-            var r = new Regex(@"(^|\$)" + string.Join(@"\$((?!mc[A-Z]|mContainer\$|ModalContainer1\$)[^$]+\$)*", ids) + "$");
-            foreach (Match m in Regex.Matches(p.Html, Names + @")"))
-                if (r.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
-            throw new Exception("No control " + string.Join("$", ids) + " on " + p.Url);
-        }
 
         /// <summary>The name of the tick box on the row that shows the text.</summary>
         string Tick(string text)
@@ -49,9 +41,9 @@ namespace SYVIVO.Tests
             return Regex.Match(p.Html, @"<option[^>]*value=""([^""]+)""[^>]*>" + Regex.Escape(System.Web.HttpUtility.HtmlEncode(text)) + "</option>").Groups[1].Value;
         }
 
-        void Click(params string[] ids) { p = s.PostBack(p, N(ids)); Assert.Equal(200, p.Status); }
+        void Click(params string[] ids) { p = s.PostBack(p, p.Name(ids)); Assert.Equal(200, p.Status); }
 
-        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); Assert.Equal(200, p.Status); }
+        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, p.Name(ids), set); Assert.Equal(200, p.Status); }
 
         bool Listed(string text) { return p.Has(">" + text + "</a>"); }
 
@@ -61,7 +53,7 @@ namespace SYVIVO.Tests
             string type = Unique("Typ");
             Click("btnNew");
             Click("mcCompany", "btnOpen");
-            Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type } }, "mcCompany", "mContainer", "btnDo");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "mContainer", "txtName"), type } }, "mcCompany", "mContainer", "btnDo");
             Click("mcCompany", "mContainer", "btnCancel");
             Assert.Contains(">" + type + "</option>", p.Html);
             Click("mcCompany", "btnCancel");
@@ -71,15 +63,15 @@ namespace SYVIVO.Tests
         void NewCompany(string name, string type, string email = "", string web = "")
         {
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name }, { N("mcCompany", "ddl"), Option(type) },
-                { N("mcCompany", "txtEmail"), email }, { N("mcCompany", "txtWebSite"), web } }, "mcCompany", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "txtName"), name }, { p.Name("mcCompany", "ddl"), Option(type) },
+                { p.Name("mcCompany", "txtEmail"), email }, { p.Name("mcCompany", "txtWebSite"), web } }, "mcCompany", "btnOK");
         }
 
         void NewEmployee(string first, string company)
         {
             Click("mcEmployee", "btnNew");
-            Click(new Dictionary<string, string> { { N("mcEmployee", "mcEmployee", "txtFirstName"), first }, { N("mcEmployee", "mcEmployee", "txtLastName"), "Svensson" },
-                { N("mcEmployee", "mcEmployee", "ddl"), Option(company) } }, "mcEmployee", "mcEmployee", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcEmployee", "mcEmployee", "txtFirstName"), first }, { p.Name("mcEmployee", "mcEmployee", "txtLastName"), "Svensson" },
+                { p.Name("mcEmployee", "mcEmployee", "ddl"), Option(company) } }, "mcEmployee", "mcEmployee", "btnOK");
         }
 
         [Fact]
@@ -89,9 +81,9 @@ namespace SYVIVO.Tests
             NewCompany(a, t1);
             NewCompany(b, t2);
             p = s.Get("Site/Company/Default.aspx");
-            Click(new Dictionary<string, string> { { N("txtSeachName"), a } }, "btnSearch");
+            Click(new Dictionary<string, string> { { p.Name("txtSeachName"), a } }, "btnSearch");
             Assert.True(Listed(a) && Listed(b));
-            Click(new Dictionary<string, string> { { N("selSearchBusinessType", "ddl"), Option(t2) } }, "btnSearch");
+            Click(new Dictionary<string, string> { { p.Name("selSearchBusinessType", "ddl"), Option(t2) } }, "btnSearch");
             Assert.True(!Listed(a) && Listed(b));
         }
 
@@ -107,7 +99,7 @@ namespace SYVIVO.Tests
             NewCompany(name, type, "info@example.se", "http://www.example.se");
             Assert.True(Listed(name));
             p = s.PostBack(p, Link(name));
-            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name + " AB" } }, "mcCompany", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "txtName"), name + " AB" } }, "mcCompany", "btnOK");
             Assert.True(Listed(name + " AB"));
             p = s.PostBack(p, Link(name + " AB"));
             Click("mcCompany", "btnDelClose");
@@ -119,12 +111,12 @@ namespace SYVIVO.Tests
         {
             string type = NewBusinessType(), name = Unique("Företag");
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOpen");
-            Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type + " b" } }, "mcCompany", "mContainer", "btnOK");
-            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), name } }, "mcCompany", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOpen");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "mContainer", "txtName"), type + " b" } }, "mcCompany", "mContainer", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "txtName"), name } }, "mcCompany", "btnOK");
             Assert.True(Listed(type + " b"));
             p = s.PostBack(p, Link(type + " b"));
-            Click(new Dictionary<string, string> { { N("mcBusinessType", "txtName"), type + " c" } }, "mcBusinessType", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcBusinessType", "txtName"), type + " c" } }, "mcBusinessType", "btnOK");
             Assert.True(Listed(type + " c") && !Listed(type + " b"));
         }
 
@@ -137,7 +129,7 @@ namespace SYVIVO.Tests
             Click("mcCompany", "btnEmployees");
             NewEmployee(Unique("Anna"), name);
             p = s.Get("Site/Company/Default.aspx");
-            Click(new Dictionary<string, string> { { Tick(name), "on" }, { N("ddlAction"), "DEL" } }, "btnAction");
+            Click(new Dictionary<string, string> { { Tick(name), "on" }, { p.Name("ddlAction"), "DEL" } }, "btnAction");
             Assert.False(Listed(name));
         }
 
@@ -154,16 +146,16 @@ namespace SYVIVO.Tests
             NewEmployee(anna, name);
             NewEmployee(bo, name);
             Assert.True(Listed(anna) && Listed(bo));
-            Click(new Dictionary<string, string> { { N("txtSearchFirstName"), bo } }, "mcEmployee", "btnSearch");
+            Click(new Dictionary<string, string> { { p.Name("txtSearchFirstName"), bo } }, "mcEmployee", "btnSearch");
             Assert.True(Listed(bo) && !Listed(anna));
             p = s.PostBack(p, Link(bo));
-            Click(new Dictionary<string, string> { { N("mcEmployee", "mcEmployee", "txtFirstName"), bo + "rje" } }, "mcEmployee", "mcEmployee", "btnOK");
-            Click(new Dictionary<string, string> { { N("txtSearchFirstName"), "" } }, "mcEmployee", "btnSearch");
+            Click(new Dictionary<string, string> { { p.Name("mcEmployee", "mcEmployee", "txtFirstName"), bo + "rje" } }, "mcEmployee", "mcEmployee", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("txtSearchFirstName"), "" } }, "mcEmployee", "btnSearch");
             Assert.True(Listed(bo + "rje"));
             p = s.PostBack(p, Link(bo + "rje"));
             Click("mcEmployee", "mcEmployee", "btnDelClose");
             Assert.False(Listed(bo + "rje"));
-            Click(new Dictionary<string, string> { { Tick(anna), "on" }, { N("mcEmployee", "ddlAction"), "DEL" } }, "mcEmployee", "btnAction");
+            Click(new Dictionary<string, string> { { Tick(anna), "on" }, { p.Name("mcEmployee", "ddlAction"), "DEL" } }, "mcEmployee", "btnAction");
             Assert.False(Listed(anna));
         }
 
@@ -174,7 +166,7 @@ namespace SYVIVO.Tests
             NewCompany(name, type);
             p = s.PostBack(p, Link(name));
             Click("mcCompany", "btnPermission");
-            N("mcPermission", "btnSelUsers");
+            p.Name("mcPermission", "btnSelUsers");
         }
     }
 }

@@ -14,20 +14,12 @@ namespace SYVIVO.Tests
 
         static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        /// <summary>The first control name or postback target ending in <paramref name="path"/> (parts joined by $, * for any part).</summary>
-        static string F(Page p, string path)
-        {
-            var re = new Regex(@"(^|\$)" + Regex.Escape(path).Replace(@"\*", @"[^""'&]*") + "$");
-            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\(&#39;|WebForm_DoPostback\(&quot;)([^""'&]+)"))
-                if (re.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
-            throw new Exception("No control " + path + " on " + p.Url);
-        }
 
         Page Post(Page p, string target, params string[] fields)
         {
             var set = new Dictionary<string, string>();
-            for (int i = 0; i < fields.Length; i += 2) set[F(p, fields[i])] = fields[i + 1];
-            p = s.PostBack(p, F(p, target), set);
+            for (int i = 0; i < fields.Length; i += 2) set[p.Name(fields[i])] = fields[i + 1];
+            p = s.PostBack(p, p.Name(target), set);
             Assert.True(p.Status == 200, p.Html);
             return p;
         }
@@ -51,7 +43,7 @@ namespace SYVIVO.Tests
 
         Page NewCustomer(string name)
         {
-            return Post(Post(Customers(), "btnNew"), "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name);
+            return Post(Post(Customers(), "btnNew"), "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name);
         }
 
         [Fact]
@@ -90,7 +82,7 @@ namespace SYVIVO.Tests
             for (int i = 0; i < 2; i++, p = Post(p, "btnSearch"))
             {
                 Assert.Contains("<h3>Kunder</h3>", p.Html);
-                Assert.Matches(@"\$pcCustomers\$[^$]+\$lv\$btnSortName", F(p, "btnSortName"));
+                Assert.Matches(@"\$pcCustomers\$[^$]+\$lv\$btnSortName", p.Name("btnSortName"));
                 Assert.False(IsOpen(p, "mcCustomer"));
             }
         }
@@ -101,15 +93,15 @@ namespace SYVIVO.Tests
             string name = U("Kund");
             var p = Post(Post(Customers(), "btnSearch", "txtSearchName", name), "btnNew");
             Assert.True(IsOpen(p, "mcCustomer"));
-            p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$*$txtName", name);
+            p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$ctl00$txtName", name);
             Assert.True(IsOpen(p, "mcCustomer") && p.Field("txtName") == name);
             p = Post(p, "mcCustomer$btnGUI$btnCancel");
             Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name));
 
-            p = Post(s.PostBack(p, Link(p, name)), "mcCustomer$btnGUI$btnOK", "mcCustomer$*$txtName", name + " b");
+            p = Post(s.PostBack(p, Link(p, name)), "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name + " b");
             Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name + " b") && !Listed(p, name));
 
-            p = Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnCancel", "mcCustomer$*$txtName", name + " c");
+            p = Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnCancel", "mcCustomer$ctl00$txtName", name + " c");
             Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name + " b") && !Listed(p, name + " c"));
 
             p = Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnDelClose");

@@ -22,14 +22,6 @@ namespace SYVIVO.Tests
 
         static string Unique(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        /// <summary>The first control name or postback target that runs through the given IDs in order, with no other pop-up between them.</summary>
-        string N(params string[] ids)
-        {
-            var r = new Regex(@"(^|\$)" + string.Join(@"\$((?!mc[A-Z]|mContainer\$)[^$]+\$)*", ids) + "$");
-            foreach (Match m in Regex.Matches(p.Html, @"(?:name=""|__doPostBack\((?:&#39;|')|WebForm_DoPostback\(&quot;|WebForm_PostBackOptions\((?:&quot;|""))([^""'&]+)"))
-                if (r.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
-            throw new Exception("No control " + string.Join("$", ids) + " on " + p.Url);
-        }
 
         /// <summary>The name of control <paramref name="id"/> that comes last before <paramref name="text"/>.</summary>
         string Before(string text, string id)
@@ -49,7 +41,7 @@ namespace SYVIVO.Tests
             Assert.Equal(200, p.Status);
         }
 
-        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, N(ids), set); Assert.Equal(200, p.Status); }
+        void Click(Dictionary<string, string> set, params string[] ids) { p = s.PostBack(p, p.Name(ids), set); Assert.Equal(200, p.Status); }
 
         /// <summary>Ticks the rows that show <paramref name="texts"/> and runs <paramref name="action"/> of their list.</summary>
         void Action(string action, params string[] texts)
@@ -67,7 +59,7 @@ namespace SYVIVO.Tests
         void NewRole(string name, string comment = "")
         {
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcRole", "txtName"), name }, { N("mcRole", "txtComment"), comment } }, "mcRole", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcRole", "txtName"), name }, { p.Name("mcRole", "txtComment"), comment } }, "mcRole", "btnOK");
         }
 
         static void Sql(string sql, params object[] args)
@@ -87,7 +79,7 @@ namespace SYVIVO.Tests
         {
             p = s.Get("_admin/User.aspx");
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("txtUserName"), user }, { N("txtPassword"), Password }, { N("txtFirstName"), user }, { N("txtLastName"), "Roll" } }, "mcUser", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("txtUserName"), user }, { p.Name("txtPassword"), Password }, { p.Name("txtFirstName"), user }, { p.Name("txtLastName"), "Roll" } }, "mcUser", "btnOK");
         }
 
         static Page SignedIn(string user, string url)
@@ -107,8 +99,8 @@ namespace SYVIVO.Tests
         {
             string role = Unique("Roll");
             Click(mc, "btnOpen");
-            Click(new Dictionary<string, string> { { N(mc, "mContainer", "txtName"), role } }, mc, "mContainer", "btnOK");
-            string ddl = N(mc, "selRole", "ddl");
+            Click(new Dictionary<string, string> { { p.Name(mc, "mContainer", "txtName"), role } }, mc, "mContainer", "btnOK");
+            string ddl = p.Name(mc, "selRole", "ddl");
             Click(mc, "btnSelUsers");
             Search("txtSearchFirstName", user);
             Action("SEL", user);
@@ -129,7 +121,7 @@ namespace SYVIVO.Tests
             NewRole(a);
             NewRole(b);
             Assert.True(Listed(a) && Listed(b));
-            Click(new Dictionary<string, string> { { N("txtSearchName"), a } }, "btnSearch");
+            Click(new Dictionary<string, string> { { p.Name("txtSearchName"), a } }, "btnSearch");
             Assert.True(Listed(a) && !Listed(b));
         }
 
@@ -144,7 +136,7 @@ namespace SYVIVO.Tests
             Assert.True(Listed(name) && Listed("Kommentar " + name));
             p = s.PostBack(p, Before(name, "lkb1"));
             Assert.Equal(name, p.Field("txtName"));
-            Click(new Dictionary<string, string> { { N("mcRole", "txtName"), name + " b" } }, "mcRole", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcRole", "txtName"), name + " b" } }, "mcRole", "btnOK");
             Assert.True(Listed(name + " b"));
             p = s.PostBack(p, Before(name + " b", "lkb1"));
             Click("mcRole", "btnDelClose");
@@ -185,7 +177,7 @@ namespace SYVIVO.Tests
             Assert.DoesNotContain("_lnkUser", SignedIn(user, "_admin/ControlPanel.aspx").Html);
             p = s.Get("_admin/Groups.aspx");
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcGroup", "txtName"), group }, { N("mcGroup", "chkIsSystemGroup"), "on" } }, "mcGroup", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcGroup", "txtName"), group }, { p.Name("mcGroup", "chkIsSystemGroup"), "on" } }, "mcGroup", "btnOK");
             p = s.PostBack(p, Before(group, "lkb1"));
             Click("mcGroup", "btnPerm");
             Assert.False(Ticked("Användare") || Ticked("Läsa"));
@@ -205,7 +197,7 @@ namespace SYVIVO.Tests
             NewUser(user);
             p = s.Get("_admin/Groups.aspx");
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcGroup", "txtName"), group } }, "mcGroup", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcGroup", "txtName"), group } }, "mcGroup", "btnOK");
             p = s.Get("_admin/Files.aspx");
             Click("btnPermission");
             string role = Grant("mcPermission", user, group);
@@ -213,17 +205,17 @@ namespace SYVIVO.Tests
             // The same user and role on a project.
             p = s.Get("Site/Customer/Default.aspx");
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcCustomer", "txtName"), customer } }, "mcCustomer", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcCustomer", "txtName"), customer } }, "mcCustomer", "btnOK");
             p = s.Get("Site/Project/Default.aspx");
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcProject", "txtName"), project }, { N("mcProject", "selCustomer", "ddl"), Option(customer) } }, "mcProject", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcProject", "txtName"), project }, { p.Name("mcProject", "selCustomer", "ddl"), Option(customer) } }, "mcProject", "btnOK");
             Search("txtSearchName", project);
             p = s.PostBack(p, Before(project, "btnOpen"));
             Click("mcProject", "btnPermission");
             Click("mcPermissions", "btnSelUsers");
             Search("txtSearchFirstName", user);
             Action("SEL", user);
-            Click(new Dictionary<string, string> { { N("mcPermissions", "selRole", "ddl"), Option(role) } }, "mcPermissions", "btnDo");
+            Click(new Dictionary<string, string> { { p.Name("mcPermissions", "selRole", "ddl"), Option(role) } }, "mcPermissions", "btnDo");
             Assert.Contains(user + " Roll", p.Html);
 
             // Revoked on the project, the folder's row for the same user and role stays.
@@ -242,12 +234,12 @@ namespace SYVIVO.Tests
             NewUser(user);
             p = s.Get("_admin/Groups.aspx");
             Click("btnNew");
-            Click(new Dictionary<string, string> { { N("mcGroup", "txtName"), group } }, "mcGroup", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcGroup", "txtName"), group } }, "mcGroup", "btnOK");
             p = s.Get("Site/Company/Default.aspx");
             Click("btnNew");
             Click("mcCompany", "btnOpen");
-            Click(new Dictionary<string, string> { { N("mcCompany", "mContainer", "txtName"), type } }, "mcCompany", "mContainer", "btnOK");
-            Click(new Dictionary<string, string> { { N("mcCompany", "txtName"), company }, { N("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "mContainer", "txtName"), type } }, "mcCompany", "mContainer", "btnOK");
+            Click(new Dictionary<string, string> { { p.Name("mcCompany", "txtName"), company }, { p.Name("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOK");
             Search("txtSeachName", company);
             p = s.PostBack(p, Before(company, @"ctl\d+"));
             Click("mcCompany", "btnPermission");

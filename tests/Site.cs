@@ -24,15 +24,14 @@ namespace SYVIVO.Tests
 
         public bool Has(string text) { return Html.Contains(text); }
 
-        /// <summary>The full control name (or postback target) whose last part is <paramref name="id"/>.</summary>
-        public string Name(string id)
+        /// <summary>The first control name (or postback target) that ends in <paramref name="ids"/>, run through in
+        /// order with no other pop-up (ModalContainer) between them.</summary>
+        public string Name(params string[] ids)
         {
+            var path = new Regex(@"(^|\$)" + string.Join(@"\$((?!mc[A-Z]|mContainer\$|ModalContainer1\$)[^$]+\$)*", ids.Select(Regex.Escape)) + "$");
             foreach (Match m in Regex.Matches(Html, @"(?:name=""|__doPostBack\(&#39;|__doPostBack\('|WebForm_PostBackOptions\(&quot;|WebForm_PostBackOptions\(""|WebForm_DoPostback\(&quot;|WebForm_DoPostback\("")([^""'&]+)"))
-            {
-                string n = m.Groups[1].Value;
-                if (n == id || n.EndsWith("$" + id)) return n;
-            }
-            throw new Exception("No control " + id + " on " + Url);
+                if (path.IsMatch(m.Groups[1].Value)) return m.Groups[1].Value;
+            throw new Exception("No control " + string.Join("$", ids) + " on " + Url);
         }
 
         public string Field(string id)
