@@ -217,6 +217,17 @@ namespace SYVIVO.Tests
             p = RunAction(s, p, "SEL", user);
             Assert.True(Listed(p, user));
             Assert.DoesNotContain("value=\"SEL\"", p.Html);
+
+            // Spara keeps the form open with the member listed; OK closes it.
+            p = s.PostBack(p, p.Name("mcGroup$btnGUI$btnDo"));
+            Assert.Equal(200, p.Status);
+            Assert.True(Listed(p, user));
+            Assert.Equal(group, p.Field("txtName"));
+            p = s.PostBack(p, p.Name("mcGroup$btnGUI$btnOK"));
+            Assert.Equal(200, p.Status);
+            Assert.False(Listed(p, user));
+            p = s.PostBack(p, InRow(p, group, "lkb1"));
+            Assert.True(Listed(p, user));
             p = RunAction(s, p, "DEL", user);
             Assert.False(Listed(p, user));
         }

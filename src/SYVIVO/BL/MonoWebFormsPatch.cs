@@ -5,6 +5,8 @@
 //   with an InvalidCastException; here each control's state is kept under its UniqueID.
 // - Mono's data-bound controls take an IListSource (the data layer's queries) as a plain enumerable, so a
 //   ListView with a DataPager finds no collection; here such a data source is resolved to its list.
+// - Mono's ListView keeps its old item container when an empty bind has cleared its layout, so a second
+//   bind in the same request puts its rows outside the page; here a new layout looks up its containers anew.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -34,6 +36,8 @@ namespace SYVIVO.BL
                     postfix: new HarmonyMethod(typeof(MonoWebFormsPatch), "Register"));
                 harmony.Patch(typeof(System.Web.UI.WebControls.BaseDataBoundControl).GetProperty("DataSource").GetSetMethod(),
                     prefix: new HarmonyMethod(typeof(MonoWebFormsPatch), "SetDataSource"));
+                harmony.Patch(typeof(System.Web.UI.WebControls.ListView).GetMethod("CreateLayoutTemplate", BindingFlags.Instance | BindingFlags.NonPublic),
+                    prefix: new HarmonyMethod(typeof(MonoWebFormsPatch), "NewLayout"));
                 applied = true;
             }
         }
@@ -42,6 +46,15 @@ namespace SYVIVO.BL
         {
             var source = value as System.ComponentModel.IListSource;
             if (source != null) value = source.GetList();
+        }
+
+        static void NewLayout(ref Control ____nonGroupedItemsContainer, ref Control ____groupedItemsContainer,
+            ref int ____nonGroupedItemsContainerFirstItemIndex, ref int ____groupedItemsContainerPlaceholderIndex,
+            ref int ____nonGroupedItemsContainerItemCount, ref int ____groupedItemsContainerItemCount)
+        {
+            ____nonGroupedItemsContainer = ____groupedItemsContainer = null;
+            ____nonGroupedItemsContainerFirstItemIndex = ____groupedItemsContainerPlaceholderIndex = -1;
+            ____nonGroupedItemsContainerItemCount = ____groupedItemsContainerItemCount = 0;
         }
 
         static void Save(Page __instance, ref object __result)
