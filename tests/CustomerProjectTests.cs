@@ -96,6 +96,7 @@ namespace SYVIVO.Tests
             var p = Customers(tag);
             Assert.NotNull(Link(p, a));
             Assert.NotNull(Link(p, b));
+            Assert.Single(Regex.Matches(s.Get("Site/Customer/Default.aspx").Html, "value=\"DEL\""));
             p = Customers(a);
             Assert.NotNull(Link(p, a));
             Assert.Null(Link(p, b));

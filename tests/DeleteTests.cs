@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static SYVIVO.Tests.Site;
 
 namespace SYVIVO.Tests
 {
@@ -15,18 +15,6 @@ namespace SYVIVO.Tests
         public DeleteTests() { s.SignIn("admin", "Admin123!"); }
 
         static string Id() { return Guid.NewGuid().ToString(); }
-
-        static string Db(string sql, params string[] v)
-        {
-            DalreRen.MySqlCharsetPatch.Apply();
-            using (var c = new MySqlConnection(Environment.GetEnvironmentVariable("SYVIVO_DB") ?? "server=127.0.0.1;database=syvivo;uid=syvivo;pwd=syvivo"))
-            {
-                c.Open();
-                var cmd = new MySqlCommand(sql, c);
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@v" + i, v[i]);
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
 
         Page Post(Page p, string target, string argument = "", IDictionary<string, string> set = null)
         {

@@ -47,6 +47,15 @@ namespace SYVIVO.Tests
         }
 
         [Fact]
+        public void ThePagesLoadJQuery()
+        {
+            string src = Regex.Match(Customers().Html, @"<script [^>]*src=""([^""]*jquery[^""]*)""").Groups[1].Value;
+            var script = s.Get(src);
+            Assert.Equal(200, script.Status);
+            Assert.StartsWith("/*! jQuery", script.Html);
+        }
+
+        [Fact]
         public void TopMenuLinksTheSectionsAndMarksTheOneShown()
         {
             foreach (var section in new[] { Tuple.Create("Kunder", "Site/Customer/default.aspx"), Tuple.Create("Projekt", "Site/Project/default.aspx") })

@@ -47,6 +47,19 @@ namespace SYVIVO.Tests
         public static readonly string BaseUrl = Environment.GetEnvironmentVariable("SYVIVO_URL") ?? "http://127.0.0.1:8080/";
         public CookieContainer Cookies = new CookieContainer();
 
+        /// <summary>The first column of the first row that <paramref name="sql"/> gives, with @v0, @v1... set to <paramref name="v"/>.</summary>
+        public static string Db(string sql, params string[] v)
+        {
+            DalreRen.MySqlCharsetPatch.Apply();
+            using (var c = new MySql.Data.MySqlClient.MySqlConnection(Environment.GetEnvironmentVariable("SYVIVO_DB") ?? "server=127.0.0.1;database=syvivo;uid=syvivo;pwd=syvivo"))
+            {
+                c.Open();
+                var cmd = new MySql.Data.MySqlClient.MySqlCommand(sql, c);
+                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@v" + i, v[i]);
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
         public Page Get(string url, bool follow = true)
         {
             var req = (HttpWebRequest)WebRequest.Create(new Uri(new Uri(BaseUrl), url));

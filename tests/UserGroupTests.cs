@@ -127,6 +127,7 @@ namespace SYVIVO.Tests
             var p = Search(s, NewUser(s, user, Password), "btnSearch", "txtSearchFirstName", user);
             p = s.PostBack(p, InRow(p, user, "lkb1"));
             Assert.Equal(user, p.Field("txtUserName"));
+            Assert.Contains("btnDelClose", p.Html);
             p = s.PostBack(p, p.Name("btnOK"), new Dictionary<string, string> {
                 { p.Name("txtFirstName"), "Förnamn" + user }, { p.Name("txtLastName"), "Efternamn" + user },
                 { p.Name("txtMobile"), "070-" + user }, { p.Name("txtEmail"), user + "@example.com" } });
@@ -151,8 +152,10 @@ namespace SYVIVO.Tests
             var plain = new Site();
             plain.SignIn(other, Password);
             p = plain.Get("_admin/User.aspx");
-            Assert.True(Listed(Search(plain, p, "btnSearch", "txtSearchFirstName", other), other));
             Assert.DoesNotContain("value=\"DEL\"", p.Html);
+            p = Search(plain, p, "btnSearch", "txtSearchFirstName", other);
+            Assert.True(Listed(p, other));
+            Assert.DoesNotContain("btnDelClose", plain.PostBack(p, InRow(p, other, "lkb1")).Html);
         }
 
         [Fact]

@@ -18,15 +18,20 @@ namespace AjaxControlToolkit
 
         public bool Enabled { get; set; } = true;
 
-        // Looks for the target in this control's naming container and then in the ones around it,
-        // so a target given from a host control's tag is found as well.
         protected Control FindTarget()
         {
-            if (string.IsNullOrEmpty(TargetControlID))
+            return FindNear(TargetControlID);
+        }
+
+        // Looks for the control in this control's naming container and then in the ones around it,
+        // so a target given from a host control's tag is found as well.
+        internal Control FindNear(string id)
+        {
+            if (string.IsNullOrEmpty(id))
                 return null;
             for (Control c = NamingContainer; c != null; c = c.NamingContainer)
             {
-                Control target = c.FindControl(TargetControlID);
+                Control target = c.FindControl(id);
                 if (target != null)
                     return target;
             }

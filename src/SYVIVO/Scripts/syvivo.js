@@ -17,9 +17,3 @@ function onEnd() {
     var mask = document.getElementById('Mask');
     if (mask) mask.style.display = 'none';
 }
-
-/* $(selector).val(value): written by _ZurbTab's tab links to note the chosen tab in its hidden field. */
-function $(selector) {
-    var element = document.querySelector(selector);
-    return { val: function (value) { if (element) element.value = value; } };
-}

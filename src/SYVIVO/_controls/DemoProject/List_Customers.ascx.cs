@@ -60,7 +60,7 @@ namespace SYVIVO._controls.DemoProject
         protected void Page_Load(object sender, EventArgs e)
         {
             // Fills the action list only once, since the dropdown items then stay in view state.
-            if (!IsPostBack || !InitLoaded)
+            if (!InitLoaded)
             {
                 ApplySettings();
             }

@@ -160,7 +160,7 @@ namespace SYVIVO._controls.Security
                 // Adding roles requires that both the user list and the group list popups may be
                 // opened; this value is kept in view state for later requests.
                 CanAddRoles = mcUsers.CanAddPopupControl(BIZControl.UserList) && mcGroups.CanAddPopupControl(BIZControl.GroupList);
-                selRole.ValidationGroup = ContainerControl.ValGroupSave;
+                selRole.ReqValidationGroup = ContainerControl.ValGroupSave;
             }
 
             mcUsers.ModalClosing += new global::BL.BIZControls.ModalControlClosing(mcUsers_ModalClosing);

@@ -4,6 +4,7 @@ using System.Web.Security;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using DalreRen;
+using SYVIVO.BL.Security;
 using BL.BIZControls;
 using BL.BetterControls;
 
@@ -43,7 +44,7 @@ namespace SYVIVO._controls.Users {
             if (ContainerControl != null) {
                 ContainerControl.Title = "Administrera användare";
                 ContainerControl.ButtonsClick += ContainerControl_ButtonsClick;
-                ContainerControl.ShowButtons(true, true, true, true);
+                ContainerControl.ShowButtons(true, true, true, SecurityBL.HasSysFunction("SYS_USERADMIN"));
                 if (ModalContainerControl != null) {
                     ModalContainerControl.Width = 700;
                     ModalContainerControl.Height = 470;
