@@ -40,14 +40,14 @@ namespace SYVIVO.Tests
         /// <summary>Marks the page, so that <see cref="Unposted"/> tells whether it was posted back since.</summary>
         public void Mark() { Driver.ExecuteScript("window.unposted = true;"); }
 
-        public bool Unposted() { return true.Equals(Driver.ExecuteScript("return document.readyState == 'complete' && window.unposted === true;")); }
+        public bool Unposted() { return true.Equals(Driver.ExecuteScript("return window.unposted === true;")); }
 
         /// <summary>Clicks what posts the page back and waits for the page that comes back.</summary>
         public void PostBack(string css)
         {
             Mark();
             El(css).Click();
-            Until(() => !Unposted() && true.Equals(Driver.ExecuteScript("return document.readyState == 'complete';")));
+            Until(() => true.Equals(Driver.ExecuteScript("return document.readyState == 'complete' && window.unposted !== true;")));
         }
 
         /// <summary>Waits up to half a minute for <paramref name="condition"/>.</summary>

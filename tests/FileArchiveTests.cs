@@ -5,9 +5,8 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
-using DalreRen;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static SYVIVO.Tests.Site;
 
 namespace SYVIVO.Tests
 {
@@ -19,18 +18,6 @@ namespace SYVIVO.Tests
         public FileArchiveTests() { s.SignIn("admin", "Admin123!"); }
 
         static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        static string Db(string sql, params string[] v)
-        {
-            MySqlCharsetPatch.Apply();
-            using (var c = new MySqlConnection(Environment.GetEnvironmentVariable("SYVIVO_DB") ?? "server=127.0.0.1;database=syvivo;uid=syvivo;pwd=syvivo"))
-            {
-                c.Open();
-                var cmd = new MySqlCommand(sql, c);
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@v" + i, v[i]);
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
 
         Page Post(Page p, string target, IDictionary<string, string> set = null, Tuple<string, string, byte[]> file = null)
         {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static SYVIVO.Tests.Site;
 
 namespace SYVIVO.Tests
 {
@@ -60,18 +60,6 @@ namespace SYVIVO.Tests
         {
             Click("btnNew");
             Click(new Dictionary<string, string> { { p.Name("mcRole", "txtName"), name }, { p.Name("mcRole", "txtComment"), comment } }, "mcRole", "btnOK");
-        }
-
-        static void Sql(string sql, params object[] args)
-        {
-            DalreRen.MySqlCharsetPatch.Apply();
-            using (var conn = new MySqlConnection("Server=" + new Uri(Site.BaseUrl).Host + ";Database=syvivo;Uid=syvivo;Pwd=syvivo"))
-            using (var cmd = new MySqlCommand(sql, conn))
-            {
-                conn.Open();
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                cmd.ExecuteNonQuery();
-            }
         }
 
         /// <summary>A new user, named <paramref name="user"/> also as first name, from ~/_admin/User.aspx.</summary>
@@ -186,7 +174,7 @@ namespace SYVIVO.Tests
             Click("mcGroup", "btnPerm");
             Assert.True(Ticked("Användare") && Ticked("Läsa") && !Ticked("Filarkiv"));
             // Membership is set directly: adding it is the groups' job, and signing in again reloads the profile.
-            Sql("INSERT INTO UserGroupUsers (UserGroupId, UserId) SELECT g.UserGroupId, p.UserId FROM UserGroups g, UserProfiles p JOIN aspnet_Users u ON u.UserId = p.AspNetUserId WHERE g.Name = @p0 AND u.UserName = @p1", group, user);
+            Db("INSERT INTO UserGroupUsers (UserGroupId, UserId) SELECT g.UserGroupId, p.UserId FROM UserGroups g, UserProfiles p JOIN aspnet_Users u ON u.UserId = p.AspNetUserId WHERE g.Name = @v0 AND u.UserName = @v1", group, user);
             Assert.Contains("_lnkUser", SignedIn(user, "_admin/ControlPanel.aspx").Html);
         }
 

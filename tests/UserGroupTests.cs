@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static SYVIVO.Tests.Site;
 
 namespace SYVIVO.Tests
 {
@@ -78,18 +78,6 @@ namespace SYVIVO.Tests
         static bool CanSignIn(string userName, string password)
         {
             return !new Site().SignIn(userName, password).Url.Contains("Login.aspx");
-        }
-
-        static void Sql(string sql, params object[] args)
-        {
-            DalreRen.MySqlCharsetPatch.Apply();
-            using (var conn = new MySqlConnection(Environment.GetEnvironmentVariable("SYVIVO_DB") ?? "server=127.0.0.1;database=syvivo;uid=syvivo;pwd=syvivo"))
-            using (var cmd = new MySqlCommand(sql, conn))
-            {
-                conn.Open();
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                cmd.ExecuteNonQuery();
-            }
         }
 
         [Fact]
@@ -180,9 +168,9 @@ namespace SYVIVO.Tests
             plain.SignIn(user, Password);
             Assert.NotEqual(200, plain.Get("_admin/Groups.aspx").Status);
             string groupId = Guid.NewGuid().ToString();
-            Sql("INSERT INTO UserGroups (UserGroupId, Name, IsSystemGroup, IsSA) VALUES (@p0, @p1, 1, 0)", groupId, Unique("Sys "));
-            Sql("INSERT INTO SystemGroupFunctions (UserGroupId, SystemFunctionTypeId) SELECT @p0, SystemFunctionTypeId FROM SystemFunctionTypes WHERE FunctionKey = 'SYS_USERGROUPS'", groupId);
-            Sql("INSERT INTO UserGroupUsers (UserGroupId, UserId) SELECT @p0, p.UserId FROM UserProfiles p JOIN aspnet_Users u ON u.UserId = p.AspNetUserId WHERE u.UserName = @p1", groupId, user);
+            Db("INSERT INTO UserGroups (UserGroupId, Name, IsSystemGroup, IsSA) VALUES (@v0, @v1, 1, 0)", groupId, Unique("Sys "));
+            Db("INSERT INTO SystemGroupFunctions (UserGroupId, SystemFunctionTypeId) SELECT @v0, SystemFunctionTypeId FROM SystemFunctionTypes WHERE FunctionKey = 'SYS_USERGROUPS'", groupId);
+            Db("INSERT INTO UserGroupUsers (UserGroupId, UserId) SELECT @v0, p.UserId FROM UserProfiles p JOIN aspnet_Users u ON u.UserId = p.AspNetUserId WHERE u.UserName = @v1", groupId, user);
             plain = new Site();
             plain.SignIn(user, Password);
             p = plain.Get("_admin/Groups.aspx");
