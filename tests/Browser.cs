@@ -25,7 +25,7 @@ namespace SYVIVO.Tests
             Go("Login.aspx");
             El("#Login1_UserName").SendKeys(user);
             El("#Login1_Password").SendKeys(password);
-            El("#Login1_LoginButton").Click();
+            PostBack("#Login1_LoginButton");
         }
 
         static string Which(string program)
