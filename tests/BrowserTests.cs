@@ -12,8 +12,6 @@ namespace SYVIVO.Tests
 
         public void Dispose() { b.Dispose(); }
 
-        static string Id() { return Guid.NewGuid().ToString(); }
-
         [Fact]
         public void ObjectRolesAreNotSavedWithoutARole()
         {

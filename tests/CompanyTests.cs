@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SYVIVO.Tests.Site;
 
 namespace SYVIVO.Tests
 {
@@ -18,9 +19,6 @@ namespace SYVIVO.Tests
             s.SignIn("admin", "Admin123!");
             p = s.Get("Site/Company/Default.aspx");
         }
-
-        static string Unique(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
 
         /// <summary>The name of the tick box on the row that shows the text.</summary>
         string Tick(string text)

@@ -1,8 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SYVIVO.Tests.Site;
 
 namespace SYVIVO.Tests
 {
@@ -12,18 +12,6 @@ namespace SYVIVO.Tests
         readonly Site s = new Site();
 
         public CustomerProjectTests() { s.SignIn("admin", "Admin123!"); }
-
-        static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        /// <summary>Posts back with <paramref name="target"/> as event target, after setting the given (name, value) fields.</summary>
-        Page Post(Page p, string target, params string[] fields)
-        {
-            var set = new Dictionary<string, string>();
-            for (int i = 0; i < fields.Length; i += 2) set[p.Name(fields[i])] = fields[i + 1];
-            var r = s.PostBack(p, p.Name(target), set);
-            Assert.True(r.Status == 200, r.Html);
-            return r;
-        }
 
         static string Option(Page p, string select, string text)
         {
@@ -44,30 +32,30 @@ namespace SYVIVO.Tests
             return link.Substring(0, link.LastIndexOf('$') + 1) + id;
         }
 
-        Page Open(Page p, string text) { return Post(p, Link(p, text)); }
+        Page Open(Page p, string text) { return s.Post(p, Link(p, text)); }
 
         Page Customers(string search = "")
         {
-            return Post(s.Get("Site/Customer/Default.aspx"), "btnSearch", "txtSearchName", search);
+            return s.Post(s.Get("Site/Customer/Default.aspx"), "btnSearch", "txtSearchName", search);
         }
 
         /// <summary>Creates a customer from the list searched for its name, which then shows it.</summary>
         Page NewCustomer(string name)
         {
-            var p = Post(Customers(name), "btnNew");
-            return Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name);
+            var p = s.Post(Customers(name), "btnNew");
+            return s.Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name);
         }
 
         Page Projects(string name = "", string customer = "")
         {
-            return Post(s.Get("Site/Project/Default.aspx"), "btnSearch", "txtSearchName", name, "txtCustomerName", customer);
+            return s.Post(s.Get("Site/Project/Default.aspx"), "btnSearch", "txtSearchName", name, "txtCustomerName", customer);
         }
 
         /// <summary>Creates a project from the list searched for its name, which then shows it.</summary>
         Page NewProject(string name, string customer)
         {
-            var p = Post(Projects(name), "btnNew");
-            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name, "selCustomer$ddl", Option(p, "selCustomer$ddl", customer));
+            var p = s.Post(Projects(name), "btnNew");
+            p = s.Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name, "selCustomer$ddl", Option(p, "selCustomer$ddl", customer));
             Assert.NotNull(Link(p, name));
             return p;
         }
@@ -75,22 +63,22 @@ namespace SYVIVO.Tests
         /// <summary>A new project of a new customer, opened in its form.</summary>
         Page OpenNewProject(out string customer)
         {
-            customer = U("Kund");
-            string name = U("Projekt");
+            customer = Unique("Kund");
+            string name = Unique("Projekt");
             NewCustomer(customer);
             return Open(NewProject(name, customer), name);
         }
 
         Page NewTask(Page p, string name, string time, string deadline, string status = "Ny")
         {
-            p = Post(p, "mcTasks$ctl00$btnNew");
-            return Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtName", name, "mcTask$ctl00$txtTime", time, "mcTask$ctl00$txtDeadLine", deadline, "mcTask$ctl00$selStatus", status);
+            p = s.Post(p, "mcTasks$ctl00$btnNew");
+            return s.Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtName", name, "mcTask$ctl00$txtTime", time, "mcTask$ctl00$txtDeadLine", deadline, "mcTask$ctl00$selStatus", status);
         }
 
         [Fact]
         public void CustomersAreListedAndSearchedByName()
         {
-            string tag = U("Kund"), a = tag + " A", b = tag + " B";
+            string tag = Unique("Kund"), a = tag + " A", b = tag + " B";
             NewCustomer(a);
             NewCustomer(b);
             var p = Customers(tag);
@@ -105,15 +93,15 @@ namespace SYVIVO.Tests
         [Fact]
         public void CustomerIsCreatedOnlyWithANameThenEditedAndDeletedFromItsForm()
         {
-            string name = U("Kund");
-            var p = Post(Customers(), "btnNew");
-            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", "", "mcCustomer$ctl00$txtEmail", name);
+            string name = Unique("Kund");
+            var p = s.Post(Customers(), "btnNew");
+            p = s.Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", "", "mcCustomer$ctl00$txtEmail", name);
             Assert.Contains("Ange ett namn", p.Html);
             Assert.Contains(name, p.Field("mcCustomer$ctl00$txtEmail"));
 
             p = Open(NewCustomer(name), name);
-            p = Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name + " AB");
-            p = Post(Open(p, name + " AB"), "mcCustomer$btnGUI$btnDelClose");
+            p = s.Post(p, "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name + " AB");
+            p = s.Post(Open(p, name + " AB"), "mcCustomer$btnGUI$btnDelClose");
             Assert.Null(Link(p, name + " AB"));
             Assert.Null(Link(Customers(name), name + " AB"));
         }
@@ -121,9 +109,9 @@ namespace SYVIVO.Tests
         [Fact]
         public void SelectedCustomersAreDeletedFromTheActionList()
         {
-            string name = U("Kund");
+            string name = Unique("Kund");
             var p = NewCustomer(name);
-            p = Post(p, "btnAction", InRow(p, name, "chkSel"), "on", "ddlAction", "DEL");
+            p = s.Post(p, "btnAction", InRow(p, name, "chkSel"), "on", "ddlAction", "DEL");
             Assert.Null(Link(p, name));
             Assert.Null(Link(Customers(name), name));
         }
@@ -131,12 +119,12 @@ namespace SYVIVO.Tests
         [Fact]
         public void CustomerFormListsThatCustomersProjectsOnly()
         {
-            string mine = U("Kund"), other = U("Kund"), p1 = U("Projekt"), p2 = U("Projekt");
+            string mine = Unique("Kund"), other = Unique("Kund"), p1 = Unique("Projekt"), p2 = Unique("Projekt");
             NewCustomer(mine);
             NewCustomer(other);
             NewProject(p1, mine);
             NewProject(p2, other);
-            var p = Post(Open(Customers(mine), mine), "btnProjects");
+            var p = s.Post(Open(Customers(mine), mine), "btnProjects");
             Assert.NotNull(Link(p, p1));
             Assert.Null(Link(p, p2));
         }
@@ -144,7 +132,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void ProjectsAreSearchedByProjectAndCustomerName()
         {
-            string c1 = U("Kund"), c2 = U("Kund"), p1 = U("Projekt"), p2 = U("Projekt");
+            string c1 = Unique("Kund"), c2 = Unique("Kund"), p1 = Unique("Projekt"), p2 = Unique("Projekt");
             NewCustomer(c1);
             NewCustomer(c2);
             NewProject(p1, c1);
@@ -160,16 +148,16 @@ namespace SYVIVO.Tests
         [Fact]
         public void ProjectNeedsACustomerThenIsEditedAndDeleted()
         {
-            string customer = U("Kund"), name = U("Projekt");
+            string customer = Unique("Kund"), name = Unique("Projekt");
             NewCustomer(customer);
-            var p = Post(Projects(), "btnNew");
-            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name);
+            var p = s.Post(Projects(), "btnNew");
+            p = s.Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name);
             Assert.Contains("Välj en kund", p.Html);
             Assert.Equal(name, p.Field("mcProject$ctl00$txtName"));
 
             p = Open(NewProject(name, customer), name);
-            p = Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name + " 2");
-            p = Post(Open(p, name + " 2"), "mcProject$btnGUI$btnDelClose");
+            p = s.Post(p, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", name + " 2");
+            p = s.Post(Open(p, name + " 2"), "mcProject$btnGUI$btnDelClose");
             Assert.Null(Link(p, name + " 2"));
             Assert.Null(Link(Projects(name), name + " 2"));
         }
@@ -177,25 +165,25 @@ namespace SYVIVO.Tests
         [Fact]
         public void ProjectListShowsTwentyRowsAPage()
         {
-            string customer = U("Kund");
+            string customer = Unique("Kund");
             NewCustomer(customer);
             var p = Projects("", customer);
             for (int i = 1; i <= 21; i++)
             {
-                var f = Post(p, "btnNew");
-                p = Post(f, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", customer + " P" + i, "selCustomer$ddl", Option(f, "selCustomer$ddl", customer));
+                var f = s.Post(p, "btnNew");
+                p = s.Post(f, "mcProject$btnGUI$btnOK", "mcProject$ctl00$txtName", customer + " P" + i, "selCustomer$ddl", Option(f, "selCustomer$ddl", customer));
             }
             Assert.Equal(20, Regex.Matches(p.Html, "\\$btnOpen&#39;").Count);
-            p = Post(p, Link(p, "2"));
+            p = s.Post(p, Link(p, "2"));
             Assert.Single(Regex.Matches(p.Html, "\\$btnOpen&#39;").Cast<Match>());
         }
 
         [Fact]
         public void CustomerIsCreatedFromTheProjectFormsPicker()
         {
-            string customer = U("Kund");
-            var p = Post(Post(Projects(), "btnNew"), "selCustomer$btnOpen");
-            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$ctl00$txtName", customer);
+            string customer = Unique("Kund");
+            var p = s.Post(s.Post(Projects(), "btnNew"), "selCustomer$btnOpen");
+            p = s.Post(p, "mContainer$btnGUI$btnOK", "mContainer$ctl00$txtName", customer);
             Assert.NotEqual("", Option(p, "selCustomer$ddl", customer));
         }
 
@@ -205,8 +193,8 @@ namespace SYVIVO.Tests
             string customer;
             var p = OpenNewProject(out customer);
             string id = Option(p, "selCustomer$ddl", customer);
-            p = Post(p, "selCustomer$btnOpen");
-            p = Post(p, "mContainer$btnGUI$btnOK", "mContainer$ctl00$txtName", customer + " AB");
+            p = s.Post(p, "selCustomer$btnOpen");
+            p = s.Post(p, "mContainer$btnGUI$btnOK", "mContainer$ctl00$txtName", customer + " AB");
             Assert.Equal(id, Option(p, "selCustomer$ddl", customer + " AB"));
             Assert.Equal(id, p.Field("selCustomer$ddl"));
         }
@@ -214,20 +202,20 @@ namespace SYVIVO.Tests
         [Fact]
         public void ProjectTasksAreCreatedSearchedEditedAndDeleted()
         {
-            string customer, a = U("Uppgift"), b = U("Uppgift");
-            var p = Post(OpenNewProject(out customer), "btnTasks");
+            string customer, a = Unique("Uppgift"), b = Unique("Uppgift");
+            var p = s.Post(OpenNewProject(out customer), "btnTasks");
             p = NewTask(p, a, "100000", "");
             Assert.Contains("Ange en tid mellan", p.Html);
-            p = Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtTime", "8");
+            p = s.Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtTime", "8");
             p = NewTask(p, b, "2", "2030-01-01", "Klar");
             Assert.NotNull(Link(p, a));
 
-            p = Post(p, "mcTasks$ctl00$btnSearch", "mcTasks$ctl00$selSearchStatus", "Klar");
+            p = s.Post(p, "mcTasks$ctl00$btnSearch", "mcTasks$ctl00$selSearchStatus", "Klar");
             Assert.NotNull(Link(p, b));
             Assert.Null(Link(p, a));
 
-            p = Post(Open(p, b), "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtName", b + " 2");
-            p = Post(Open(p, b + " 2"), "mcTask$btnGUI$btnDelClose");
+            p = s.Post(Open(p, b), "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtName", b + " 2");
+            p = s.Post(Open(p, b + " 2"), "mcTask$btnGUI$btnDelClose");
             Assert.Null(Link(p, b + " 2"));
         }
 
@@ -235,12 +223,12 @@ namespace SYVIVO.Tests
         public void TaskDeadlineIsRedWhenPassedAndOrangeWithinItsTime()
         {
             string customer;
-            var p = Post(OpenNewProject(out customer), "btnTasks");
-            p = NewTask(p, U("Passerad"), "1", "2001-02-03");
-            p = NewTask(p, U("Framtida"), "1", "2099-02-03");
+            var p = s.Post(OpenNewProject(out customer), "btnTasks");
+            p = NewTask(p, Unique("Passerad"), "1", "2001-02-03");
+            p = NewTask(p, Unique("Framtida"), "1", "2099-02-03");
             Assert.Single(Regex.Matches(p.Html, "<span style=\"color:Red;\">").Cast<Match>());
             Assert.DoesNotContain("<span style=\"color:Orange;\">", p.Html);
-            p = NewTask(p, U("Snart"), "1000", DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"));
+            p = NewTask(p, Unique("Snart"), "1000", DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"));
             Assert.Single(Regex.Matches(p.Html, "<span style=\"color:Orange;\">").Cast<Match>());
         }
 
@@ -248,13 +236,13 @@ namespace SYVIVO.Tests
         public void ProjectMembersAreAddedThroughTheUserPickerAndRemoved()
         {
             string customer;
-            var p = Post(OpenNewProject(out customer), "btnProjectMembers");
+            var p = s.Post(OpenNewProject(out customer), "btnProjectMembers");
             Assert.DoesNotContain("$lkb1", p.Html);
-            p = Post(p, "mcProjectMembers$ctl00$btnAdd");
-            p = Post(p, "mcSelectUsers$ctl00$btnAction", "mcSelectUsers$ctl00$lv$ctl01$chkSel", "on", "mcSelectUsers$ctl00$ddlAction", "SEL");
+            p = s.Post(p, "mcProjectMembers$ctl00$btnAdd");
+            p = s.Post(p, "mcSelectUsers$ctl00$btnAction", "mcSelectUsers$ctl00$lv$ctl01$chkSel", "on", "mcSelectUsers$ctl00$ddlAction", "SEL");
             Assert.Contains("$lkb1", p.Html);
 
-            p = Post(p, "mcProjectMembers$ctl00$btnAction", "mcProjectMembers$ctl00$lv$ctl01$chkSel", "on", "mcProjectMembers$ctl00$ddlAction", "DEL");
+            p = s.Post(p, "mcProjectMembers$ctl00$btnAction", "mcProjectMembers$ctl00$lv$ctl01$chkSel", "on", "mcProjectMembers$ctl00$ddlAction", "DEL");
             Assert.DoesNotContain("$lkb1", p.Html);
         }
 
@@ -262,7 +250,7 @@ namespace SYVIVO.Tests
         public void ProjectPermissionsListOpens()
         {
             string customer;
-            var p = Post(OpenNewProject(out customer), "btnPermission");
+            var p = s.Post(OpenNewProject(out customer), "btnPermission");
             Assert.Contains("Kopplade roller", p.Html);
         }
     }

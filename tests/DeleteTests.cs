@@ -14,8 +14,6 @@ namespace SYVIVO.Tests
 
         public DeleteTests() { s.SignIn("admin", "Admin123!"); }
 
-        static string Id() { return Guid.NewGuid().ToString(); }
-
         Page Post(Page p, string target, string argument = "", IDictionary<string, string> set = null)
         {
             var r = s.PostBack(p, target, set, argument: argument);

@@ -17,8 +17,6 @@ namespace SYVIVO.Tests
 
         public FileArchiveTests() { s.SignIn("admin", "Admin123!"); }
 
-        static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
         Page Post(Page p, string target, IDictionary<string, string> set = null, Tuple<string, string, byte[]> file = null)
         {
             var r = s.PostBack(p, p.Name(target), set, file: file);
@@ -108,7 +106,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void TheTreeShowsTheFoldersAndASelectedFolderItsFiles()
         {
-            string a = U("Mapp"), b = U("Mapp");
+            string a = Unique("Mapp"), b = Unique("Mapp");
             var p = NewFolder(NewRootFolder(a), b);
             p = Upload(Select(p, a), "a.doc", Doc);
             Assert.NotNull(FolderId(p, b));
@@ -121,7 +119,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void AFolderIsCreatedUnderTheSelectedOneOnlyWithAName()
         {
-            string a = U("Mapp"), b = U("Under");
+            string a = Unique("Mapp"), b = Unique("Under");
             var p = NewRootFolder(a);
             var r = Post(Post(p, "btnFolderNew"), "mcFolder$btnGUI$btnOK");
             Assert.Contains("Ange ett namn", r.Html);
@@ -132,15 +130,15 @@ namespace SYVIVO.Tests
         [Fact]
         public void TheSelectedFolderStaysSelectedAfterANewSubFolder()
         {
-            string a = U("Mapp");
-            var p = NewFolder(NewRootFolder(a), U("Under"));
+            string a = Unique("Mapp");
+            var p = NewFolder(NewRootFolder(a), Unique("Under"));
             Assert.Equal("Arkiv\\" + a, Crumb(p));
         }
 
         [Fact]
         public void ARenamedFolderTakesItsSubFoldersAndFilesAddressesAlong()
         {
-            string a = U("Mapp"), b = U("Under");
+            string a = Unique("Mapp"), b = Unique("Under");
             var p = NewFolder(NewRootFolder(a), b);
             p = Upload(Select(p, b), "b.doc", Doc);
             string bId = FolderId(p, b);
@@ -156,7 +154,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void AFolderMovesThroughThePickerButNotIntoItsOwnSubtree()
         {
-            string a = U("Mapp"), b = U("Under"), c = U("Mapp");
+            string a = Unique("Mapp"), b = Unique("Under"), c = Unique("Mapp");
             NewRootFolder(c);
             var p = NewFolder(NewRootFolder(a), b);
             string aId = FolderId(p, a), rootId = Db("SELECT ParentId FROM Folders WHERE FolderId = @v0", aId);
@@ -173,7 +171,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void TheFolderPickerTreeIsBalancedOverThreeLevels()
         {
-            var p = NewFolder(NewRootFolder(U("Mapp")), U("Under"));
+            var p = NewFolder(NewRootFolder(Unique("Mapp")), Unique("Under"));
             p = Post(p, "btnFolderMove");
             int i = p.Html.IndexOf("<ul class=\"folders\">");
             string tree = p.Html.Substring(i, p.Html.IndexOf("</div>", i) - i);
@@ -184,7 +182,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void AFolderIsDeletedFromItsFormAndFromTheMenu()
         {
-            string a = U("Mapp"), b = U("Mapp");
+            string a = Unique("Mapp"), b = Unique("Mapp");
             var p = NewRootFolder(a);
             p = Post(Post(p, "btnFolderEdit"), "mcFolder$btnGUI$btnDelClose");
             Assert.Null(FolderId(p, a));
@@ -197,14 +195,14 @@ namespace SYVIVO.Tests
         [Fact]
         public void AFoldersPermissionsOpen()
         {
-            var p = Post(NewRootFolder(U("Mapp")), "btnFolderPermission");
+            var p = Post(NewRootFolder(Unique("Mapp")), "btnFolderPermission");
             Assert.Matches("mcPermission_ModalDialog\"[^>]*>\\s*<div class=\"modalTitle\">\\s*Kopplade roller", p.Html);
         }
 
         [Fact]
         public void AnImageAndAnotherFileAreUploadedAndListedTheImageWithItsThumbnail()
         {
-            var p = NewRootFolder(U("Mapp"));
+            var p = NewRootFolder(Unique("Mapp"));
             p = Upload(Upload(p, "bild.png", Png(300, 200)), "text.doc", Doc);
             Assert.Contains(">text.doc</a>", p.Html);
             Assert.Matches("<img title=\"bild.png\" src=\"/thumb.aspx\\?w=80&amp;h=80&amp;id=[0-9a-f-]{36}\"", p.Html);
@@ -213,7 +211,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void AFileIsRenamedInItsDetailsAndOpensThroughTheLibrary()
         {
-            string a = U("Mapp"), name = "ny" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png";
+            string a = Unique("Mapp"), name = "ny" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png";
             var p = Upload(NewRootFolder(a), "bild.png", Png(30, 20));
             string id = FileIdOf(FolderId(p, a), "bild.png");
             p = s.PostBack(p, FileRowTarget(p, "bild.png", "btnOpenFile"));
@@ -232,7 +230,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void SelectedFilesAreDeleted()
         {
-            var p = Upload(Upload(NewRootFolder(U("Mapp")), "a.doc", Doc), "b.doc", Doc);
+            var p = Upload(Upload(NewRootFolder(Unique("Mapp")), "a.doc", Doc), "b.doc", Doc);
             p = Post(p, "btnFileDelete", new Dictionary<string, string> { { FileRowTarget(p, "a.doc", "chkSel"), "on" } });
             Assert.DoesNotContain(">a.doc</a>", p.Html);
             Assert.Contains(">b.doc</a>", p.Html);
@@ -241,7 +239,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void ThumbShrinksAnImageToTheAskedSizeAndShowsAnIconForADocument()
         {
-            string a = U("Mapp");
+            string a = Unique("Mapp");
             var p = Upload(Upload(NewRootFolder(a), "bild.png", Png(300, 200)), "text.doc", Doc);
             string type, disposition;
             using (var img = Image.FromStream(new MemoryStream(Bytes("Thumb.aspx?w=150&h=150&id=" + FileIdOf(FolderId(p, a), "bild.png"), out type, out disposition))))
@@ -255,7 +253,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void AUserWithoutTheArchiveFunctionPicksOnlyFoldersARoleLetsHimRead()
         {
-            string user = "user" + Guid.NewGuid().ToString("N"), x = U("Mapp"), y = U("Mapp");
+            string user = "user" + Guid.NewGuid().ToString("N"), x = Unique("Mapp"), y = Unique("Mapp");
             NewRootFolder(y);
             var p = NewRootFolder(x);
             string xId = FolderId(p, x), root = Db("SELECT ParentId FROM Folders WHERE FolderId = @v0", xId), role = Guid.NewGuid().ToString();
@@ -279,7 +277,7 @@ namespace SYVIVO.Tests
         [Fact]
         public void TheArchivesThumbnailsAnswer200()
         {
-            var p = Upload(NewRootFolder(U("Mapp")), "bild.png", Png(100, 100));
+            var p = Upload(NewRootFolder(Unique("Mapp")), "bild.png", Png(100, 100));
             string src = System.Net.WebUtility.HtmlDecode(Regex.Match(p.Html, "<img title=\"bild.png\" src=\"([^\"]*)\"").Groups[1].Value);
             string type, disposition;
             Assert.NotEmpty(Bytes(src.TrimStart('/'), out type, out disposition));

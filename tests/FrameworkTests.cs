@@ -1,7 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static SYVIVO.Tests.Site;
 
 namespace SYVIVO.Tests
 {
@@ -11,18 +11,6 @@ namespace SYVIVO.Tests
         readonly Site s = new Site();
 
         public FrameworkTests() { s.SignIn("admin", "Admin123!"); }
-
-        static string U(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-
-        Page Post(Page p, string target, params string[] fields)
-        {
-            var set = new Dictionary<string, string>();
-            for (int i = 0; i < fields.Length; i += 2) set[p.Name(fields[i])] = fields[i + 1];
-            p = s.PostBack(p, p.Name(target), set);
-            Assert.True(p.Status == 200, p.Html);
-            return p;
-        }
 
         /// <summary>The postback target of the link that shows <paramref name="text"/>.</summary>
         static string Link(Page p, string text)
@@ -43,7 +31,7 @@ namespace SYVIVO.Tests
 
         Page NewCustomer(string name)
         {
-            return Post(Post(Customers(), "btnNew"), "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name);
+            return s.Post(s.Post(Customers(), "btnNew"), "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name);
         }
 
         [Fact]
@@ -77,7 +65,7 @@ namespace SYVIVO.Tests
             Assert.Contains(@"id=""ctl00_mainDiv"" class=""nine columns""", p.Html);
             Assert.Contains(@"id=""ctl00_rightDiv""", p.Html);
             p = s.Get("_admin/Roles.aspx");
-            for (int i = 0; i < 2; i++, p = Post(p, "btnSearch"))
+            for (int i = 0; i < 2; i++, p = s.Post(p, "btnSearch"))
             {
                 Assert.Contains(@"id=""ctl00_mainDiv"" class=""twelve columns""", p.Html);
                 Assert.DoesNotContain("ctl00_rightDiv", p.Html);
@@ -88,7 +76,7 @@ namespace SYVIVO.Tests
         public void PageContainerLoadsTheListItsPageAsksForAndKeepsIt()
         {
             var p = Customers();
-            for (int i = 0; i < 2; i++, p = Post(p, "btnSearch"))
+            for (int i = 0; i < 2; i++, p = s.Post(p, "btnSearch"))
             {
                 Assert.Contains("<h3>Kunder</h3>", p.Html);
                 Assert.Matches(@"\$pcCustomers\$[^$]+\$lv\$btnSortName", p.Name("btnSortName"));
@@ -99,46 +87,46 @@ namespace SYVIVO.Tests
         [Fact]
         public void ModalDoSavesAndStaysOpenOkCancelAndDeleteActCloseAndReloadTheList()
         {
-            string name = U("Kund");
-            var p = Post(Post(Customers(), "btnSearch", "txtSearchName", name), "btnNew");
+            string name = Unique("Kund");
+            var p = s.Post(s.Post(Customers(), "btnSearch", "txtSearchName", name), "btnNew");
             Assert.True(IsOpen(p, "mcCustomer"));
-            p = Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$ctl00$txtName", name);
+            p = s.Post(p, "mcCustomer$btnGUI$btnDo", "mcCustomer$ctl00$txtName", name);
             Assert.True(IsOpen(p, "mcCustomer") && p.Field("txtName") == name);
-            p = Post(p, "mcCustomer$btnGUI$btnCancel");
+            p = s.Post(p, "mcCustomer$btnGUI$btnCancel");
             Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name));
 
-            p = Post(s.PostBack(p, Link(p, name)), "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name + " b");
+            p = s.Post(s.PostBack(p, Link(p, name)), "mcCustomer$btnGUI$btnOK", "mcCustomer$ctl00$txtName", name + " b");
             Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name + " b") && !Listed(p, name));
 
-            p = Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnCancel", "mcCustomer$ctl00$txtName", name + " c");
+            p = s.Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnCancel", "mcCustomer$ctl00$txtName", name + " c");
             Assert.True(!IsOpen(p, "mcCustomer") && Listed(p, name + " b") && !Listed(p, name + " c"));
 
-            p = Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnDelClose");
+            p = s.Post(s.PostBack(p, Link(p, name + " b")), "mcCustomer$btnGUI$btnDelClose");
             Assert.True(!IsOpen(p, "mcCustomer") && !Listed(p, name + " b"));
         }
 
         [Fact]
         public void ListSortsByAHeaderReversesOnASecondClickAndKeepsItAfterAReload()
         {
-            string name = U("Kund");
+            string name = Unique("Kund");
             NewCustomer(name + " b");
             NewCustomer(name + " a");
             Func<Page, bool> ascending = q => q.Html.IndexOf(">" + name + " a<") < q.Html.IndexOf(">" + name + " b<");
-            var p = Post(Post(Customers(), "btnSearch", "txtSearchName", name), "btnSortName");
+            var p = s.Post(s.Post(Customers(), "btnSearch", "txtSearchName", name), "btnSortName");
             Assert.True(ascending(p) && Listed(p, name + " a"));
-            p = Post(p, "btnAction");
+            p = s.Post(p, "btnAction");
             Assert.True(ascending(p));
-            p = Post(p, "btnSortName");
+            p = s.Post(p, "btnSortName");
             Assert.False(ascending(p));
-            p = Post(p, "btnAction");
+            p = s.Post(p, "btnAction");
             Assert.True(Listed(p, name + " a") && !ascending(p));
         }
 
         [Fact]
         public void PagerMarksAnArrowWithNoPageBehindItUnavailable()
         {
-            string name = U("Kund");
-            var p = Post(NewCustomer(name), "btnSearch", "txtSearchName", name);
+            string name = Unique("Kund");
+            var p = s.Post(NewCustomer(name), "btnSearch", "txtSearchName", name);
             Assert.Contains(@"<ul class=""pagination""><li class=""arrow unavailable""><a class=""aspNetDisabled disabled"">&laquo;</a></li>", p.Html);
             Assert.Contains(@"<li class=""arrow unavailable""><a class=""aspNetDisabled disabled"">&raquo;</a></li></ul>", p.Html);
         }

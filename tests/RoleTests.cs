@@ -20,8 +20,6 @@ namespace SYVIVO.Tests
             p = s.Get("_admin/Roles.aspx");
         }
 
-        static string Unique(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
 
         /// <summary>The name of control <paramref name="id"/> that comes last before <paramref name="text"/>.</summary>
         string Before(string text, string id)

@@ -60,6 +60,21 @@ namespace SYVIVO.Tests
             }
         }
 
+        /// <summary><paramref name="prefix"/> and a part that no other test gives.</summary>
+        public static string Unique(string prefix) { return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        public static string Id() { return Guid.NewGuid().ToString(); }
+
+        /// <summary>Posts back with <paramref name="target"/> as event target, after setting the given (name, value) fields; the answer must be 200.</summary>
+        public Page Post(Page p, string target, params string[] fields)
+        {
+            var set = new Dictionary<string, string>();
+            for (int i = 0; i < fields.Length; i += 2) set[p.Name(fields[i])] = fields[i + 1];
+            var r = PostBack(p, p.Name(target), set);
+            Xunit.Assert.True(r.Status == 200, r.Html);
+            return r;
+        }
+
         public Page Get(string url, bool follow = true)
         {
             var req = (HttpWebRequest)WebRequest.Create(new Uri(new Uri(BaseUrl), url));
