@@ -9,22 +9,26 @@ namespace SYVIVO.BL.Security
     {
         /// <summary>
         /// Static, so one cache is shared by all requests in the application domain; keys are
-        /// lower-cased user names so lookups ignore case.
+        /// lower-cased user names so lookups ignore case. Every access locks it, as requests run at once.
         /// </summary>
         static SortedList<string, SYVIVOUser> UserProfiles = new SortedList<string, SYVIVOUser>();
 
         public static SYVIVOUser GetUserProfile(string userName)
         {
             // Returns null for an uncached user; a null userName throws on ToLower.
-            if (UserProfiles.ContainsKey(userName.ToLower()))
-                return UserProfiles[userName.ToLower()];
-            else
-                return null;
+            lock (UserProfiles)
+            {
+                if (UserProfiles.ContainsKey(userName.ToLower()))
+                    return UserProfiles[userName.ToLower()];
+                else
+                    return null;
+            }
         }
 
         public static void ClearUserProfile(string userName)
         {
-            UserProfiles.Remove(userName.ToLower());
+            lock (UserProfiles)
+                UserProfiles.Remove(userName.ToLower());
         }
 
         /// <summary>
@@ -32,8 +36,11 @@ namespace SYVIVO.BL.Security
         /// </summary>
         public static void RefreshUserProfile(string userName, SYVIVOUser userProfile)
         {
-            ClearUserProfile(userName.ToLower());
-            UserProfiles.Add(userName.ToLower(), userProfile);
+            lock (UserProfiles)
+            {
+                ClearUserProfile(userName.ToLower());
+                UserProfiles.Add(userName.ToLower(), userProfile);
+            }
 
         }
     }
