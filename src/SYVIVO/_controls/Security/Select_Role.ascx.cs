@@ -281,7 +281,7 @@ namespace SYVIVO._controls.Security
         }
         protected void Open_Click(object sender, EventArgs e)
         {
-            if (ddl.SelectedValue == "0")
+            if (ddl.SelectedValue == Guid.Empty.ToString())
             {
                 mContainer.AddDefaultEditNew(global::BL.BIZControls.BIZControl.Role);
             }
