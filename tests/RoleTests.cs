@@ -141,6 +141,34 @@ namespace SYVIVO.Tests
         }
 
         [Fact]
+        public void ARoleGoneMeanwhileIsOpenedEmptySavedAnewAndDeletedWithoutAnError()
+        {
+            string a = Unique("Roll"), b = Unique("Roll"), c = Unique("Roll"), d = Unique("Roll");
+            foreach (string r in new[] { a, b, c, d }) NewRole(r);
+            // Radera pressed twice: the second post finds the role gone.
+            p = s.PostBack(p, Before(a, "lkb1"));
+            var form = p;
+            Click("mcRole", "btnDelClose");
+            p = form;
+            Click("mcRole", "btnDelClose");
+            Assert.False(p.Has(a));
+
+            // Deleted by another user while the form or the list shows it.
+            p = s.PostBack(p, Before(b, "lkb1"));
+            Db("DELETE FROM Roles WHERE Name = @v0", b);
+            Click("mcRole", "btnOK");
+            Assert.True(Listed(b));
+            Db("DELETE FROM Roles WHERE Name = @v0", c);
+            var list = p;
+            p = s.PostBack(p, Before(c, "lkb1"));
+            Assert.Equal("", p.Field("txtName"));
+            p = list;
+            Action("DEL", c, d);
+            Assert.Equal(200, p.Status);
+            Assert.False(p.Has(d));
+        }
+
+        [Fact]
         public void RoleFunctionsAreTickedAndFoundTickedOnReopening()
         {
             string name = Unique("Roll");
@@ -201,12 +229,16 @@ namespace SYVIVO.Tests
             Click("mcPermissions", "btnSelUsers");
             Search("txtSearchFirstName", user);
             Action("SEL", user);
+            Click("mcPermissions", "btnSelGroups");
+            Search("searchName", group);
+            Action("SEL", group);
             Click(new Dictionary<string, string> { { p.Name("mcPermissions", "selRole", "ddl"), Option(role) } }, "mcPermissions", "btnDo");
             Assert.Contains(user + " Roll", p.Html);
 
-            // Revoked on the project, the folder's row for the same user and role stays.
-            Action("DEL", user + " Roll");
+            // Revoked on the project, the folder's rows for the same user, group and role stay.
+            Action("DEL", user + " Roll", ">" + group + " <");
             Assert.DoesNotContain(user + " Roll", p.Html);
+            Assert.DoesNotContain(">" + group + " <", p.Html);
             p = s.Get("_admin/Files.aspx");
             Click("btnPermission");
             Assert.Contains(user + " Roll", p.Html);

@@ -169,6 +169,8 @@ namespace SYVIVO._controls.Security
             {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 Role role = ent.Roles.Where(q => q.RoleId == CurrentId).FirstOrDefault();
+                // A role that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (role == null) { NewRole(); return; }
                 txtName.Text = role.Name;
                 txtComment.Text = role.Comment;
             }
@@ -188,7 +190,8 @@ namespace SYVIVO._controls.Security
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 Role role = null;
 
-                if (CurrentId == Guid.Empty)
+                // A role that was deleted meanwhile is stored anew.
+                if (CurrentId == Guid.Empty || !ent.Roles.Any(q => q.RoleId == CurrentId))
                 {
                     CurrentId = Guid.NewGuid();
                     role = Role.CreateRole(CurrentId, 0, txtName.Text);
@@ -213,7 +216,8 @@ namespace SYVIVO._controls.Security
             {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 Role role = ent.Roles.Where(q => q.RoleId == CurrentId).FirstOrDefault();
-                ent.DeleteObject(role);
+                // Null when the role is already deleted, e.g. by a second press or another user.
+                if (role != null) ent.DeleteObject(role);
                 ent.SaveChanges();
             }
         }

@@ -195,11 +195,10 @@ namespace SYVIVO._controls.Security
                         {
                             Guid id = Guid.Parse(dk.Value.ToString());
 
-                            // If the role is already gone this gives null, and DeleteObject then
-                            // fails for that row.
+                            // If the role is already gone this gives null, and that row is skipped.
                             Role user = entities.Roles.FirstOrDefault(q => q.RoleId == id);
 
-                            entities.DeleteObject(user);
+                            if (user != null) entities.DeleteObject(user);
                         }
                     }
 
