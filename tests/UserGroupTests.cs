@@ -123,6 +123,14 @@ namespace SYVIVO.Tests
             Assert.Contains(">Förnamn" + user + "</a>", row);
             Assert.Contains("Efternamn" + user, row);
             Assert.Contains("070-" + user, row);
+
+            // A user deleted by another user meanwhile is made anew on saving, which asks for a password, and opens as a new one.
+            var list = p;
+            p = s.PostBack(p, InRow(p, user + "@example.com", "lkb1"));
+            Db("DELETE FROM UserProfiles WHERE FirstName = @v0", "Förnamn" + user);
+            p = s.PostBack(p, p.Name("btnOK"));
+            Assert.Contains("Ogiltigt lösenord", p.Html);
+            Assert.Equal("", s.PostBack(list, InRow(list, user + "@example.com", "lkb1")).Field("txtFirstName"));
         }
 
         [Fact]
@@ -192,6 +200,18 @@ namespace SYVIVO.Tests
             p = s.PostBack(p, InRow(p, renamed, "lkb1"));
             p = s.PostBack(p, p.Name("mcGroup$btnGUI$btnDelClose"));
             Assert.False(Listed(p, renamed));
+
+            // Radera on a new group deletes nothing; a group deleted by another user is saved anew, or opens empty.
+            p = s.PostBack(p, p.Name("btnNew"));
+            p = s.PostBack(p, p.Name("mcGroup$btnGUI$btnDelClose"));
+            Assert.Equal(200, p.Status);
+            p = Search(s, NewGroup(s, group), "btnSearch", "searchName", tag);
+            p = s.PostBack(p, InRow(p, group, "lkb1"));
+            Db("DELETE FROM UserGroups WHERE Name = @v0", group);
+            p = s.PostBack(p, p.Name("mcGroup$btnGUI$btnOK"));
+            Assert.True(Listed(p, group));
+            Db("DELETE FROM UserGroups WHERE Name = @v0", group);
+            Assert.Equal("", s.PostBack(p, InRow(p, group, "lkb1")).Field("txtName"));
         }
 
         [Fact]

@@ -121,6 +121,8 @@ namespace SYVIVO._controls.Users {
             if (groupId != Guid.Empty) {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 UserGroup gr = ent.UserGroups.Where(q => q.UserGroupId == groupId).FirstOrDefault<UserGroup>();
+                // A group that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (gr == null) { NewGroup(); return; }
                 if(SecurityBL.HasSysFunction("SYS_SYSTEMGROUPS")) {
                     chkIsSystemGroup.Visible = true;
                 } else {
@@ -149,7 +151,8 @@ namespace SYVIVO._controls.Users {
             if (Page.IsValid) {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 UserGroup gr = null;
-                if (CurrentId == Guid.Empty) {
+                // A group that was deleted meanwhile is stored anew.
+                if (CurrentId == Guid.Empty || !ent.UserGroups.Any(q => q.UserGroupId == CurrentId)) {
                     CurrentId = Guid.NewGuid();
                     gr = UserGroup.CreateUserGroup(CurrentId, 0, txtName.Text, chkIsSystemGroup.Checked, false);
                     gr.Description = txtDescription.Text;
@@ -169,7 +172,8 @@ namespace SYVIVO._controls.Users {
         private void Delete() {
             SYVIVOEntities ent = BaseBL.GetEnt();
             var userGroup = ent.UserGroups.Where(q => q.UserGroupId == CurrentId).FirstOrDefault<UserGroup>();
-            ent.DeleteObject(userGroup);
+            // Null for a new, unsaved group and for one that is already deleted.
+            if (userGroup != null) ent.DeleteObject(userGroup);
             ent.SaveChanges();
         }
 

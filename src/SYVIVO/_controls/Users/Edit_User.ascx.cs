@@ -78,6 +78,8 @@ namespace SYVIVO._controls.Users {
             if (userId != Guid.Empty) {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 UserProfile up = ent.UserProfiles.Where(q => q.UserId == userId).FirstOrDefault<UserProfile>();
+                // A user that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (up == null) { LoadUser(Guid.Empty); return; }
                 if (up.aspnet_Users != null) txtUserName.Text = up.aspnet_Users.UserName;
                 txtFirstName.Text = up.FirstName;
                 txtLastName.Text = up.LastName;
@@ -93,7 +95,8 @@ namespace SYVIVO._controls.Users {
                 UserProfile up = null;
                 UserPhoneNumber phone = null;
                 UserAdresses adr = null;
-                if (CurrentId == Guid.Empty) {
+                // A user that was deleted meanwhile is made anew, which asks for a password.
+                if (CurrentId == Guid.Empty || !ent.UserProfiles.Any(q => q.UserId == CurrentId)) {
                     MembershipCreateStatus status;
                     MembershipUser user = Membership.CreateUser(txtUserName.Text, txtPassword.Text, txtEmail.Text, null, null, true, out status);
                     if (user == null) {
@@ -133,6 +136,8 @@ namespace SYVIVO._controls.Users {
             if (CurrentId != Guid.Empty) {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 UserProfile up = ent.UserProfiles.Where(q => q.UserId == CurrentId).FirstOrDefault<UserProfile>();
+                // Null when the user is already deleted, e.g. by another user.
+                if (up == null) return;
                 // As the user list deletes: through Membership when the user has a sign-in, else the profile alone.
                 if (up.aspnet_Users != null) {
                     Membership.DeleteUser(up.aspnet_Users.UserName, true);
