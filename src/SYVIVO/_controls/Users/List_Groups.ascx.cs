@@ -304,8 +304,8 @@ namespace SYVIVO._controls.Users
                         {
                             var KeyId = Guid.Parse(dk.Value.ToString());
                             var group = ent.UserGroups.FirstOrDefault(q => q.UserGroupId == KeyId);
-                            //Without systemgrouppermission system groups and SA groups are left untouched
-                            if (!systemGroupsPermission && group != null && (group.IsSystemGroup == true || group.IsSA == true))
+                            //Without systemgrouppermission system groups and SA groups are left untouched, as are groups already gone
+                            if (group == null || (!systemGroupsPermission && (group.IsSystemGroup == true || group.IsSA == true)))
                             {
                                 continue;
                             }

@@ -281,6 +281,8 @@ namespace SYVIVO._controls.Users
                             System.Guid i = System.Guid.Parse(k.Value.ToString());
 
                             UserProfile userProfile = ent.UserProfiles.FirstOrDefault(q => q.UserId == i);
+                            // A profile that is already gone is skipped.
+                            if (userProfile == null) continue;
 
                             // Users with a membership login are removed through Membership, which
                             // also deletes related data. Profiles without a login are marked for
