@@ -192,6 +192,7 @@ namespace SYVIVO.Tests
             p = s.Get("_admin/Groups.aspx");
             Click("btnNew");
             Click(new Dictionary<string, string> { { p.Name("mcGroup", "txtName"), group }, { p.Name("mcGroup", "chkIsSystemGroup"), "on" } }, "mcGroup", "btnOK");
+            Search("searchName", group);
             p = s.PostBack(p, Before(group, "lkb1"));
             Click("mcGroup", "btnPerm");
             Assert.False(Ticked("Användare") || Ticked("Läsa"));
