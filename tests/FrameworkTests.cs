@@ -106,6 +106,17 @@ namespace SYVIVO.Tests
         }
 
         [Fact]
+        public void ModalLoadsTheControlAskedForWhileAnotherIsStillLoaded()
+        {
+            var p = s.Post(s.Get("_admin/Groups.aspx"), "btnSearch", "searchName", "Administratörer");
+            p = s.Post(s.PostBack(p, Link(p, "Administratörer")), "listUsers$btnAdd");
+            Assert.True(IsOpen(p, "mcUser") && p.Has("value=\"SEL\""));
+            p = s.PostBack(p, Link(p, "Admin"));
+            Assert.True(IsOpen(p, "mcUser") && !p.Has("value=\"SEL\""));
+            Assert.Equal("admin", p.Field("txtUserName"));
+        }
+
+        [Fact]
         public void ListSortsByAHeaderReversesOnASecondClickAndKeepsItAfterAReload()
         {
             string name = Unique("Kund");

@@ -375,8 +375,11 @@ namespace BL.BIZControls
             {
                 ContainedControl = null;
                 bool validLoad = true;
-                // A control already in the placeholder is reused, so calling AddControl twice in
-                // one request does not load a second copy.
+                // A control already in the placeholder is reused when it is the one ControlPath
+                // names, so calling AddControl twice in one request does not load a second copy;
+                // a control of another path is dropped for the one asked for.
+                if (this.phControl.Controls.Count > 0 && ((TemplateControl)this.phControl.Controls[0]).AppRelativeVirtualPath != this.ControlPath)
+                    this.phControl.Controls.Clear();
                 if (this.phControl.Controls.Count == 0)
                 {
                     // Zero means unset; defaults are 350 by 450 px.

@@ -87,8 +87,10 @@ namespace BL.BIZControls
       ContainedControl = null;
       if (ControlPath != null)
       {
-        // The placeholder holds at most one control; if one was already added this request, it is
-        // reused rather than loaded twice.
+        // The placeholder holds at most one control; if the one ControlPath names was already added
+        // this request, it is reused rather than loaded twice, and one of another path is dropped.
+        if (phControl.Controls.Count > 0 && ((TemplateControl)phControl.Controls[0]).AppRelativeVirtualPath != ControlPath)
+          phControl.Controls.Clear();
         if (phControl.Controls.Count == 0)
         {
           Control ctl = LoadControl(ControlPath);
