@@ -38,7 +38,7 @@ namespace BL
             protected override void Render(HtmlTextWriter writer)
             {
                 if (AutoPostBack == true)
-                    Attributes.Add("onblur", "if (this.value == \"" + Text.Replace("'", "\'") + "\") { return false; } ; ajaxClick('" + UniqueID.Replace("$", ":") + "').click();");
+                    Attributes.Add("onblur", "if (this.value == \"" + HttpUtility.JavaScriptStringEncode(Text) + "\") { return false; } ; ajaxClick('" + UniqueID.Replace("$", ":") + "').click();");
 
                 base.Render(writer);
             }
@@ -97,7 +97,7 @@ namespace BL
             protected override void Render(HtmlTextWriter writer)
             {
                 if (AutoPostBack == true)
-                    Attributes.Add("onblur", "if (this.value == \"" + Text.Replace("'", "\'") + "\") { return false; } ; ajaxClick('" + UniqueID.Replace("$", ":") + "').click();");
+                    Attributes.Add("onblur", "if (this.value == \"" + HttpUtility.JavaScriptStringEncode(Text) + "\") { return false; } ; ajaxClick('" + UniqueID.Replace("$", ":") + "').click();");
 
                 base.Render(writer);
             }
@@ -186,7 +186,7 @@ namespace BL
         {
             protected override void Render(HtmlTextWriter writer)
             {
-                writer.AddAttribute(HtmlTextWriterAttribute.Type, "password");
+                TextMode = TextBoxMode.Password;
                 base.Render(writer);
             }
         }
@@ -247,7 +247,7 @@ namespace BL
                 switch (_Type)
                 {
                     case ValidationDataType.Date:
-                        if (value != null)
+                        if (value != null && value != DBNull.Value)
                             base.Text = Convert.ToDateTime(value).ToShortDateString();
                         else
                             base.Text = "";
@@ -266,7 +266,7 @@ namespace BL
                             base.Text = "";
                         break;
                     case ValidationDataType.Currency:
-                        if (value != null)
+                        if (value != null && value != DBNull.Value)
                             base.Text = Convert.ToDecimal(value).ToString("n2");
                         else
                             base.Text = "";
@@ -334,19 +334,19 @@ namespace BL
                 switch (_Type)
                 {
                     case ValidationDataType.Date:
-                        if (value != null)
+                        if (value != null && value != DBNull.Value)
                             base.Text = Convert.ToDateTime(value).ToShortDateString();
                         else
                             base.Text = "";
                         break;
                     case ValidationDataType.DateTime:
-                        if (value != null)
+                        if (value != null && value != DBNull.Value)
                             base.Text = Convert.ToDateTime(value).ToString("yyyy-MM-dd HH:mm");
                         else
                             base.Text = "";
                         break;
                     case ValidationDataType.Currency:
-                        if (value != null)
+                        if (value != null && value != DBNull.Value)
                             base.Text = Convert.ToDecimal(value).ToString("n2");
                         else
                             base.Text = "";
