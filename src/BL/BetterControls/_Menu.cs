@@ -228,8 +228,8 @@ namespace BL.BetterControls
             else
             {
                 link.HRef = data.NodeNavUrl;
-                // An empty target falls back to "self", not "_self".
-                link.Target = String.IsNullOrEmpty(data.NodeTarget) ? "self" : data.NodeTarget;
+                // An empty target falls back to "_self", the same window.
+                link.Target = String.IsNullOrEmpty(data.NodeTarget) ? "_self" : data.NodeTarget;
             }
 
             if (data.NodeLevel == StartLevel)
@@ -254,10 +254,9 @@ namespace BL.BetterControls
                 div.Attributes["class"] += " selected";
             }
 
-            // Path matching is a plain substring test, so "/a/b" also counts as an ancestor of
-            // "/a/bc". The selected node itself is excluded so it gets "selected" rather than
-            // "open".
-            if (SelectedPath.Contains(data.NodePath) && data.NodeId != SelectedId)
+            // Path matching compares whole path parts, so "/a/b" is not an ancestor of "/a/bc".
+            // The selected node itself is excluded so it gets "selected" rather than "open".
+            if ((SelectedPath + "/").Contains(data.NodePath + "/") && data.NodeId != SelectedId)
             {
                 li.Attributes["class"] += " expanded";
                 div.Attributes["class"] += " open";
@@ -268,14 +267,15 @@ namespace BL.BetterControls
 
             // A node is drawn as a child of parentId when that parent is the selected node, when
             // the node lies on the selected path, when it shares the selected node's parent path,
-            // or when it is a parent-less node within HideAfterLevel whose own parent path is on
-            // the selected path. The last branch can pull root-level nodes under any item on the
-            // selected branch. Every NodePath must contain "/", and so must SelectedPath for the
+            // or when it is a parent-less node within HideAfterLevel, deeper than this item, whose
+            // own parent path is on the selected path. The last branch can pull parent-less nodes
+            // under any shallower item on the selected branch; being deeper keeps a node from being
+            // drawn under itself. Every NodePath must contain "/", and so must SelectedPath for the
             // third test, or Remove throws.
             foreach (var q in MenuData.Where(q => (q.NodeParentId == parentId && q.NodeParentId == SelectedId) ||
                                                   (q.NodeParentId == parentId && SelectedPath.Contains(q.NodePath)) ||
                                                   (q.NodeParentId == parentId && SelectedPath.Remove(SelectedPath.LastIndexOf("/")).Equals(q.NodePath.Remove(q.NodePath.LastIndexOf("/")))) ||
-                                                  ((q.NodeParentId == null && q.NodeLevel <= HideAfterLevel || q.NodeParentId == parentId) && SelectedPath.Contains(q.NodePath.Remove(q.NodePath.LastIndexOf("/"))))))
+                                                  ((q.NodeParentId == null && q.NodeLevel <= HideAfterLevel && q.NodeLevel > data.NodeLevel || q.NodeParentId == parentId) && SelectedPath.Contains(q.NodePath.Remove(q.NodePath.LastIndexOf("/"))))))
             {
                 var item = q;
                 ul.Controls.Add(PopulateMenuItems(item, item.NodeId, ul, div, li));
