@@ -290,7 +290,7 @@ namespace BL.BetterControls
                     if (currentItem != null)
                     {
                         path = currentItem.NodePath;
-                        level = (int)currentItem.NodeLevel;
+                        level = currentItem.NodeLevel ?? 0;
                     }
                 }
 
@@ -656,10 +656,11 @@ namespace BL.BetterControls
             // try to update if page loaded
             bool B = false;
             // The menu is rebuilt only when the control holds nothing, or holds just the
-            // right-hand placeholder, i.e. LoadMenu has not run this request. This avoids
-            // discarding a tree already built, for example by a postback event.
+            // right-hand placeholder and the markup's literal text around it, i.e. LoadMenu has
+            // not run this request. This avoids discarding a tree already built, for example by a
+            // postback event.
             if (this.Controls.Count == 0) B = true;
-            if (this.Controls.Count == 1 && this.Controls[0].ID == RightMenuPHId) B = true;
+            if (this.Controls.Cast<Control>().All(c => c is LiteralControl || c.ID == RightMenuPHId)) B = true;
 
             if (B && data != null)
             {

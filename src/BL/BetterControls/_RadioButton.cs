@@ -62,12 +62,12 @@ namespace BL.BetterControls
                 string id = base.UniqueID;
                 // With KeepGroupName, the name becomes the parent's naming path with its last
                 // segment replaced by GroupName, so buttons in different containers form one
-                // group; "a$b$c" with GroupName "g" gives "a$b$g".
+                // group; "a$b$c" with GroupName "g" gives "a$b$g", and "a" gives "g".
                 if (KeepGroupName && GroupName != "" && Parent != null)
                 {
                     id = Parent.UniqueID;
-                    id = id.Remove(id.LastIndexOf('$'));
-                    id = id + "$" + GroupName;
+                    id = id.Substring(0, id.LastIndexOf('$') + 1);
+                    id = id + GroupName;
                 }
                 return id;
             }
