@@ -10,8 +10,8 @@ using System.Web.UI.HtmlControls;
 
 namespace BL.BetterControls
 {
-    [ToolboxData("<{0}:_DataPagerFieldItem runat=server NextText=\"&raquo;\"" +
-        "PreviousText=\"&laquo;\" ButtonCount=\"10\"></{0}:_DataPagerFieldItem>")]
+    [ToolboxData("<{0}:_ZurbPagerField runat=server NextText=\"&raquo;\" " +
+        "PreviousText=\"&laquo;\" ButtonCount=\"10\"></{0}:_ZurbPagerField>")]
     public class _ZurbPagerField : DataPagerField
     {
        
