@@ -225,6 +225,7 @@ namespace SYVIVO.Tests
             Assert.Equal(Png(30, 20), Bytes("Library/" + id, out type, out disposition));
             Assert.Equal("application/octet-stream", type);
             Assert.Equal("filename=bild.png", disposition);
+            Assert.Equal(404, s.Get("Library/" + Guid.NewGuid()).Status);
         }
 
         [Fact]

@@ -24,6 +24,11 @@ namespace SYVIVO.BL.Handlers
                 {
                     SYVIVOEntities ent = BaseBL.GetEnt();
                     File fileEntity = (from file in ent.Files where file.FileId == fileId select file).FirstOrDefault();
+                    if (fileEntity == null)
+                    {
+                        context.Response.StatusCode = 404;
+                        return;
+                    }
                     context.Response.ContentType = fileEntity.ContentType;
                     context.Response.AddHeader("Content-Disposition", "filename=" + fileEntity.FileName);
                     context.Response.BinaryWrite(fileEntity.FileData);
