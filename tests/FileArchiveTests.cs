@@ -152,6 +152,15 @@ namespace SYVIVO.Tests
         }
 
         [Fact]
+        public void TheArchiveRootWithoutAParentIsSavedFromItsForm()
+        {
+            var p = Post(s.Get("_admin/Files.aspx"), "btnFolderEdit");
+            Assert.Contains("value=\"Arkiv\"", p.Html);
+            Post(p, "mcFolder$btnGUI$btnOK");
+            Assert.Equal("/Arkiv", Db("SELECT Url FROM Folders WHERE FolderId = '00000000-0000-0000-0000-000000000001' AND ParentId IS NULL"));
+        }
+
+        [Fact]
         public void AFolderMovesThroughThePickerButNotIntoItsOwnSubtree()
         {
             string a = Unique("Mapp"), b = Unique("Under"), c = Unique("Mapp");

@@ -241,10 +241,11 @@ namespace SYVIVO._controls.Files
 
                     Folder parent = ent.Folders.FirstOrDefault(q => q.FolderId == selParent.SelectedId);
 
-                    tb.ParentId = parent.FolderId;
+                    tb.ParentId = parent != null ? parent.FolderId : (Guid?)null;
                     // The Url is the parent's Url plus the path-encoded name: a parent Url of
-                    // "/Docs" and the name "Q1 Plans" give "/Docs/Q1%20Plans".
-                    tb.Url = parent.Url + "/" + Server.UrlPathEncode(txtName.Text);
+                    // "/Docs" and the name "Q1 Plans" give "/Docs/Q1%20Plans". With the empty id in
+                    // the picker the folder is a top folder, without a parent, such as "/Arkiv".
+                    tb.Url = (parent != null ? parent.Url : "") + "/" + Server.UrlPathEncode(txtName.Text);
 
                     ent.Folders.AddObject(tb);
                     ent.SaveChanges();
@@ -262,8 +263,8 @@ namespace SYVIVO._controls.Files
 
                     Folder parent = ent.Folders.FirstOrDefault(q => q.FolderId == selParent.SelectedId);
 
-                    tb.ParentId = parent.FolderId;
-                    tb.Url = parent.Url + "/" + Server.UrlPathEncode(txtName.Text);
+                    tb.ParentId = parent != null ? parent.FolderId : (Guid?)null;
+                    tb.Url = (parent != null ? parent.Url : "") + "/" + Server.UrlPathEncode(txtName.Text);
                     string newUrl = tb.Url;
 
 
