@@ -214,6 +214,8 @@ namespace SYVIVO.Tests
             var p = NewRootFolder(Unique("Mapp"));
             p = Upload(Upload(p, "bild.png", Png(300, 200)), "text.doc", Doc);
             Assert.Contains(">text.doc</a>", p.Html);
+            var n = Post(p, "btnFileAdd");
+            Post(n, "mcUpload$btnGUI$btnOK", file: Tuple.Create(n.Name("fupUpload"), "", new byte[0]));
             Assert.Matches("<img title=\"bild.png\" src=\"/thumb.aspx\\?w=80&amp;h=80&amp;id=[0-9a-f-]{36}\"", p.Html);
         }
 

@@ -152,7 +152,7 @@ namespace SYVIVO._controls.Files
         /// </summary>
         private void Upload()
         {
-            if (this.Page.IsValid)
+            if (this.Page.IsValid && this.fupUpload.FileName.Length > 0)
             {
                 // A new Id is assigned per upload and kept in view state so the caller can read
                 // which file was stored.
