@@ -46,6 +46,10 @@ namespace SYVIVO
                         isImage = false;
                     }
                 }
+                else if (string.IsNullOrEmpty(fullSizeImageUrl))
+                {
+                    fullSizeImageUrl = GetFileImageUrl(string.Empty);
+                }
             }
             else
             {
@@ -240,7 +244,7 @@ namespace SYVIVO
                         Bitmap imgResized = ImageFilter.ImageResize(bm, new Size(width, height));
                         bm.Dispose();
 
-                        thumbnailImage = Image.FromHbitmap(imgResized.GetHbitmap());
+                        thumbnailImage = (Image)imgResized.Clone();
                         imgResized.Dispose();
                     }
 
