@@ -31,7 +31,8 @@ public class ImageFilter
 
     public static Bitmap ImageResize(Bitmap bm, Size size)
     {
-        Bitmap bmOut = new Bitmap(size.Width, size.Height, bm.PixelFormat);
+        // Graphics cannot draw on an indexed bitmap, so such an image is resized into 32 bpp ARGB.
+        Bitmap bmOut = new Bitmap(size.Width, size.Height, (bm.PixelFormat & PixelFormat.Indexed) == PixelFormat.Indexed ? PixelFormat.Format32bppArgb : bm.PixelFormat);
 
         Graphics graphics = Graphics.FromImage(bmOut);
 
@@ -75,8 +76,9 @@ public class ImageFilter
         g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height),
            0, 0, original.Width, original.Height, GraphicsUnit.Pixel, attributes);
 
-        //dispose the Graphics object
+        //dispose the Graphics object and the image attributes
         g.Dispose();
+        attributes.Dispose();
         return newBitmap;
     }
 
@@ -100,7 +102,7 @@ public class ImageFilter
              new float[] {0, 1, 0, 0, 0},
              new float[] {0, 0, 1, 0, 0},
              new float[] {0, 0, 0, 1, 0},
-             new float[] {rPercent, gPercent, bPercent, 1, 1}
+             new float[] {rPercent, gPercent, bPercent, 0, 1}
           });
 
         //create some image attributes
@@ -114,8 +116,9 @@ public class ImageFilter
         g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height),
            0, 0, original.Width, original.Height, GraphicsUnit.Pixel, attributes);
 
-        //dispose the Graphics object
+        //dispose the Graphics object and the image attributes
         g.Dispose();
+        attributes.Dispose();
         return newBitmap;
     }
 
@@ -137,7 +140,7 @@ public class ImageFilter
              new float[] {0, 1, 0, 0, 0},
              new float[] {0, 0, 1, 0, 0},
              new float[] {0, 0, 0, 1, 0},
-             new float[] {b, b, b, 1, 1}
+             new float[] {b, b, b, 0, 1}
           });
 
         //create some image attributes
@@ -151,8 +154,9 @@ public class ImageFilter
         g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height),
            0, 0, original.Width, original.Height, GraphicsUnit.Pixel, attributes);
 
-        //dispose the Graphics object
+        //dispose the Graphics object and the image attributes
         g.Dispose();
+        attributes.Dispose();
         return newBitmap;
     }
 
@@ -188,8 +192,9 @@ public class ImageFilter
         g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height),
            0, 0, original.Width, original.Height, GraphicsUnit.Pixel, attributes);
 
-        //dispose the Graphics object
+        //dispose the Graphics object and the image attributes
         g.Dispose();
+        attributes.Dispose();
         return newBitmap;
     }
 
