@@ -183,9 +183,9 @@ namespace SYVIVO._controls.Files
 
                 //Ta bort fil
                 var q = ent.Files.FirstOrDefault(q2 => q2.FileId == CurrentId);
-                // DeleteObject receives whatever FirstOrDefault returned, which is null when the
-                // row is already gone.
-                ent.DeleteObject(q);
+                // A row that is already gone is left as it is.
+                if (q != null)
+                    ent.DeleteObject(q);
                 ent.SaveChanges();
             }
         }

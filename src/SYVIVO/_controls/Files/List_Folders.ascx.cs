@@ -33,7 +33,7 @@ namespace SYVIVO._controls.Files
         
         /// <summary>
         /// pNL and isFirstNode are plain fields, not ViewState, so they start over on each request;
-        /// pNL is not reset between two binds in the same request.
+        /// LoadList sets pNL back to 0 before each bind.
         /// </summary>
         private int pNL = 0;
         private bool isFirstNode = true;
@@ -286,6 +286,7 @@ namespace SYVIVO._controls.Files
                 fileTreeList = gr.Folder_GetNavTree(RootId, OnlyRooFolderType, BaseBL.UserId, "FOLDER_READ").ToArray();
             }
             
+            pNL = 0;
             lv.DataSource = fileTreeList;
             lv.DataBind();            
         }
@@ -342,8 +343,10 @@ namespace SYVIVO._controls.Files
         /// </summary>
         void lv_DataBound(object sender, EventArgs e)
         {
-            // Relies on lv_LayoutCreated having found litEndHtml in the layout template; if the
-            // layout has no such literal this line throws.
+            // litEndHtml is found by lv_LayoutCreated; an empty bind creates no layout and has
+            // nothing to close.
+            if (litEndHtml == null)
+                return;
             litEndHtml.Text = "";
             for (int i = 0; i <= pNL; i++)
             {

@@ -175,6 +175,7 @@ namespace SYVIVO._controls.Files
                 }
                 else
                 {
+                    SelectedId = Guid.Empty;
                     ddl.Items.Add(new ListItem("--- Välj mapp---", Guid.Empty.ToString()));
                 }
 
