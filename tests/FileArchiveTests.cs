@@ -240,6 +240,27 @@ namespace SYVIVO.Tests
         }
 
         [Fact]
+        public void AFolderOrFileDeletedMeanwhileGivesNoServerError()
+        {
+            string a = Unique("Mapp");
+            var p = Upload(NewRootFolder(a), "c.doc", Doc);
+            string id = FolderId(p, a), fileId = FileIdOf(id, "c.doc");
+            var file = Post(p, FileRowTarget(p, "c.doc", "btnOpenFile"));
+            var upload = Post(p, "btnFileAdd");
+            Db("DELETE FROM Files WHERE FileId = @v0", fileId);
+            Post(file, "mcFile$btnGUI$btnOK");
+            Assert.Equal("", Post(p, FileRowTarget(p, "c.doc", "btnOpenFile")).Field("txtName"));
+            var list = p;
+            p = Post(p, "btnFolderEdit");
+            Db("DELETE FROM Folders WHERE FolderId = @v0", id);
+            Assert.Equal("", Post(list, "btnFolderEdit").Field("txtName"));
+            Post(upload, "mcUpload$btnGUI$btnOK", file: Tuple.Create(upload.Name("fupUpload"), "d.doc", Doc));
+            Assert.Equal("0", Db("SELECT COUNT(*) FROM Files WHERE Name = 'd.doc' AND FolderId = @v0", id));
+            p = Post(p, "mcFolder$btnGUI$btnOK");
+            Assert.Equal("1", Db("SELECT COUNT(*) FROM Folders WHERE FolderName = @v0", a));
+        }
+
+        [Fact]
         public void SelectedFilesAreDeleted()
         {
             var p = Upload(Upload(NewRootFolder(Unique("Mapp")), "a.doc", Doc), "b.doc", Doc);

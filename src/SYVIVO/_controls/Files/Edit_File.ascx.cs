@@ -135,10 +135,10 @@ namespace SYVIVO._controls.Files
                 //ladda/kolla fil
                 var ent = BaseBL.GetEnt();
 
-                // FirstOrDefault gives null when no file has this id, and the next line then
-                // throws NullReferenceException.
+                // FirstOrDefault gives null when no file has this id, e.g. one deleted by another
+                // user, and the form then shows no name.
                 var q = ent.File_GetInfoNoSream(CurrentId).FirstOrDefault();
-                txtName.Text = q.Name;
+                txtName.Text = q != null ? q.Name : "";
             }
             else
                 throw new ArgumentException("FileId saknas!");
@@ -161,6 +161,9 @@ namespace SYVIVO._controls.Files
 
             //Hämtar den laddade filen
             var f = ent.Files.FirstOrDefault(q => q.FileId == CurrentId);
+            // A file deleted meanwhile, e.g. by another user, has nothing left to rename.
+            if (f == null)
+                return;
             f.Name = txtName.Text;
 
             // Replace the filename portion of the URL with the UrlPathEncoded version of the new filename

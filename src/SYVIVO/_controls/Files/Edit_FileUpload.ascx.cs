@@ -158,9 +158,11 @@ namespace SYVIVO._controls.Files
                 // which file was stored.
                 this.UploadedFileId = Guid.NewGuid();
                     DalreRen.SYVIVOEntities ent = BaseBL.GetEnt();
-                    // FirstOrDefault returns null for an unknown folder, and the Url line below
-                    // would then throw.
+                    // FirstOrDefault returns null for a folder deleted meanwhile, e.g. by another
+                    // user, and the file then has no folder to be stored in.
                     var folder = ent.Folders.FirstOrDefault(q => q.FolderId == this.FolderId);
+                    if (folder == null)
+                        return;
                    // Only the file name is kept; a full client path, as some browsers send, is
                    // stripped by FileInfo.Name.
                    var FileInfo = new FileInfo(this.fupUpload.PostedFile.FileName);

@@ -196,6 +196,8 @@ namespace SYVIVO._controls.Files
             {
                 var ent = BaseBL.GetEnt();
                 Folder tb = ent.Folders.FirstOrDefault(q => q.FolderId == CurrentId);
+                // A folder that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (tb == null) { LoadFolder(Guid.Empty); return; }
 
                 // A folder without a ParentId shows Guid.Empty in the picker.
                 selParent.SelectedId = tb.ParentId.HasValue ? tb.ParentId.Value : Guid.Empty;
@@ -228,7 +230,8 @@ namespace SYVIVO._controls.Files
 
                 Folder tb = null;
 
-                if (CurrentId == Guid.Empty)
+                // A folder that was deleted meanwhile is stored anew.
+                if (CurrentId == Guid.Empty || !ent.Folders.Any(q => q.FolderId == CurrentId))
                 {
                     // The new id goes into CurrentId before the insert, so a second Save on the
                     // same form updates this row instead of adding another.
@@ -290,7 +293,8 @@ namespace SYVIVO._controls.Files
                 var ent = BaseBL.GetEnt();
                 Folder tb = ent.Folders.FirstOrDefault(q => q.FolderId == CurrentId);
 
-                ent.DeleteObject(tb);
+                // Null when the folder is already deleted, e.g. by another user.
+                if (tb != null) ent.DeleteObject(tb);
                 ent.SaveChanges();
             }
         }
