@@ -65,11 +65,11 @@ namespace SYVIVO.Tests
                 { p.Name("mcCompany", "txtEmail"), email }, { p.Name("mcCompany", "txtWebSite"), web } }, "mcCompany", "btnOK");
         }
 
-        void NewEmployee(string first, string company)
+        void NewEmployee(string first, string company, string start = "")
         {
             Click("mcEmployee", "btnNew");
             Click(new Dictionary<string, string> { { p.Name("mcEmployee", "mcEmployee", "txtFirstName"), first }, { p.Name("mcEmployee", "mcEmployee", "txtLastName"), "Svensson" },
-                { p.Name("mcEmployee", "mcEmployee", "ddl"), Option(company) } }, "mcEmployee", "mcEmployee", "btnOK");
+                { p.Name("mcEmployee", "mcEmployee", "ddl"), Option(company) }, { p.Name("mcEmployee", "mcEmployee", "txtStartDate"), start } }, "mcEmployee", "mcEmployee", "btnOK");
         }
 
         [Fact]
@@ -89,6 +89,8 @@ namespace SYVIVO.Tests
         public void CompanyIsCreatedEditedAndDeletedAndBadInputIsRefused()
         {
             string type = NewBusinessType(), name = Unique("Företag");
+            Click("btnNew");
+            Click("mcCompany", "btnDelClose");
             NewCompany(name, "--- Välj typ (ny)---");
             NewCompany(name, type, email: "ingen adress");
             NewCompany(name, type, web: "inte en webbadress");
@@ -109,6 +111,8 @@ namespace SYVIVO.Tests
         {
             string type = NewBusinessType(), name = Unique("Företag");
             Click("btnNew");
+            Click("mcCompany", "btnOpen");
+            Click("mcCompany", "mContainer", "btnDelClose");
             Click(new Dictionary<string, string> { { p.Name("mcCompany", "ddl"), Option(type) } }, "mcCompany", "btnOpen");
             Click(new Dictionary<string, string> { { p.Name("mcCompany", "mContainer", "txtName"), type + " b" } }, "mcCompany", "mContainer", "btnOK");
             Click(new Dictionary<string, string> { { p.Name("mcCompany", "txtName"), name } }, "mcCompany", "btnOK");
@@ -141,6 +145,12 @@ namespace SYVIVO.Tests
             Click("mcEmployee", "btnNew");
             Assert.Matches(@"id=""[^""]*Sel_Companies1_reqVal""(?![^>]*display:none)", p.Html);
             Click("mcEmployee", "mcEmployee", "btnCancel");
+            Click("mcEmployee", "btnNew");
+            Click("mcEmployee", "mcEmployee", "btnDelClose");
+            NewEmployee(anna, name, "inte ett datum");
+            Assert.Matches(@"id=""[^""]*valStartDate""[^>]*error", p.Html);
+            Click("mcEmployee", "mcEmployee", "btnCancel");
+            Assert.False(Listed(anna));
             NewEmployee(anna, name);
             NewEmployee(bo, name);
             Assert.True(Listed(anna) && Listed(bo));

@@ -171,7 +171,7 @@ namespace SYVIVO._controls.Demo
             // CurrentId is not reset afterwards, so it still points at the deleted record.
             DemoBusinessType businessType = entities.DemoBusinessTypes.FirstOrDefault(q => q.BusinessTypeId == CurrentId);
 
-            entities.DeleteObject(businessType);
+            if (businessType != null) entities.DeleteObject(businessType);
 
             entities.SaveChanges();
         }

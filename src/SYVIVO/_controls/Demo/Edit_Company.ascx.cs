@@ -199,7 +199,7 @@ namespace SYVIVO._controls.Demo
         {
             SYVIVOEntities ent = BaseBL.GetEnt();
             DemoCompany co = ent.DemoCompanies.FirstOrDefault(q => q.CompanyId == CurrentId);
-            ent.DeleteObject(co);
+            if (co != null) ent.DeleteObject(co);
             ent.SaveChanges();
         }
         #endregion

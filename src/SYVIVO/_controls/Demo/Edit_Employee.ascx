@@ -21,7 +21,9 @@
     <label>Startdatum</label>
     <bc:_Textbox ID="txtStartDate" runat="server" />
     <ajax:CalendarExtender ID="txtStartDate_CalendarExtender" runat="server" TargetControlID="txtStartDate" />
+    <bc:_CompareValidator ID="valStartDate" runat="server" ControlToValidate="txtStartDate" Operator="DataTypeCheck" Type="Date" EnableClientScript="false" ErrorMessage="Felaktigt datum" />
     <label>Slutdatum</label>
     <bc:_Textbox ID="txtEndDate" runat="server" />
     <ajax:CalendarExtender ID="txtEndDate_CalendarExtender" runat="server" TargetControlID="txtEndDate" />
+    <bc:_CompareValidator ID="valEndDate" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="Date" EnableClientScript="false" ErrorMessage="Felaktigt datum" />
 </div>

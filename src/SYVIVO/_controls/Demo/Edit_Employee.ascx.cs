@@ -95,6 +95,8 @@ namespace SYVIVO._controls.Demo
                 valEmail.ValidationGroup = ContainerControl.ValGroupSave;
                 valFirstName.ValidationGroup = ContainerControl.ValGroupSave;
                 valLastName.ValidationGroup = ContainerControl.ValGroupSave;
+                valStartDate.ValidationGroup = ContainerControl.ValGroupSave;
+                valEndDate.ValidationGroup = ContainerControl.ValGroupSave;
                 Sel_Companies1.ReqValidationGroup = ContainerControl.ValGroupSave;
 
             }
@@ -184,6 +186,7 @@ namespace SYVIVO._controls.Demo
 
         void Save()
         {
+            if (!Page.IsValid) return;
             var ent = BaseBL.GetEnt();
 
             DemoEmployee tb = null;
@@ -235,7 +238,7 @@ namespace SYVIVO._controls.Demo
             var ent = BaseBL.GetEnt();
             DemoEmployee tb = ent.DemoEmployees.FirstOrDefault(q => q.EmployeeId == CurrentId);
 
-            ent.DeleteObject(tb);
+            if (tb != null) ent.DeleteObject(tb);
             ent.SaveChanges();
         }
 

@@ -16,7 +16,9 @@ namespace SYVIVO._controls.Demo
         protected global::BL.BetterControls._Textbox txtPhone;
         protected global::BL.BetterControls._Textbox txtStartDate;
         protected global::AjaxControlToolkit.CalendarExtender txtStartDate_CalendarExtender;
+        protected global::BL.BetterControls._CompareValidator valStartDate;
         protected global::BL.BetterControls._Textbox txtEndDate;
         protected global::AjaxControlToolkit.CalendarExtender txtEndDate_CalendarExtender;
+        protected global::BL.BetterControls._CompareValidator valEndDate;
     }
 }
