@@ -204,7 +204,9 @@ namespace SYVIVO.Tests
         {
             string customer, a = Unique("Uppgift"), b = Unique("Uppgift");
             var p = s.Post(OpenNewProject(out customer), "btnTasks");
-            p = NewTask(p, a, "100000", "");
+            p = NewTask(p, a, "", "");
+            Assert.Equal("0", Db("SELECT COUNT(*) FROM ProjectTasks WHERE Name = @v0", a));
+            p = s.Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtTime", "100000");
             Assert.Contains("Ange en tid mellan", p.Html);
             p = s.Post(p, "mcTask$btnGUI$btnOK", "mcTask$ctl00$txtTime", "8");
             p = NewTask(p, b, "2", "2030-01-01", "Klar");

@@ -15,7 +15,7 @@
         <bc:_Textbox ID="txtTag" runat="server" />
         <label>Tid (timmar)</label>
         <bc:_Textbox ID="txtTime" runat="server" />
-        <bc:_RangeValidator ID="valTime" runat="server" ControlToValidate="txtTime" Type="Integer" MinimumValue="0" MaximumValue="10000" ErrorMessage="Ange en tid mellan 0 och 10000" />
+        <bc:_RangeValidator ID="valTime" runat="server" ControlToValidate="txtTime" Type="Integer" MinimumValue="0" MaximumValue="10000" RequireValue="true" ErrorMessage="Ange en tid mellan 0 och 10000" />
         <label>Status</label>
         <bc:_DropDownList ID="selStatus" runat="server">
             <asp:ListItem Text="Ny" Value="Ny" />
