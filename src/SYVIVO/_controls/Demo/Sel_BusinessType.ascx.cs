@@ -270,6 +270,7 @@ namespace SYVIVO._controls.Demo
                 // type for editing.
                 if (ddl.SelectedValue == Guid.Empty.ToString())
                 {
+                    this.CurrentId = Guid.Empty;
                     ((Edit_BusinessType)this.mContainer.ContainedControl).NewBusinessType();
                 }
                 else

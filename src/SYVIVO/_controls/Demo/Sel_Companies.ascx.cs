@@ -291,7 +291,10 @@ namespace SYVIVO._controls.Demo
             switch (actionType)
             {
                 case global::BL.BIZControls.ActionType.Save:
+                    break;
                 case global::BL.BIZControls.ActionType.Delete:
+                    // The deleted company can no longer be reselected when the list is rebuilt.
+                    CurrentId = Guid.Empty;
                     break;
             }
         }
@@ -307,8 +310,9 @@ namespace SYVIVO._controls.Demo
                 mContainer.ModalOpen();
                 
 
-                if (ddl.SelectedValue == "0")
+                if (ddl.SelectedValue == Guid.Empty.ToString())
                 {   //new customer
+                    CurrentId = Guid.Empty;
                     ((Edit_Company)mContainer.ContainedControl).NewCompany();
                 }
                 else

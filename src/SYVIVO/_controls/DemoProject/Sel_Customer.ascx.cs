@@ -247,7 +247,7 @@ namespace SYVIVO._controls.DemoProject
 
         private void mContainer_ButtonsClick(object sender, ActionType actionType)
         {
-
+            if (actionType == ActionType.Delete) CurrentId = Guid.Empty;
         }
 
         protected void UC_ModalContainer1_UserControlClosing(object sender, EventArgs e)
@@ -257,11 +257,10 @@ namespace SYVIVO._controls.DemoProject
 
         protected void Open_Click(object sender, EventArgs e)
         {
-            // The placeholder item's value is Guid.Empty's string, never "0", so this branch is
-            // not reached by picking the placeholder; that selection goes on to parse as
-            // Guid.Empty and load that id.
-            if (ddl.SelectedValue == "0")
+            // The placeholder item (Guid.Empty) opens a new customer and forgets the earlier one.
+            if (ddl.SelectedValue == Guid.Empty.ToString())
             {
+                CurrentId = Guid.Empty;
                 mContainer.AddDefaultEditNew(BIZControl.DEMOCustomer);
             }
             else
