@@ -401,7 +401,7 @@ namespace SYVIVO._controls.DemoProject
       LinkButton lnkSelect = (LinkButton)e.Item.FindControl("lkb2");
 
       //buttons
-      BaseBL.BtnOpenEnabled(lnkSelect, CanAddUserEdtiPopup, ViewState);
+      BaseBL.BtnOpenEnabled(lnkDetail, CanAddUserEdtiPopup, ViewState);
 
       BaseBL.BtnOpenEnabled(lnkSelect, CanAddUserEdtiPopup, ViewState);
     }
@@ -422,7 +422,7 @@ namespace SYVIVO._controls.DemoProject
       }
       else //1a)
       {
-        if (CanAddUserListPopup)
+        if (CanAddUserEdtiPopup)
         {
           //this way it does not have to loaded again from the database
           //we simply pass down to a child control
