@@ -342,6 +342,7 @@ namespace SYVIVO._controls.Demo
                         {
                             Guid companyId = Guid.Parse(k.Value.ToString());
                             DemoCompany company = ent.DemoCompanies.FirstOrDefault(q => q.CompanyId == companyId);
+                            if (company == null) continue;
                             // Employees are deleted before their company, and all deletes are
                             // saved together by one SaveChanges call below.
                             foreach (var emp in company.DemoEmployees.CreateSourceQuery())

@@ -372,7 +372,7 @@ namespace SYVIVO._controls.Demo
                         {
                             Guid empId = Guid.Parse(key.Value.ToString());
                             DemoEmployee p = ent.DemoEmployees.FirstOrDefault(q => q.EmployeeId == empId);
-                            ent.DeleteObject(p);
+                            if (p != null) ent.DeleteObject(p);
                         }
                     }
 

@@ -186,9 +186,9 @@ namespace SYVIVO._controls.DemoProject
                         {
                             DataKey data = row;
                             Guid selId = Guid.Parse(data.Value.ToString());
-                            // When a customer is no longer found, DeleteObject gets null.
+                            // A customer that is no longer found is skipped.
                             var q = ent.Customers.FirstOrDefault(q2 => q2.CustomerId == selId);
-                            ent.DeleteObject(q);
+                            if (q != null) ent.DeleteObject(q);
                         }
                     }
                     ent.SaveChanges();

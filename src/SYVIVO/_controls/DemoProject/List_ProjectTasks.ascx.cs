@@ -210,7 +210,7 @@ namespace SYVIVO._controls.DemoProject
                         {
                             Guid selId = Guid.Parse(dataKey.Value.ToString());
                             var objChecked = db.ProjectTasks.FirstOrDefault(q => q.ProjecTasktId == selId);
-                            db.DeleteObject(objChecked);
+                            if (objChecked != null) db.DeleteObject(objChecked);
                         }
                     }
                     // Runs for any action other than SEL, even when no rows were checked.

@@ -227,7 +227,7 @@ namespace SYVIVO._controls.DemoProject
                         {
                             Guid selId = Guid.Parse(key.Value.ToString());
                             Project p = ent.Projects.FirstOrDefault(q => q.ProjectId == selId);
-                            ent.DeleteObject(p);
+                            if (p != null) ent.DeleteObject(p);
                         }
                     }
 
