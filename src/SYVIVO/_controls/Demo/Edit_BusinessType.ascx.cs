@@ -126,7 +126,8 @@ namespace SYVIVO._controls.Demo
 
                 DemoBusinessType businessType = entities.DemoBusinessTypes.FirstOrDefault(q => q.BusinessTypeId == businessTypeId);
 
-                // Throws if no record with this id exists, because FirstOrDefault then gives null.
+                // A business type that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (businessType == null) { LoadBusinessType(Guid.Empty); return; }
                 txtName.Text = businessType.Name;
             }
             else
@@ -143,8 +144,9 @@ namespace SYVIVO._controls.Demo
 
             DemoBusinessType businessType = null;
 
-            // The id is made here, so after the first save later saves update the same record.
-            if (CurrentId == Guid.Empty)
+            // The id is made here, so after the first save later saves update the same record; one
+            // that was deleted meanwhile is stored anew.
+            if (CurrentId == Guid.Empty || !entities.DemoBusinessTypes.Any(q => q.BusinessTypeId == CurrentId))
             {
                 CurrentId = Guid.NewGuid();
 
@@ -154,7 +156,6 @@ namespace SYVIVO._controls.Demo
             else
             {
                 businessType = entities.DemoBusinessTypes.FirstOrDefault(q => q.BusinessTypeId == CurrentId);
-                // Throws if the record was deleted elsewhere since it was loaded.
                 businessType.Name = txtName.Text;
             }
 

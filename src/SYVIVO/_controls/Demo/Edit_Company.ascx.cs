@@ -144,6 +144,8 @@ namespace SYVIVO._controls.Demo
                 FuncEditEmployees = ent.Security_HasFunction(BaseBL.UserId, companyId, typeof(DemoCompany).FullName, "COMPANY_EDIT_EMPLOYEES").First().Value;
 
                 DemoCompany co = ent.DemoCompanies.FirstOrDefault(q => q.CompanyId == companyId);
+                // A company that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (co == null) { LoadCompany(Guid.Empty); return; }
 
                 txtName.Text = co.Name;
                 txtDescription.Text = co.Description;
@@ -170,7 +172,8 @@ namespace SYVIVO._controls.Demo
             {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 DemoCompany co = null;
-                if (CurrentId == Guid.Empty)
+                // A company that was deleted meanwhile is stored anew.
+                if (CurrentId == Guid.Empty || !ent.DemoCompanies.Any(q => q.CompanyId == CurrentId))
                 {
                     CurrentId = Guid.NewGuid();
                     co = DemoCompany.CreateDemoCompany(CurrentId, 0, txtName.Text, selBusinessType.SelectedId);

@@ -150,6 +150,8 @@ namespace SYVIVO._controls.Demo
             {
                 var ent = BaseBL.GetEnt();
                 DemoEmployee tb = ent.DemoEmployees.FirstOrDefault(q => q.EmployeeId == employeeId);
+                // An employee who was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (tb == null) { LoadEmployee(Guid.Empty); return; }
 
                 txtFirstName.Text = tb.FirstName;
                 txtLastName.Text = tb.LastName;
@@ -191,7 +193,8 @@ namespace SYVIVO._controls.Demo
 
             DemoEmployee tb = null;
 
-            if (CurrentId == Guid.Empty)
+            // An employee who was deleted meanwhile is stored anew.
+            if (CurrentId == Guid.Empty || !ent.DemoEmployees.Any(q => q.EmployeeId == CurrentId))
             {
                 // CurrentId is set before the insert, so the reload below and any later Save treat
                 // this employee as existing.

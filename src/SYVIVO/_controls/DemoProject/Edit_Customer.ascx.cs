@@ -178,6 +178,8 @@ namespace SYVIVO._controls.DemoProject
             {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 Customer customer = ent.Customers.Where(q => q.CustomerId == CurrentId).FirstOrDefault();
+                // A customer that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (customer == null) { LoadCustomer(Guid.Empty); return; }
                 txtName.Text = customer.Name;
                 txtDescription.Text = customer.Description;
                 txtEmail.Text = customer.Email;
@@ -203,7 +205,8 @@ namespace SYVIVO._controls.DemoProject
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 Customer customer = null;
 
-                if (CurrentId == Guid.Empty)
+                // A customer deleted meanwhile, or by this form's own Radera, is stored anew.
+                if (CurrentId == Guid.Empty || !ent.Customers.Any(q => q.CustomerId == CurrentId))
                 {
                     CurrentId = Guid.NewGuid();
                     customer = Customer.CreateCustomer(CurrentId, txtName.Text);
@@ -234,7 +237,8 @@ namespace SYVIVO._controls.DemoProject
             {
                 SYVIVOEntities ent = BaseBL.GetEnt();
                 Customer customer = ent.Customers.Where(q => q.CustomerId == CurrentId).FirstOrDefault();
-                ent.DeleteObject(customer);
+                // Null when the customer is already deleted, by a second press or another user.
+                if (customer != null) ent.DeleteObject(customer);
                 ent.SaveChanges();
             }
         }

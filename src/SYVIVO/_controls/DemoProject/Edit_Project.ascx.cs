@@ -255,8 +255,9 @@ namespace SYVIVO._controls.DemoProject
             if (CurrentId != Guid.Empty)
             {
                 SYVIVOEntities entities = BaseBL.GetEnt();
-                // An unknown id gives null and the next line throws.
                 var project = entities.Projects.FirstOrDefault(q => q.ProjectId == CurrentId);
+                // A project that was deleted meanwhile, e.g. by another user, opens as a new one.
+                if (project == null) { LoadProject(Guid.Empty); return; }
 
                 txtName.Text = project.Name;
                 txtDescription.Text = project.Description;
@@ -280,7 +281,8 @@ namespace SYVIVO._controls.DemoProject
             {
                 SYVIVOEntities entities = BaseBL.GetEnt();
                 Project project = null;
-                if (CurrentId == Guid.Empty)
+                // A project that was deleted meanwhile is stored anew.
+                if (CurrentId == Guid.Empty || !entities.Projects.Any(q => q.ProjectId == CurrentId))
                 {
                     // The id is made before insert so ToggleButtons below sees a saved project and
                     // enables the dependent buttons.
@@ -315,8 +317,9 @@ namespace SYVIVO._controls.DemoProject
                 var project = entities.Projects.FirstOrDefault(q => q.ProjectId == CurrentId);
 
                 // Whether related tasks or members block the delete or go with it depends on the
-                // entity model; SaveChanges throws if the store refuses.
-                entities.DeleteObject(project);
+                // entity model; SaveChanges throws if the store refuses. Null when the project is
+                // already deleted, e.g. by another user.
+                if (project != null) entities.DeleteObject(project);
                 entities.SaveChanges();
             }
         }

@@ -192,7 +192,8 @@ namespace SYVIVO._controls.DemoProject
                 SYVIVOEntities entities = BaseBL.GetEnt();
                 ProjectTask projectTask = null;
                 DateTime deadLine;
-                if (CurrentId == Guid.Empty)
+                // A task that was deleted meanwhile is stored anew in the project it was loaded from.
+                if (CurrentId == Guid.Empty || !entities.ProjectTasks.Any(q => q.ProjecTasktId == CurrentId))
                 {
                     // The key is made on the client side before insert, so CurrentId already holds
                     // the new row's id once saved, and a later save takes the update branch.
@@ -236,8 +237,8 @@ namespace SYVIVO._controls.DemoProject
                 SYVIVOEntities entities = BaseBL.GetEnt();
                 var projectTask = entities.ProjectTasks.FirstOrDefault(q => q.ProjecTasktId == CurrentId);
 
-                // A task deleted elsewhere comes back null here, and DeleteObject(null) fails.
-                entities.DeleteObject(projectTask);
+                // A task deleted elsewhere comes back null here and is left as it is.
+                if (projectTask != null) entities.DeleteObject(projectTask);
                 entities.SaveChanges();
             }
         }
