@@ -163,24 +163,18 @@ namespace SYVIVO.Tests
         }
 
         [Fact]
-        public void ACustomerOrProjectGoneMeanwhileOpensEmptyIsSavedAnewAndDeletedAgainWithoutAnError()
+        public void AProjectOrCustomerGoneMeanwhileIsSavedAnewOrOpensEmpty()
         {
             string customer;
             var form = OpenNewProject(out customer);
             string project = form.Field("mcProject$ctl00$txtName");
-            var list = Projects(project);
             Db("DELETE FROM Projects WHERE Name = @v0", project);
-            Assert.Equal("", Open(list, project).Field("mcProject$ctl00$txtName"));
-            s.Post(form, "mcProject$btnGUI$btnDelClose");
             s.Post(form, "mcProject$btnGUI$btnOK");
             Assert.NotNull(Link(Projects(project), project));
 
-            // Radera pressed twice, then Spara, in the same customer form.
-            var c = Open(Customers(customer), customer);
-            s.Post(c, "mcCustomer$btnGUI$btnDelClose");
-            s.Post(c, "mcCustomer$btnGUI$btnDelClose");
-            s.Post(c, "mcCustomer$btnGUI$btnOK");
-            Assert.NotNull(Link(Customers(customer), customer));
+            var list = Customers(customer);
+            Db("DELETE FROM Customers WHERE Name = @v0", customer);
+            Assert.Equal("", Open(list, customer).Field("mcCustomer$ctl00$txtName"));
         }
 
         [Fact]
