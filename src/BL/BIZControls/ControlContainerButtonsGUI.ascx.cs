@@ -30,12 +30,12 @@ namespace BL.BIZControls
         /// Private delegate behind ButtonsClick. The explicit add and remove accessors combine
         /// handlers into it, and it stays null until someone subscribes.
         /// </summary>
-        ButtonsHandler bw;
+        ButtonsHandler buttonsClick;
 
         public event ButtonsHandler ButtonsClick
         {
-            add { bw += value; }
-            remove { bw -= value; }
+            add { buttonsClick += value; }
+            remove { buttonsClick -= value; }
         }
 
         /// <summary>
@@ -65,22 +65,22 @@ namespace BL.BIZControls
         {
             // Each click handler checks for subscribers before raising the event. btnOK maps to
             // SaveClose and btnDo to Save, so the host can tell the two apart.
-            if (bw != null) bw(this, ActionType.Delete);
+            if (buttonsClick != null) buttonsClick(this, ActionType.Delete);
         }
 
         protected void btnOK_Click(object sender, EventArgs e)
         {
-            if (bw != null) bw(this, ActionType.SaveClose);
+            if (buttonsClick != null) buttonsClick(this, ActionType.SaveClose);
         }
 
         protected void btnDo_Click(object sender, EventArgs e)
         {
-            if (bw != null) bw(this, ActionType.Save);
+            if (buttonsClick != null) buttonsClick(this, ActionType.Save);
         }
 
         protected void btnCancel_Click(object sender, EventArgs e)
         {
-            if (bw != null) bw(this, ActionType.Cancel);
+            if (buttonsClick != null) buttonsClick(this, ActionType.Cancel);
         }
     } 
 

@@ -8,11 +8,11 @@ namespace BL.BIZControls
 {
   public class PageContainer : ControlContainerBase
   {
-    private ControlLoaded ck;
+    private ControlLoaded bizControlLoaded;
     public event ControlLoaded BIZControlLoaded
     {
-      add { ck += value; }
-      remove { ck -= value; }
+      add { bizControlLoaded += value; }
+      remove { bizControlLoaded -= value; }
     }
     protected CollapsiblePanelExtender expPanel;
     protected Panel pnlHead;
@@ -115,11 +115,11 @@ namespace BL.BIZControls
         {
 
           // Raise BIZControlLoaded event
-          if (ck != null)
+          if (bizControlLoaded != null)
           {
             // Raised on every AddControl call that ends with a contained control, including reuse
             // of an existing one, so handlers can run more than once per request.
-            ck(this, new EventArgs());
+            bizControlLoaded(this, new EventArgs());
           }
         }
       }
