@@ -93,8 +93,7 @@ namespace BL.BIZControls
           phControl.Controls.Clear();
         if (phControl.Controls.Count == 0)
         {
-          Control ctl = LoadControl(ControlPath);
-          ContainedControl = ctl;
+          ContainedControl = LoadControl(ControlPath);
 
           if (ContainedControl is IContainedControl)
           {
