@@ -622,8 +622,8 @@ namespace BL.BIZControls
         public bool CanAddPopupControl(BIZControl typeOfControl)
         {
             // Loads a throwaway instance just to learn its type; it is never added to the page.
-            System.Web.UI.UserControl x = (System.Web.UI.UserControl)this.LoadControl(GetControlPath(typeOfControl));
-            if (CheckCycleError(this, x))
+            System.Web.UI.UserControl uc = (System.Web.UI.UserControl)this.LoadControl(GetControlPath(typeOfControl));
+            if (CheckCycleError(this, uc))
                 return false;
             else return true;
         }
