@@ -185,17 +185,15 @@ namespace BL.BetterControls
                 // With StartLevel above zero the top row is every node at that level and RootId is
                 // ignored; with zero or less it is the children of RootId, or the parent-less
                 // nodes when RootId is null.
-                foreach (var q in MenuData.Where(q => q.NodeLevel == StartLevel))
+                foreach (var item in MenuData.Where(q => q.NodeLevel == StartLevel))
                 {
-                    var item = q;
                     ul.Controls.Add(PopulateMenuItems(item, item.NodeId, ul, null, null));
                 }
             }
             else
             {
-                foreach (var q in MenuData.Where(q => q.NodeParentId == RootId))
+                foreach (var item in MenuData.Where(q => q.NodeParentId == RootId))
                 {
-                    var item = q;
                     ul.Controls.Add(PopulateMenuItems(item, item.NodeId, ul, null, null));
                 }
             }
@@ -272,12 +270,11 @@ namespace BL.BetterControls
             // under any shallower item on the selected branch; being deeper keeps a node from being
             // drawn under itself. Every NodePath must contain "/", and so must SelectedPath for the
             // third test, or Remove throws.
-            foreach (var q in MenuData.Where(q => (q.NodeParentId == parentId && q.NodeParentId == SelectedId) ||
+            foreach (var item in MenuData.Where(q => (q.NodeParentId == parentId && q.NodeParentId == SelectedId) ||
                                                   (q.NodeParentId == parentId && SelectedPath.Contains(q.NodePath)) ||
                                                   (q.NodeParentId == parentId && SelectedPath.Remove(SelectedPath.LastIndexOf("/")).Equals(q.NodePath.Remove(q.NodePath.LastIndexOf("/")))) ||
                                                   ((q.NodeParentId == null && q.NodeLevel <= HideAfterLevel && q.NodeLevel > data.NodeLevel || q.NodeParentId == parentId) && SelectedPath.Contains(q.NodePath.Remove(q.NodePath.LastIndexOf("/"))))))
             {
-                var item = q;
                 ul.Controls.Add(PopulateMenuItems(item, item.NodeId, ul, div, li));
             }
 
