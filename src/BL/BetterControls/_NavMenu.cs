@@ -228,48 +228,48 @@ namespace BL.BetterControls
             nav.ID = ID + "navmenu";
             Controls.Add(nav);
 
-            HtmlGenericControl ul1 = new HtmlGenericControl("ul");
-            nav.Controls.Add(ul1);
+            HtmlGenericControl titleArea = new HtmlGenericControl("ul");
+            nav.Controls.Add(titleArea);
 
             HtmlGenericControl section = new HtmlGenericControl("section");
             nav.Controls.Add(section);
 
 
-            HtmlAnchor a1 = new HtmlAnchor();
+            HtmlAnchor rootLink = new HtmlAnchor();
 
             if (!OnlyOneNavTree)
             {
-                HtmlGenericControl li0 = new HtmlGenericControl("li");
-                HtmlGenericControl ao0 = new HtmlGenericControl("h2");
+                HtmlGenericControl nameItem = new HtmlGenericControl("li");
+                HtmlGenericControl nameHeading = new HtmlGenericControl("h2");
 
-                li0.Attributes["class"] = "name";
+                nameItem.Attributes["class"] = "name";
 
                 // The root links to a postback only when someone subscribes to MenuRootClick;
                 // otherwise it is an inert link.
                 if (MenuRootClick != null)
                 {
-                    a1.HRef = this.Page.ClientScript.GetPostBackClientHyperlink(this, "ROOT");
-                    a1.Title = "Klicka för att öppna " + RootName;
+                    rootLink.HRef = this.Page.ClientScript.GetPostBackClientHyperlink(this, "ROOT");
+                    rootLink.Title = "Klicka för att öppna " + RootName;
                 }
                 else
                 {
-                    a1.HRef = "javascript:void(0)";
-                    a1.Title = "";
+                    rootLink.HRef = "javascript:void(0)";
+                    rootLink.Title = "";
                 }
 
-                a1.InnerText = RootName;
-                ao0.Controls.Add(a1);
-                li0.Controls.Add(ao0);
-                ul1.Controls.Add(li0);
+                rootLink.InnerText = RootName;
+                nameHeading.Controls.Add(rootLink);
+                nameItem.Controls.Add(nameHeading);
+                titleArea.Controls.Add(nameItem);
             }
 
-            HtmlGenericControl l1 = new HtmlGenericControl("li");
-            HtmlAnchor a2 = new HtmlAnchor();
-            l1.Attributes["class"] = "toggle-topbar";
-            a2.HRef = "javascript:void(0)";
-            l1.Controls.Add(a2);
+            HtmlGenericControl toggleItem = new HtmlGenericControl("li");
+            HtmlAnchor toggleLink = new HtmlAnchor();
+            toggleItem.Attributes["class"] = "toggle-topbar";
+            toggleLink.HRef = "javascript:void(0)";
+            toggleItem.Controls.Add(toggleLink);
 
-            ul1.Controls.Add(l1);
+            titleArea.Controls.Add(toggleItem);
 
 
             UlList = new SortedList<Guid, HtmlGenericControl>();
@@ -307,35 +307,35 @@ namespace BL.BetterControls
 
                     if (MenuRootClick != null)
                     {
-                        a1.HRef = this.Page.ClientScript.GetPostBackClientHyperlink(this, "ROOT");
-                        a1.Title = "Klicka för att öppna " + RootName;
+                        rootLink.HRef = this.Page.ClientScript.GetPostBackClientHyperlink(this, "ROOT");
+                        rootLink.Title = "Klicka för att öppna " + RootName;
                     }
                     else
                     {
-                        a1.HRef = "javascript:void(0)";
-                        a1.Title = "";
+                        rootLink.HRef = "javascript:void(0)";
+                        rootLink.Title = "";
                     }
-                    a1.InnerText = RootName;
-                    a1.Attributes["class"] = NavTreeIconClass;
-                    li.Controls.Add(a1);
+                    rootLink.InnerText = RootName;
+                    rootLink.Attributes["class"] = NavTreeIconClass;
+                    li.Controls.Add(rootLink);
                     ul.Controls.Add(li);
                 }
 
-                bool B = true;
-                bool B2 = true;
+                bool addParentLabel = true;
+                bool addChildLabel = true;
 
-                HtmlGenericControl li2 = new HtmlGenericControl("li");
-                li2.Attributes["class"] = "has-dropdown";
+                HtmlGenericControl breadCrumbItem = new HtmlGenericControl("li");
+                breadCrumbItem.Attributes["class"] = "has-dropdown";
 
                 HtmlAnchor breadCrumb = new HtmlAnchor();
                 breadCrumb.HRef = "javascript:void(0)";
                 breadCrumb.Attributes["class"] = "foundicon-location";
 
-                HtmlGenericControl breadCrumbpathLi = new HtmlGenericControl("ul");
-                breadCrumbpathLi.Attributes["class"] = "dropdown";
+                HtmlGenericControl breadCrumbPathList = new HtmlGenericControl("ul");
+                breadCrumbPathList.Attributes["class"] = "dropdown";
 
-                li2.Controls.Add(breadCrumb);
-                li2.Controls.Add(breadCrumbpathLi);
+                breadCrumbItem.Controls.Add(breadCrumb);
+                breadCrumbItem.Controls.Add(breadCrumbPathList);
 
                 breadCrumb.InnerText = RootName;
                 if (level > 2)
@@ -357,7 +357,7 @@ namespace BL.BetterControls
                     if (e.NodeLevel == null) cl = 0; else cl = (int)e.NodeLevel;
                     // Level 0 following level 0 (including the very first item when it is level 0)
                     // is treated as the root entry: no new list item is made, and the root anchor
-                    // a1 is reused for it further down.
+                    // rootLink is reused for it further down.
                     if (cl == 0 && pNL == 0)
                     {
                     }
@@ -385,13 +385,13 @@ namespace BL.BetterControls
                                     // Throws KeyNotFoundException when NodeParentId does not match
                                     // a node already added, and InvalidOperationException when
                                     // NodeParentId is null.
-                                    var tmp = LIList[e.NodeParentId.Value];
-                                    tmp.Attributes["class"] = "has-dropdown";
+                                    var parentItem = LIList[e.NodeParentId.Value];
+                                    parentItem.Attributes["class"] = "has-dropdown";
 
                                     newUL = new HtmlGenericControl("ul");
                                     newUL.Attributes["class"] = "dropdown";
 
-                                    tmp.Controls.Add(newUL);
+                                    parentItem.Controls.Add(newUL);
                                     UlList.Add(e.NodeParentId.Value, newUL);
                                 }
                             }
@@ -429,8 +429,8 @@ namespace BL.BetterControls
                     }
 
 
-                    var li3 = new HtmlGenericControl("li");
-                    HtmlAnchor ao3 = new HtmlAnchor();
+                    var nodeItem = new HtmlGenericControl("li");
+                    HtmlAnchor nodeLink = new HtmlAnchor();
 
                     string href = "";
                     // Items without a URL post back to this control with their NodeId as the
@@ -459,31 +459,31 @@ namespace BL.BetterControls
 
                     if (cl == 0 && pNL == 0)
                     {
-                        // The root entry takes over a1, so its HRef becomes this node's URL or
-                        // postback. The breadcrumb entry below copies a1.HRef, which is why it is
-                        // filled in only after this assignment.
-                        ao3 = a1;
+                        // The root entry takes over rootLink, so its HRef becomes this node's URL
+                        // or postback. The breadcrumb entry below copies rootLink.HRef, which is
+                        // why it is filled in only after this assignment.
+                        nodeLink = rootLink;
 
-                        ao3.Title = "Klicka för att öppna " + RootName;
-                        ao3.HRef = href;
+                        nodeLink.Title = "Klicka för att öppna " + RootName;
+                        nodeLink.HRef = href;
                         if (OnlyOneNavTree)
                         {
                             // In the single-tree layout the root li is registered under this
                             // node's id so that level-1 children nest beneath it as a dropdown.
-                            li3 = li;
-                            LIList.Add(e.NodeId, li3);
+                            nodeItem = li;
+                            LIList.Add(e.NodeId, nodeItem);
 
                         }
                     }
                     else
                     {
-                        ao3.HRef = href;
-                        ao3.InnerText = e.NodeName;
-                        ao3.Title = "Klicka för att öppna " + e.NodeName;
-                        li3.Controls.Add(ao3);
+                        nodeLink.HRef = href;
+                        nodeLink.InnerText = e.NodeName;
+                        nodeLink.Title = "Klicka för att öppna " + e.NodeName;
+                        nodeItem.Controls.Add(nodeLink);
 
-                        newUL.Controls.Add(li3);
-                        LIList.Add(e.NodeId, li3);
+                        newUL.Controls.Add(nodeItem);
+                        LIList.Add(e.NodeId, nodeItem);
                     }
 
 
@@ -491,29 +491,30 @@ namespace BL.BetterControls
                     {
                         HtmlGenericControl bli;
 
-                        // B and B2 make sure the "parent" and "child" label headings are each
-                        // written only once, before the first breadcrumb entry of their kind.
-                        if (B)
+                        // addParentLabel and addChildLabel make sure the "parent" and "child" label
+                        // headings are each written only once, before the first breadcrumb entry
+                        // of their kind.
+                        if (addParentLabel)
                         {
                             bli = new HtmlGenericControl("li");
 
                             var label = new HtmlGenericControl("label");
                             label.InnerText = BreadCrumbParentDesc;
                             bli.Controls.Add(label);
-                            breadCrumbpathLi.Controls.Add(bli);
+                            breadCrumbPathList.Controls.Add(bli);
 
-                            B = false;
+                            addParentLabel = false;
                         }
 
                         bli = new HtmlGenericControl("li");
 
                         HtmlAnchor bao = new HtmlAnchor();
-                        bao.HRef = a1.HRef;
+                        bao.HRef = rootLink.HRef;
                         bao.InnerText = RootName;
                         bao.Title = "Klicka för att öppna " + RootName;
 
                         bli.Controls.Add(bao);
-                        breadCrumbpathLi.Controls.Add(bli);
+                        breadCrumbPathList.Controls.Add(bli);
                     }
                     else
                     {
@@ -547,16 +548,16 @@ namespace BL.BetterControls
                                 }
 
                                 HtmlGenericControl bli;
-                                if (B)
+                                if (addParentLabel)
                                 {
                                     bli = new HtmlGenericControl("li");
 
                                     var label = new HtmlGenericControl("label");
                                     label.InnerText = BreadCrumbParentDesc;
                                     bli.Controls.Add(label);
-                                    breadCrumbpathLi.Controls.Add(bli);
+                                    breadCrumbPathList.Controls.Add(bli);
 
-                                    B = false;
+                                    addParentLabel = false;
                                 }
 
                                 bli = new HtmlGenericControl("li");
@@ -566,7 +567,7 @@ namespace BL.BetterControls
                                 bao.Title = "Klicka för att öppna " + e.NodeName;
 
                                 bli.Controls.Add(bao);
-                                breadCrumbpathLi.Controls.Add(bli);
+                                breadCrumbPathList.Controls.Add(bli);
                             }
                             else
                             {
@@ -576,16 +577,16 @@ namespace BL.BetterControls
                                 if ((e.NodeLevel == (level + 1)) && e.NodePath.Contains(path))
                                 {
                                     HtmlGenericControl bli;
-                                    if (B2)
+                                    if (addChildLabel)
                                     {
                                         bli = new HtmlGenericControl("li");
 
                                         var label = new HtmlGenericControl("label");
                                         label.InnerText = BreadCrumbChildDesc;
                                         bli.Controls.Add(label);
-                                        breadCrumbpathLi.Controls.Add(bli);
+                                        breadCrumbPathList.Controls.Add(bli);
 
-                                        B2 = false;
+                                        addChildLabel = false;
                                     }
 
                                     bli = new HtmlGenericControl("li");
@@ -595,7 +596,7 @@ namespace BL.BetterControls
                                     bao.Title = "Klicka för att öppna " + e.NodeName;
 
                                     bli.Controls.Add(bao);
-                                    breadCrumbpathLi.Controls.Add(bli);
+                                    breadCrumbPathList.Controls.Add(bli);
                                 }
                             }
                         }
@@ -607,7 +608,7 @@ namespace BL.BetterControls
                 }
                 // The breadcrumb dropdown is added after all menu items, so it always appears at
                 // the end of the left list.
-                ul.Controls.Add(li2);
+                ul.Controls.Add(breadCrumbItem);
             }
 
             if (RightMenuPH != null)
@@ -654,19 +655,19 @@ namespace BL.BetterControls
         protected override void OnPreRender(EventArgs e)
         {
             // try to update if page loaded
-            bool B = false;
+            bool rebuild = false;
             // The menu is rebuilt only when the control holds nothing, or holds just the
             // right-hand placeholder and the markup's literal text around it, i.e. LoadMenu has
             // not run this request. This avoids discarding a tree already built, for example by a
             // postback event.
-            if (this.Controls.Count == 0) B = true;
-            if (this.Controls.Cast<Control>().All(c => c is LiteralControl || c.ID == RightMenuPHId)) B = true;
+            if (this.Controls.Count == 0) rebuild = true;
+            if (this.Controls.Cast<Control>().All(c => c is LiteralControl || c.ID == RightMenuPHId)) rebuild = true;
 
-            if (B && data != null)
+            if (rebuild && data != null)
             {
                 LoadMenu(data, SelectedId);
             }
-            else if (B && data == null && RightMenuPH != null)
+            else if (rebuild && data == null && RightMenuPH != null)
             {
                 // With no data, LoadMenu still runs so the nav shell is built and the right-hand
                 // placeholder gets placed in it.
