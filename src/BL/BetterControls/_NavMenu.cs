@@ -295,8 +295,6 @@ namespace BL.BetterControls
                 }
 
                 HtmlGenericControl ul = new HtmlGenericControl("ul");
-                // ul is replaced before use, so the first instance is discarded.
-                ul = new HtmlGenericControl("ul");
                 ul.Attributes["class"] = "left";
                 section.Controls.Add(ul);
 
@@ -625,16 +623,15 @@ namespace BL.BetterControls
             // The placeholder whose ID equals RightMenuPHId is kept so LoadMenu can move it into
             // the section. This compares against RightMenuPHId as it stands at parse time.
             // Invisible placeholders are not kept.
-            var qq = obj as PlaceHolder;
-            if (qq != null)
+            var placeHolder = obj as PlaceHolder;
+            if (placeHolder != null)
             {
-                PlaceHolder PH = (PlaceHolder)obj;
-                if (PH.ID == RightMenuPHId)
+                if (placeHolder.ID == RightMenuPHId)
                 {
                     {
-                        if (PH.Visible)
+                        if (placeHolder.Visible)
                         {
-                            RightMenuPH = PH;
+                            RightMenuPH = placeHolder;
                             base.AddParsedSubObject(RightMenuPH);
                         }
                     }
