@@ -69,12 +69,12 @@ namespace BL.BetterControls
       // The tooltip is moved to the label's title and cleared while the base input renders, so the
       // input gets no title of its own. It is restored afterwards, so the control's state is
       // unchanged.
-      string binTool = this.ToolTip;
+      string savedToolTip = this.ToolTip;
       this.ToolTip = "";
 
       if (BlockType)
       {
-        writer.Write("<label class=\"blockCheck " + LabelClass + "\" " + disabled + " for=\"" + this.ClientID + "\" title=\"" + binTool + "\">");
+        writer.Write("<label class=\"blockCheck " + LabelClass + "\" " + disabled + " for=\"" + this.ClientID + "\" title=\"" + savedToolTip + "\">");
         base.Render(writer);
         writer.Write("<span>" + Description + "</span></label>");
       }
@@ -90,11 +90,11 @@ namespace BL.BetterControls
 
         if (LabelClass != string.Empty)
         {
-          writer.Write("<label class=\"" + LabelClass + "\" " + disabled + " for=\"" + this.ClientID + "\" title=\"" + binTool + "\">" + Description + "</label>");
+          writer.Write("<label class=\"" + LabelClass + "\" " + disabled + " for=\"" + this.ClientID + "\" title=\"" + savedToolTip + "\">" + Description + "</label>");
         }
         else
         {
-          writer.Write("<label for=\"" + this.ClientID + "\" " + disabled + " title=\"" + binTool + "\">" + Description + "</label>");
+          writer.Write("<label for=\"" + this.ClientID + "\" " + disabled + " title=\"" + savedToolTip + "\">" + Description + "</label>");
         }
 
         if (!LabelAfter)
@@ -103,7 +103,7 @@ namespace BL.BetterControls
         }
       }
 
-      this.ToolTip = binTool;
+      this.ToolTip = savedToolTip;
 
       if (DivType.ToLower() != "none") writer.Write("</div>");
     }
