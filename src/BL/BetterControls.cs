@@ -229,7 +229,7 @@ namespace BL
             {
                 get
                 {
-                    return ViewState["DataObject"] == null ? null : (object)ViewState["DataObject"];
+                    return ViewState["DataObject"] == null ? null : ViewState["DataObject"];
                 }
                 set
                 {
