@@ -18,13 +18,11 @@ public static class DateExtend
     public static DateTime SafeSqlDate(this DateTime date)
     {
 
-        var CurrentDate = date;
-
-        if (CurrentDate > SqlDateTime.MaxValue.Value)
+        if (date > SqlDateTime.MaxValue.Value)
         {
             return SqlDateTime.MaxValue.Value;
         }
-        if (CurrentDate < SqlDateTime.MinValue.Value)
+        if (date < SqlDateTime.MinValue.Value)
         {
             return SqlDateTime.MinValue.Value;
 
