@@ -265,7 +265,7 @@ namespace SYVIVO._controls.Demo
 
             // The projection exposes CompanyName and CompanyId so each row can open its company
             // popup through OpenCompanyDetail_Command.
-            lv.DataSource = q.Cast<DemoEmployee>().Select(p => new { p.FirstName, p.LastName, p.EmployeeId, p.Email, CompanyName = p.DemoCompany.Name, p.CompanyId });
+            lv.DataSource = q.Select(p => new { p.FirstName, p.LastName, p.EmployeeId, p.Email, CompanyName = p.DemoCompany.Name, p.CompanyId });
             lv.DataBind();
             
             if (!sorting) SortHelper.ReSort(lv, ViewState);

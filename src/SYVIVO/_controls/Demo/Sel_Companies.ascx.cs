@@ -346,7 +346,7 @@ namespace SYVIVO._controls.Demo
             ddl.DataValueField = "CompanyId";
 
             // The projection plus ToList runs the query now and binds only the id and name fields.
-            ddl.DataSource = ent.DemoCompanies.Cast<DemoCompany>().OrderBy(c=> c.Name ).Select(c => new {
+            ddl.DataSource = ent.DemoCompanies.OrderBy(c=> c.Name ).Select(c => new {
                       CompanyId = c.CompanyId,
                       Name = c.Name
                     }).ToList();

@@ -258,7 +258,7 @@ namespace SYVIVO._controls.DemoProject
 
             // Only the four shown columns are projected, so the ListView must bind to these
             // property names.
-            lv.DataSource = q.Cast<Customer>().Select(q2 => new
+            lv.DataSource = q.Select(q2 => new
             {
                 q2.CustomerId,
                 q2.Name,

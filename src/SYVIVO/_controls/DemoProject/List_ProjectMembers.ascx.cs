@@ -377,7 +377,7 @@ namespace SYVIVO._controls.DemoProject
 
       //LinQ does not have something simple to convert a type to another type without the new keyword
       //that is why such a weird looking selector is doind it
-      lv.DataSource = result.Cast<UserProfile>().Select(Q => new
+      lv.DataSource = result.Select(Q => new
                                                           {
                                                             UserId = Q.UserId
                                                             ,

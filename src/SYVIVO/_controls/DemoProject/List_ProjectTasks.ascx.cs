@@ -300,7 +300,7 @@ namespace SYVIVO._controls.DemoProject
             }
 
             // The projection holds only the columns the item template and data-bound handler read.
-            lv.DataSource = from ProjectTask x in tasks
+            lv.DataSource = from x in tasks
                 select new
                 {
                     x.ProjecTasktId,

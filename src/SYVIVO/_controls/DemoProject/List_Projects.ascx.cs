@@ -299,7 +299,7 @@ namespace SYVIVO._controls.DemoProject
             }
             
             
-            lv.DataSource = q.Cast<Project>().Select(p => new { p.ProjectId,p.Name,CustomerName = p.Customer.Name });
+            lv.DataSource = q.Select(p => new { p.ProjectId,p.Name,CustomerName = p.Customer.Name });
             lv.DataBind();
 
 

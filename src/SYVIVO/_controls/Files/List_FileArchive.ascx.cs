@@ -319,9 +319,9 @@ namespace SYVIVO._controls.Files
             SYVIVOEntities ent = BaseBL.GetEnt();
             //Hämta markerade
             var l = lv.GetSelectedDataKeys("chkSel");
-            prevChecked = l.Cast<DataKey>().Select(q => Guid.Parse(q.Value.ToString())).ToList();
+            prevChecked = l.Select(q => Guid.Parse(q.Value.ToString())).ToList();
 
-            lv.DataSource = ent.Files.Cast<File>() 
+            lv.DataSource = ent.Files
                 .Where(f => f.FolderId == SelectedId)
                 .Select(f => new ListFile()
                 {

@@ -226,7 +226,7 @@ namespace SYVIVO._controls.Users {
                 }
             }
 
-            lv.DataSource = PL.Cast<UserProfile>().Select(P =>
+            lv.DataSource = PL.Select(P =>
                 new {
                     UserId = P.UserId,
                     FirstName = P.FirstName,

@@ -217,7 +217,7 @@ namespace SYVIVO._controls.Users
                 }
             }
 
-            lv.DataSource = from G in groupList.Cast<UserGroup>()
+            lv.DataSource = from G in groupList
                             select new { G.UserGroupId, G.Name, G.IsSystemGroup };
             lv.DataBind();
 

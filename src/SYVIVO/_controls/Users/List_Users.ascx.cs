@@ -186,7 +186,7 @@ namespace SYVIVO._controls.Users
             // query translated by Entity Framework, a user with no such record gets null there
             // rather than an exception. The property names FirstName and UserName must stay as
             // they are, because List_Users_ListDataBound reads them by name.
-            lv.DataSource = q.Cast<UserProfile>().
+            lv.DataSource = q.
                 Select(p => new
                 {
                     p.UserId,
