@@ -245,13 +245,12 @@ namespace SYVIVO._controls.DemoProject
         }
 
         /// <summary>
-        /// Despite the parameter name, the id is a project id; Guid.Empty clears the form for a new
-        /// project.
+        /// Guid.Empty clears the form for a new project.
         /// </summary>
-        public void LoadProject(Guid customerId)
+        public void LoadProject(Guid projectId)
         {
             InitLoaded = true;
-            CurrentId = customerId;
+            CurrentId = projectId;
             if (CurrentId != Guid.Empty)
             {
                 SYVIVOEntities entities = BaseBL.GetEnt();

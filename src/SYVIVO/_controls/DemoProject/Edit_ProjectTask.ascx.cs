@@ -141,13 +141,12 @@ namespace SYVIVO._controls.DemoProject
         }
 
         /// <summary>
-        /// Despite the parameter name, the id is a task id; Guid.Empty starts a blank new task and
-        /// needs ProjectId to be set already.
+        /// Guid.Empty starts a blank new task and needs ProjectId to be set already.
         /// </summary>
-        public void LoadTask(Guid customerId)
+        public void LoadTask(Guid taskId)
         {
             InitLoaded = true;
-            CurrentId = customerId;
+            CurrentId = taskId;
             if (CurrentId != Guid.Empty)
             {
                 SYVIVOEntities entities = BaseBL.GetEnt();
