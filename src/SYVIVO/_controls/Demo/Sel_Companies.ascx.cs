@@ -32,7 +32,7 @@ namespace SYVIVO._controls.Demo
             set
             {
                 ddl.SelectedValue = value.ToString();
-                // Stored in view state so PopulateBusinessTypes can reselect this company after
+                // Stored in view state so PopulateCompanies can reselect this company after
                 // rebinding.
                 CurrentId = value;
             }
@@ -235,7 +235,7 @@ namespace SYVIVO._controls.Demo
             // Fill on the first request or on a postback where the list was never filled;
             // otherwise the items come from view state.
             if (!IsPostBack || !InitLoaded)
-                PopulateBusinessTypes();
+                PopulateCompanies();
         }
 
 
@@ -282,7 +282,7 @@ namespace SYVIVO._controls.Demo
         {
             // Rebuild after the popup closes so new or renamed companies show up; CurrentId
             // restores the selection.
-            PopulateBusinessTypes();
+            PopulateCompanies();
         }
 
        
@@ -311,12 +311,12 @@ namespace SYVIVO._controls.Demo
                 
 
                 if (ddl.SelectedValue == Guid.Empty.ToString())
-                {   //new customer
+                {   //new company
                     CurrentId = Guid.Empty;
                     ((Edit_Company)mContainer.ContainedControl).NewCompany();
                 }
                 else
-                {   //load existing customer
+                {   //load existing company
                     SelectedId = Guid.Parse(ddl.SelectedValue);
                     CurrentId = Guid.Parse(ddl.SelectedValue);
                     ((Edit_Company)mContainer.ContainedControl).LoadCompany(Guid.Parse(ddl.SelectedValue));
@@ -324,12 +324,12 @@ namespace SYVIVO._controls.Demo
             }
         }
 
-        public void ReloadBusinessTypes()
+        public void ReloadCompanies()
         {
-            PopulateBusinessTypes();
+            PopulateCompanies();
         }
 
-        private void PopulateBusinessTypes()
+        private void PopulateCompanies()
         {
             InitLoaded = true;
             SYVIVOEntities ent = BaseBL.GetEnt();

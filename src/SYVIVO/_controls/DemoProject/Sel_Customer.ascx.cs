@@ -270,7 +270,7 @@ namespace SYVIVO._controls.DemoProject
             }
         }
 
-        public void ReloadBusinessTypes()
+        public void ReloadCustomers()
         {
             LoadList();
         }
