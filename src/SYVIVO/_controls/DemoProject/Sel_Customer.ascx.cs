@@ -12,7 +12,7 @@ namespace SYVIVO._controls.DemoProject
     public partial class Sel_Customer : System.Web.UI.UserControl
     {
         public delegate void SelectedIndexChanged(DropDownList sender, EventArgs e, Guid selectedId);
-        private SelectedIndexChanged cm;
+        private SelectedIndexChanged selectedChanged;
 
         public ListItem SelectedItem
         {
@@ -41,11 +41,11 @@ namespace SYVIVO._controls.DemoProject
         {
             add
             {
-                cm += value;
+                selectedChanged += value;
             }
             remove
             {
-                cm -= value;
+                selectedChanged -= value;
             }
         }
 
@@ -215,12 +215,12 @@ namespace SYVIVO._controls.DemoProject
 
         protected void ddl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cm != null)
+            if (selectedChanged != null)
             {
                 // SelectedId is only written back when a handler is subscribed; without
                 // subscribers the posted selection still lives in the dropdown itself.
                 this.SelectedId = Guid.Parse(((DropDownList)sender).SelectedValue);
-                cm.Invoke((DropDownList)sender, e, this.SelectedId);
+                selectedChanged.Invoke((DropDownList)sender, e, this.SelectedId);
             }
         }
 
