@@ -70,7 +70,7 @@ namespace SYVIVO._controls.Security
             ListControl = lv;
             base.OnInit(e);
 
-            NeedsData += new NeedsDataHandler(List_Users_NeedsData);
+            NeedsData += new NeedsDataHandler(List_NeedsData);
 
             if (ContainerControl != null)
             {
@@ -84,7 +84,7 @@ namespace SYVIVO._controls.Security
                 }
             }
 
-            ListDataBound += new EventHandler<ListViewItemEventArgs>(List_Users_ListDataBound);
+            ListDataBound += new EventHandler<ListViewItemEventArgs>(List_ListDataBound);
         }
 
         public override void RenderControl(HtmlTextWriter writer)
@@ -103,7 +103,7 @@ namespace SYVIVO._controls.Security
         }
         #endregion
         #region eventhanterare
-        void List_Users_NeedsData(bool sorting)
+        void List_NeedsData(bool sorting)
         {
             LoadList(sorting);
         }
@@ -157,7 +157,7 @@ namespace SYVIVO._controls.Security
                             };
             lv.DataBind();
         }
-        void List_Users_ListDataBound(object sender, ListViewItemEventArgs e)
+        void List_ListDataBound(object sender, ListViewItemEventArgs e)
         {
             Literal litDispGroupHtml = (Literal)e.Item.FindControl("litDispGroupHtml");
             _CheckBox chk = (_CheckBox)e.Item.FindControl("chkSel");

@@ -34,7 +34,7 @@ namespace SYVIVO._controls.Security
             
             base.OnInit(e);
      
-            NeedsData += List_Users_NeedsData;
+            NeedsData += List_NeedsData;
 
             if (ContainerControl != null)
             {
@@ -57,7 +57,7 @@ namespace SYVIVO._controls.Security
             // Reloads the list whenever the role popup closes, so edits made there show at once.
             mcRole.ModalClosing += mcRole_ModalClosing;
             
-            ListDataBound += List_Users_ListDataBound;
+            ListDataBound += List_ListDataBound;
         }
 
         private void FillActionList()  
@@ -147,7 +147,7 @@ namespace SYVIVO._controls.Security
         {
         }
 
-        private void List_Users_NeedsData(bool sorting)
+        private void List_NeedsData(bool sorting)
         {
             LoadList(sorting);
         }
@@ -274,7 +274,7 @@ namespace SYVIVO._controls.Security
                 SortHelper.ReSort(lv, ViewState);
         }
 
-        private void List_Users_ListDataBound(object sender, ListViewItemEventArgs e)
+        private void List_ListDataBound(object sender, ListViewItemEventArgs e)
         {
             var lkb2 = (LinkButton)e.Item.FindControl("lkb2");
             string c = (string)DataBinder.Eval(e.Item.DataItem, "Comment");

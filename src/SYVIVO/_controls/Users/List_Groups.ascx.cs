@@ -109,7 +109,7 @@ namespace SYVIVO._controls.Users
 
             base.OnInit(e);
 
-            NeedsData += new BIZListControl.NeedsDataHandler(List_Users_NeedsData);
+            NeedsData += new BIZListControl.NeedsDataHandler(List_NeedsData);
 
             if (ContainerControl != null)
             {
@@ -132,7 +132,7 @@ namespace SYVIVO._controls.Users
         {
             LoadList(false);
         }
-        private void List_Users_NeedsData(bool sorting)
+        private void List_NeedsData(bool sorting)
         {
             LoadList(sorting);
         }
