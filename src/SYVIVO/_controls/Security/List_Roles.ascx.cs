@@ -196,9 +196,9 @@ namespace SYVIVO._controls.Security
                             Guid id = Guid.Parse(dk.Value.ToString());
 
                             // If the role is already gone this gives null, and that row is skipped.
-                            Role user = entities.Roles.FirstOrDefault(q => q.RoleId == id);
+                            Role role = entities.Roles.FirstOrDefault(q => q.RoleId == id);
 
-                            if (user != null) entities.DeleteObject(user);
+                            if (role != null) entities.DeleteObject(role);
                         }
                     }
 
