@@ -127,15 +127,15 @@ namespace SYVIVO._controls.Files
         }
         void Pick_ListSelect(object sender, EventArgs e, bool multipleSelect, List<Guid> selectedItems)
         {
-            Guid selIndex = Guid.Empty;
+            Guid selId = Guid.Empty;
             if (selectedItems.Count > 0)
             {
-                selIndex = selectedItems[0];
+                selId = selectedItems[0];
             }
 
-            if (selIndex != this.SelectedId)
+            if (selId != this.SelectedId)
             {
-                SelectedId = selIndex;
+                SelectedId = selId;
                 if (SelectedChanged != null)
                     SelectedChanged(SelectedId);
 
