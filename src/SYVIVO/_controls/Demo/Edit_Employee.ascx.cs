@@ -1,7 +1,7 @@
 /*
  * Pop-up form for one demo employee: name, company, email, phone, and start and end dates.
  * DefaultEditNew and DefaultEditLoad lead into LoadEmployee, which sets CurrentId and fills or
- * clears the fields. A new employee can be tied to a company held in CustomerId. Save and Delete
+ * clears the fields. A new employee can be tied to a company held in CompanyId. Save and Delete
  * run from the container's buttons. Save inserts when CurrentId is empty, updates otherwise, and
  * then reloads the form from the database.
  */
@@ -42,7 +42,7 @@ namespace SYVIVO._controls.Demo
             // then the company's id, and any other type throws.
             if (editByType.ToUpper() == EditByTypeCompany)
             {
-                NewCustomerEmployee(Id);
+                NewCompanyEmployee(Id);
             }
             else
             {
@@ -60,10 +60,10 @@ namespace SYVIVO._controls.Demo
         /// The company a new employee is bound to. It is kept in ViewState across postbacks and
         /// reads as Guid.Empty when never set.
         /// </summary>
-        private Guid CustomerId
+        private Guid CompanyId
         {
-            get { return ViewState["CustomerId"] != null ? (Guid)ViewState["CustomerId"] : Guid.Empty; }
-            set { ViewState["CustomerId"] = value; }
+            get { return ViewState["CompanyId"] != null ? (Guid)ViewState["CompanyId"] : Guid.Empty; }
+            set { ViewState["CompanyId"] = value; }
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -127,17 +127,17 @@ namespace SYVIVO._controls.Demo
 
         public void NewEmployee()
         {
-            CustomerId = Guid.Empty;
+            CompanyId = Guid.Empty;
             LoadEmployee(Guid.Empty);
         }
 
         /// <summary>
-        /// CustomerId is set before the load, because the empty-id branch of LoadEmployee reads it
+        /// CompanyId is set before the load, because the empty-id branch of LoadEmployee reads it
         /// to preselect and lock the company.
         /// </summary>
-        public void NewCustomerEmployee(Guid customerId)
+        public void NewCompanyEmployee(Guid companyId)
         {
-            CustomerId = customerId;
+            CompanyId = companyId;
             LoadEmployee(Guid.Empty);
         }
 
@@ -169,17 +169,17 @@ namespace SYVIVO._controls.Demo
             {
                 txtFirstName.Text = "";
                 txtLastName.Text = "";
-                Sel_Companies1.SelectedId = this.CustomerId;
+                Sel_Companies1.SelectedId = this.CompanyId;
                 txtEmail.Text = "";
                 txtPhone.Text = "";
                 txtStartDate.Text = "";
                 txtEndDate.Text = "";
                 // A preset company makes the picker valid and disabled, so the employee stays with
                 // that company. With no preset company, the picker is enabled and starts invalid
-                // until a company is chosen. NewCustomerEmployee(c) gives a picker showing c,
+                // until a company is chosen. NewCompanyEmployee(c) gives a picker showing c,
                 // valid and locked; NewEmployee gives an empty, open, invalid picker.
-                Sel_Companies1.IsValid = CustomerId != Guid.Empty;
-                Sel_Companies1.Enabled = CustomerId == Guid.Empty;
+                Sel_Companies1.IsValid = CompanyId != Guid.Empty;
+                Sel_Companies1.Enabled = CompanyId == Guid.Empty;
             }
 
             ToggleButtons();
