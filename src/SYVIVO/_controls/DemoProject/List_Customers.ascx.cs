@@ -165,8 +165,7 @@ namespace SYVIVO._controls.DemoProject
                     SelectedItems = new List<Guid>();
                     foreach (DataKey row in li)
                     {
-                        DataKey data = row;
-                        Guid selId = Guid.Parse(data.Value.ToString());
+                        Guid selId = Guid.Parse(row.Value.ToString());
                         SelectedItems.Add(selId);
                     }
 
@@ -184,11 +183,10 @@ namespace SYVIVO._controls.DemoProject
                         // SaveChanges below.
                         foreach (DataKey row in li)
                         {
-                            DataKey data = row;
-                            Guid selId = Guid.Parse(data.Value.ToString());
+                            Guid selId = Guid.Parse(row.Value.ToString());
                             // A customer that is no longer found is skipped.
-                            var q = ent.Customers.FirstOrDefault(q2 => q2.CustomerId == selId);
-                            if (q != null) ent.DeleteObject(q);
+                            var customer = ent.Customers.FirstOrDefault(q2 => q2.CustomerId == selId);
+                            if (customer != null) ent.DeleteObject(customer);
                         }
                     }
                     ent.SaveChanges();
