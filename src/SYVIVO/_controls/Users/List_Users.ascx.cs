@@ -266,8 +266,8 @@ namespace SYVIVO._controls.Users
                     SelectedItems = new List<System.Guid>();
                     foreach (DataKey k in keys)
                     {
-                        System.Guid i = System.Guid.Parse(k.Value.ToString());
-                        SelectedItems.Add(i);
+                        System.Guid userId = System.Guid.Parse(k.Value.ToString());
+                        SelectedItems.Add(userId);
                     }
                     CallListSelect(this, null, MultipleSelect, SelectedItems);
                 }else
@@ -278,9 +278,9 @@ namespace SYVIVO._controls.Users
                     {
                         foreach (DataKey k in keys)
                         {
-                            System.Guid i = System.Guid.Parse(k.Value.ToString());
+                            System.Guid userId = System.Guid.Parse(k.Value.ToString());
 
-                            UserProfile userProfile = ent.UserProfiles.FirstOrDefault(q => q.UserId == i);
+                            UserProfile userProfile = ent.UserProfiles.FirstOrDefault(q => q.UserId == userId);
                             // A profile that is already gone is skipped.
                             if (userProfile == null) continue;
 
