@@ -165,7 +165,7 @@ namespace SYVIVO._controls.Files
                         return;
                    // Only the file name is kept; a full client path, as some browsers send, is
                    // stripped by FileInfo.Name.
-                   var FileInfo = new FileInfo(this.fupUpload.PostedFile.FileName);
+                   var fileInfo = new FileInfo(this.fupUpload.PostedFile.FileName);
 
                     SYVIVO.BL.FileTypeKeys type = SYVIVO.BL.FileTypeKeys.FILE;
                     // The type comes from the file content, not the extension or the client
@@ -175,14 +175,14 @@ namespace SYVIVO._controls.Files
                         type = SYVIVO.BL.FileTypeKeys.IMAGE;
                     }
 
-                    var file = DalreRen.File.CreateFile(this.UploadedFileId, this.FolderId, 0, FileInfo.Name, type.ToString(), FileInfo.Name, 
+                    var file = DalreRen.File.CreateFile(this.UploadedFileId, this.FolderId, 0, fileInfo.Name, type.ToString(), fileInfo.Name, 
                         BaseBL.UserId, DateTime.Now);
                     file.ContentType = this.fupUpload.PostedFile.ContentType;
                     file.FileData = this.fupUpload.FileBytes;
                     file.FileSize = this.fupUpload.PostedFile.ContentLength;
                     // The file URL is the folder URL plus the encoded name, so two uploads with
                     // the same name in a folder get the same URL.
-                    file.Url = folder.Url + "/" + Server.UrlPathEncode(FileInfo.Name);
+                    file.Url = folder.Url + "/" + Server.UrlPathEncode(fileInfo.Name);
                     ent.AddToFiles(file);
                     ent.SaveChanges();
             }
