@@ -351,8 +351,7 @@ namespace SYVIVO._controls.Demo
                     SelectedItems = new List<Guid>();
                     foreach (DataKey key in keys)
                     {
-                        Guid tmpId = Guid.Parse(key.Value.ToString());
-                        SelectedItems.Add(tmpId);
+                        SelectedItems.Add(Guid.Parse(key.Value.ToString()));
                     }
                     CallListSelect(this, null, MultipleSelect, SelectedItems);
                 }

@@ -207,8 +207,7 @@ namespace SYVIVO._controls.DemoProject
                     SelectedItems = new List<Guid>();
                     foreach (DataKey key in keys)
                     {
-                        Guid tmpId = Guid.Parse(key.Value.ToString());
-                        SelectedItems.Add(tmpId);
+                        SelectedItems.Add(Guid.Parse(key.Value.ToString()));
                     }
                     CallListSelect(this, null, MultipleSelect, SelectedItems);
                 }

@@ -380,8 +380,7 @@ namespace SYVIVO._controls.Files
 
                     foreach (DataKey dk in dks)
                     {
-                        Guid g = Guid.Parse(dk.Value.ToString());
-                        SelectedItems.Add(g);
+                        SelectedItems.Add(Guid.Parse(dk.Value.ToString()));
                     }
 
                     CallListSelect(this, null, MultipleSelect, SelectedItems);

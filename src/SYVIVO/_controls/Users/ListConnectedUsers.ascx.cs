@@ -305,8 +305,7 @@ namespace SYVIVO._controls.Users {
                     SelectedItems = new List<Guid>();
 
                     foreach (DataKey DK in selkeysList) {
-                        Guid Id = Guid.Parse(DK.Value.ToString());
-                        SelectedItems.Add(Id);
+                        SelectedItems.Add(Guid.Parse(DK.Value.ToString()));
                     }
                     CallListSelect(this, null, MultipleSelect, SelectedItems);
                 }

@@ -288,8 +288,7 @@ namespace SYVIVO._controls.Users
                     SelectedItems = new List<Guid>();
                     foreach (DataKey dk in selectedKeys)
                     {
-                        Guid dkvalueguid = Guid.Parse(dk.Value.ToString());
-                        SelectedItems.Add(dkvalueguid);
+                        SelectedItems.Add(Guid.Parse(dk.Value.ToString()));
                     }
 
                     CallListSelect(this, null, MultipleSelect, SelectedItems);
