@@ -318,8 +318,7 @@ namespace SYVIVO._controls.Files
 
             SYVIVOEntities ent = BaseBL.GetEnt();
             //Hämta markerade
-            var l = lv.GetSelectedDataKeys("chkSel");
-            prevChecked = l.Select(q => Guid.Parse(q.Value.ToString())).ToList();
+            prevChecked = lv.GetSelectedDataKeys("chkSel").Select(q => Guid.Parse(q.Value.ToString())).ToList();
 
             lv.DataSource = ent.Files
                 .Where(f => f.FolderId == SelectedId)
