@@ -137,8 +137,8 @@ namespace SYVIVO._controls.Files
 
                 // FirstOrDefault gives null when no file has this id, e.g. one deleted by another
                 // user, and the form then shows no name.
-                var q = ent.File_GetInfoNoSream(CurrentId).FirstOrDefault();
-                txtName.Text = q != null ? q.Name : "";
+                var fileInfo = ent.File_GetInfoNoSream(CurrentId).FirstOrDefault();
+                txtName.Text = fileInfo != null ? fileInfo.Name : "";
             }
             else
                 throw new ArgumentException("FileId saknas!");
@@ -185,10 +185,10 @@ namespace SYVIVO._controls.Files
                 var ent = BaseBL.GetEnt();
 
                 //Ta bort fil
-                var q = ent.Files.FirstOrDefault(q2 => q2.FileId == CurrentId);
+                var file = ent.Files.FirstOrDefault(q2 => q2.FileId == CurrentId);
                 // A row that is already gone is left as it is.
-                if (q != null)
-                    ent.DeleteObject(q);
+                if (file != null)
+                    ent.DeleteObject(file);
                 ent.SaveChanges();
             }
         }
