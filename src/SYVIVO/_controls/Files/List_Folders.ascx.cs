@@ -222,13 +222,13 @@ namespace SYVIVO._controls.Files
             // FunctionRootFolder.
             Guid rootId = BaseBL.FOLDERS_ROOT;
 
-            DalreRen.SYVIVOEntities gr = BaseBL.GetEnt();
-            Folder cf = gr.Folders.FirstOrDefault(q => q.FolderId == currentId);
-            if (cf != null)
+            DalreRen.SYVIVOEntities ent = BaseBL.GetEnt();
+            Folder folder = ent.Folders.FirstOrDefault(q => q.FolderId == currentId);
+            if (folder != null)
             {
-                if (cf.FunctionRootFolder.HasValue)
+                if (folder.FunctionRootFolder.HasValue)
                 {
-                    rootId = cf.FunctionRootFolder.Value;
+                    rootId = folder.FunctionRootFolder.Value;
                 }
             }
 
@@ -269,7 +269,7 @@ namespace SYVIVO._controls.Files
                ApplySettings();
             }
 
-            DalreRen.SYVIVOEntities gr = BaseBL.GetEnt();
+            DalreRen.SYVIVOEntities ent = BaseBL.GetEnt();
 
             IEnumerable<DalreRen.Navigation> fileTreeList = null;
             
@@ -279,11 +279,11 @@ namespace SYVIVO._controls.Files
             {
                 // ToArray runs the query now, so the data context is not needed when the ListView
                 // binds.
-                fileTreeList = gr.Folder_GetFullNavTree(RootId, OnlyRooFolderType).ToArray();
+                fileTreeList = ent.Folder_GetFullNavTree(RootId, OnlyRooFolderType).ToArray();
             }
             else
             {
-                fileTreeList = gr.Folder_GetNavTree(RootId, OnlyRooFolderType, BaseBL.UserId, "FOLDER_READ").ToArray();
+                fileTreeList = ent.Folder_GetNavTree(RootId, OnlyRooFolderType, BaseBL.UserId, "FOLDER_READ").ToArray();
             }
             
             pNL = 0;
