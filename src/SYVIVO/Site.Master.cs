@@ -34,19 +34,19 @@ namespace SYVIVO
                 
                 // Node ids are new on every request; only the parent links among these nodes
                 // matter.
-                Guid adminId = Guid.NewGuid();
+                Guid rootId = Guid.NewGuid();
                 // The root stays the highlighted node unless the path matches a section below.
-                Guid source = adminId;
+                Guid selectedId = rootId;
                 
-                nav.Add(new DalreRen.Navigation { NodeId = adminId, NodeLevel = 0, NodeName = "SYVIVO", NodePath = "SYVIVO", NodeNavUrl = ResolveUrl("~/default.aspx"), NodeParentId = null });
-                nav.Add(new DalreRen.Navigation { NodeId = Guid.NewGuid(), NodeLevel = 1, NodeName = "Projekt", NodePath = "SYVIVO/Projekt",  NodeNavUrl = ResolveUrl("~/Site/Project/default.aspx"), NodeParentId = adminId });
-                nav.Add(new DalreRen.Navigation { NodeId = Guid.NewGuid(), NodeLevel = 1, NodeName = "Kunder", NodePath = "SYVIVO/Kunder",  NodeNavUrl = ResolveUrl("~/Site/Customer/default.aspx"), NodeParentId = adminId });
+                nav.Add(new DalreRen.Navigation { NodeId = rootId, NodeLevel = 0, NodeName = "SYVIVO", NodePath = "SYVIVO", NodeNavUrl = ResolveUrl("~/default.aspx"), NodeParentId = null });
+                nav.Add(new DalreRen.Navigation { NodeId = Guid.NewGuid(), NodeLevel = 1, NodeName = "Projekt", NodePath = "SYVIVO/Projekt",  NodeNavUrl = ResolveUrl("~/Site/Project/default.aspx"), NodeParentId = rootId });
+                nav.Add(new DalreRen.Navigation { NodeId = Guid.NewGuid(), NodeLevel = 1, NodeName = "Kunder", NodePath = "SYVIVO/Kunder",  NodeNavUrl = ResolveUrl("~/Site/Customer/default.aspx"), NodeParentId = rootId });
                 
                 // A substring match, so any path containing the section page selects that node.
-                if (this.Request.RawUrl.Contains("Site/Project/default.aspx")) source = nav[1].NodeId;
-                if (this.Request.RawUrl.Contains("Site/Customer/default.aspx")) source = nav[2].NodeId;
+                if (this.Request.RawUrl.Contains("Site/Project/default.aspx")) selectedId = nav[1].NodeId;
+                if (this.Request.RawUrl.Contains("Site/Customer/default.aspx")) selectedId = nav[2].NodeId;
 
-                nmTop.LoadMenu(nav, source);
+                nmTop.LoadMenu(nav, selectedId);
             }
             
             
