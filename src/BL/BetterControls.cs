@@ -229,7 +229,7 @@ namespace BL
             {
                 get
                 {
-                    return ViewState["DataObject"] == null ? null : ViewState["DataObject"];
+                    return ViewState["DataObject"];
                 }
                 set
                 {
